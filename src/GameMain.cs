@@ -33,8 +33,11 @@ public class GameMain : MonoBehaviour {
   private int LastDestroyObject = -1;
 //--------------------------
   //start settings
-  //1 practice
-  //2 delivery
+  //0 skillful
+  //1 delivery
+  //2 practice
+  public enum GameModeNum { SKILLFULL = 0, HAULAGE = 1, PRACTICE = 2 }
+  public enum GameStates { GARAGE = 0, TURNDATA = 1, MAINMENU = 2, OPTIONS = 3, BUYSTATE = 4, MODESELECT = 5, LEVELSELECT = 6, TRACTORBUY = 7, UNLOCKALL = 8 }
   public int GameState=2;
   public int OldState=2;
   public int TempGameState=-1;
