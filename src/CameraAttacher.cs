@@ -17,4 +17,9 @@ public class CameraAttacher : MonoBehaviour
 		Vector3 f = target.forward;
 		transform.position = new Vector3(p.x - f.x * distance, p.y + height, p.z - f.z * distance);
 	}
+
+	void LateUpdate()
+	{
+		SetOffsets();
+	}
 }

@@ -715,11 +715,11 @@ private int DeviceID = 3;
 			case 1:
 				if(GameMode == 1)
 				{
-					stateName = "IN GAME PRACTICE";
+					stateName = "IN GAME DELIVERY";
 				}
 				if(GameMode == 2)
 				{
-					stateName = "IN GAME DELIVERY";
+					stateName = "IN GAME PRACTICE";
 				}
 				break;
 			default:
@@ -2441,7 +2441,7 @@ private int DeviceID = 3;
 		}
 		else
 		{
-		return true;
+		return false;
 		}
 	      }
     	}

@@ -470,7 +470,7 @@ public void OptionsMenu_iPad3(){
 	
 	if(gMain.bEnableAccelerator){	
 	// Sensitivity is kept between 0.001 and 1.0 and can only be changed while tilt steering is on.
-	gMain.LowPassKernelWidthInSeconds = GUI.HorizontalSlider(new Rect(aspectx*18.000f, aspecty*230.000f, aspectx*289.000f, aspecty*46.000f), gMain.LowPassKernelWidthInSeconds, 0.001f, 1.0f);
+	gMain.LowPassKernelWidthInSeconds = GUI.HorizontalSlider(new Rect(aspectx*18.000f, aspecty*230.000f, aspectx*289.000f, aspecty*46.000f), (float)gMain.LowPassKernelWidthInSeconds, 0.001f, 1.0f);
 	}
 	gMain.HqTerrain = GUI.Toggle(new Rect(aspectx*25.0f, aspecty*130.0f, 64.0f, 64.0f), gMain.HqTerrain, string.Empty);
 	gMain.bEnableAccelerator = GUI.Toggle(new Rect(aspectx*175.0f, aspecty*130.0f, 64.0f, 64.0f), gMain.bEnableAccelerator, string.Empty);

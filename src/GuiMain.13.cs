@@ -14,7 +14,7 @@ public partial class GuiMain : MonoBehaviour
     {
         //Selection group left
         int yoffset = 300;
-        if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_HAULAGE)
+        if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
         {
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 223, aspectx * 215, aspecty * 89));
             GUI.Label(new Rect(aspectx * -15, aspecty * -417, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin2.customStyles[0]);
@@ -23,7 +23,7 @@ public partial class GuiMain : MonoBehaviour
             var FontStyle = GUI.skin.GetStyle("Label");
             FontStyle.normal.textColor = new Color32(238, 251, 66, 255);
             FontStyle.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.EGAMEMODE.EGAMEMODE_HAULAGE]);
+            GUI.Label(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
             int cnt = 0;
             if(!bShowLevelUnlockMessageWindow)
             {
@@ -136,7 +136,7 @@ public partial class GuiMain : MonoBehaviour
         }
         // Free ride has no level grid, only the mode banner and description. Its description bar
         // sits at y 406 rather than 436, clear of the Back/Next row.
-        if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_FREERIDE)
+        if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
         {
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 223, aspectx * 215, aspecty * 89));
             GUI.Label(new Rect(aspectx * -15, aspecty * -614, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin2.customStyles[0]);
@@ -145,7 +145,7 @@ public partial class GuiMain : MonoBehaviour
             var FontStyle = GUI.skin.GetStyle("Label");
             FontStyle.normal.textColor = new Color32(238, 251, 66, 255);
             FontStyle.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.EGAMEMODE.EGAMEMODE_FREERIDE]);
+            GUI.Label(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80, yoffset + aspecty * 406, aspectx * 671, aspecty * 56), "");
             GUI.Label(new Rect(aspectx * -22, aspecty * -824, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin2.customStyles[0]);
             GUI.skin = GarageMenuFontSkin40;
@@ -184,9 +184,9 @@ public partial class GuiMain : MonoBehaviour
                 // needs as one-based, hence the -1. In free ride it stays 0, so the first tractor
                 // is checked.
                 int garageSelect = 0;
-                if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_SKILLFULL)
+                if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
                     garageSelect = gMain.LevelSkillFull[gMain.CurrentSkillFullLevel].GetLevelNeedTractor() - 1;
-                else if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_HAULAGE)
+                else if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
                 {
                     garageSelect = gMain.LevelHaulage[gMain.CurrentHaulageLevel].GetLevelNeedTractor() - 1;
                     // The event records how many stars the previous level earned. Level 0 has no
@@ -227,7 +227,7 @@ public partial class GuiMain : MonoBehaviour
                     bShowSuccesWindow = false;
 
                     //RestartLevel
-                    if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_HAULAGE)
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
                     {
                         gMain.RestartLevel();
                     }
@@ -237,14 +237,14 @@ public partial class GuiMain : MonoBehaviour
                     // Moving forward pushes a new state by first raising stateIndex and then
                     // overwriting that slot. Whatever stack entries sat above it are discarded.
                     stateIndex++;
-                    stateManager[stateIndex] = (int)GameMain.EGAMESTATE.EGS_LEVEL_SCREEN;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
                     gMain.GameState = stateManager[stateIndex];
                 }
                 else
                 {
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = (int)GameMain.EGAMESTATE.EGS_TRACTOR_BUY;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TRACTORBUY;
                     gMain.GameState = stateManager[stateIndex];
                     // The tractor label is one-based, so garageSelect 2 is logged as "Traktor3".
                     string FLevelType = String.Format("Traktor{0}", garageSelect + 1);
@@ -269,7 +269,7 @@ public partial class GuiMain : MonoBehaviour
                     ButtonSound.PlayOneShot(ButtonSound.clip);
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = (int)GameMain.EGAMESTATE.EGS_UNLOCK_ALL_PURCHASE;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.UNLOCKALL;
                     gMain.GameState = stateManager[stateIndex];
                     FlurryAndroid.logEvent("delivery_unlock_all_click", false);
                 }
@@ -286,7 +286,7 @@ public partial class GuiMain : MonoBehaviour
     private void ShowUnlockAllMessageWindow_iPad3()
     {
         int yoffset = 300;
-        if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_HAULAGE)
+        if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
         {
             // lvlstoprice starts at 4 and is passed by ref, so countLockedAndMax2StarLevel may
             // change it. The value after the call is shown as the number of tractors included.
@@ -354,7 +354,7 @@ public partial class GuiMain : MonoBehaviour
                     ButtonSound.PlayOneShot(ButtonSound.clip);
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = (int)GameMain.EGAMESTATE.EGS_INAPP;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                     gMain.GameState = stateManager[stateIndex];
                     bNotEnoughCoins = false;
                 }
@@ -418,12 +418,12 @@ public partial class GuiMain : MonoBehaviour
                     // starts it directly. Only the level matching the current mode is unlocked.
                     gMain.SpendTapPoints(10000);
                     bShowLevelUnlockMessageWindow = false;
-                    if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_SKILLFULL)
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
                     {
                         gMain.LevelSkillFull[iCanUnlockLevelNum].SetUnlockState(true);
                         gMain.CurrentSkillFullLevel = iCanUnlockLevelNum;
                     }
-                    if (gMain.GameMode == GameMain.EGAMEMODE.EGAMEMODE_HAULAGE)
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
                     {
                         gMain.LevelHaulage[iCanUnlockLevelNum].SetUnlockState(true);
                         gMain.CurrentHaulageLevel = iCanUnlockLevelNum;
@@ -456,7 +456,7 @@ public partial class GuiMain : MonoBehaviour
                 // from the shop shows the level grid rather than this dialog.
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = (int)GameMain.EGAMESTATE.EGS_INAPP;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
                 bNotEnoughCoins = false;
                 bShowLevelUnlockMessageWindow = false;

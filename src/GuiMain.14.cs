@@ -19,7 +19,7 @@ public partial class GuiMain : MonoBehaviour
 			bg.pixelInset = new Rect(guioffsetx-210*aspectx, -130*aspecty, 380*aspectx, 190*aspecty);	
 		}
 
-        if (gMain.GameMode==(int)GameMain.GameMode_Types.Manual)
+        if (gMain.GameMode==(int)GameMain.GameModeNum.HAULAGE)
         {
 
             GUI.BeginGroup(new Rect(guioffsetx+aspectx* 66, ypos + aspecty * 223, aspectx * 215, aspecty * 89));
@@ -34,7 +34,7 @@ public partial class GuiMain : MonoBehaviour
             // GarageMenuFontSkin40 is drawn yellow and centred until it is reset.
             BoardListStyle.normal.textColor = new Color32(238, 251, 66, 255);
             BoardListStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label (new Rect (guioffsetx+aspectx* 66, ypos + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames [(int)GameMain.GameMode_Types.Manual]);
+			GUI.Label (new Rect (guioffsetx+aspectx* 66, ypos + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames [(int)GameMain.GameModeNum.HAULAGE]);
 			
 			// bNotEnoughCoins picks between the offer page and the shortfall page. Every button on
 			// the shortfall page clears it again.
@@ -96,7 +96,7 @@ public partial class GuiMain : MonoBehaviour
 	                    bShowSuccesWindow = false;
 						
 						
-						if (gMain.GameMode == (int)GameMain.GameMode_Types.Manual)
+						if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 	                    {
                 	        gMain.RestartLevel();
                 	    }
@@ -106,7 +106,7 @@ public partial class GuiMain : MonoBehaviour
 						stateIndex++;
         					
         				//remember the state
-						stateManager[stateIndex] = (int)GameMain.GameState_types.Gameplay;
+						stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
                         gMain.GameState = stateManager[stateIndex];
 				
 					}
@@ -141,7 +141,7 @@ public partial class GuiMain : MonoBehaviour
 						// shop can pop back to it.
 						gMain.OldState = stateManager[stateIndex];
 	                    stateIndex++;
-        				stateManager[stateIndex] = (int)GameMain.GameState_types.InAppMenu;
+        				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
         				gMain.GameState = stateManager[stateIndex];
 	                    bNotEnoughCoins = false;
 	                }
@@ -429,7 +429,7 @@ public partial class GuiMain : MonoBehaviour
                     // This pushes the shop the same way as in the tractor dialog, leaving the
                     // current state below it for the return.
                     stateIndex++;
-    				stateManager[stateIndex] = (int)GameMain.GameState_types.InAppMenu;
+    				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
     				gMain.GameState = stateManager[stateIndex];
                 bFuelNotEnoughCoins = false;
                 bShowNotEnoughtCoinFuel = false;

@@ -11,7 +11,7 @@ public void GarageMenu_iphone()
 {
 int MyOffset=50;
 
-// currentCar is treated as running from 1 to 6 here: Next is hidden on 6 and Prev on 1, so
+// currentCar is treated as running from 0 to 6 here: Next is hidden on 6 and Prev on 0, so
 // NextCar/PrevCar are never offered past those ends.
 if(currentCar==6)
 {
@@ -22,7 +22,7 @@ else
 	bEnableNextButton=true;
 }
 
-if(currentCar==1)
+if(currentCar==0)
 {
 	bEnablePrewButton=false;
 }

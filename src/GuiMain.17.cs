@@ -60,7 +60,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		if(MainMusic)
 		{
-		  MainMusic.audio.volume =  gMain.MusicValue/100.0f;
+		  MainMusic.audio.volume =  (float)gMain.MusicValue/100.0f;
 		}
 		
 		
@@ -70,28 +70,28 @@ public partial class GuiMain : MonoBehaviour
 		
 		  if(SfxMain)
 		  {
-		    SfxMain.volume =  gMain.SoundFxValue/100.0f;
+		    SfxMain.volume =  (float)gMain.SoundFxValue/100.0f;
 		  }
 		}
 		
 		if(ConnectSound)
 		{
-		  ConnectSound.audio.volume =  gMain.SoundFxValue/100.0f;
+		  ConnectSound.audio.volume =  (float)gMain.SoundFxValue/100.0f;
 		}
 		
 		if(buttonSound)
 		{
-		  buttonSound.audio.volume =  gMain.SoundFxValue/100.0f;
+		  buttonSound.audio.volume =  (float)gMain.SoundFxValue/100.0f;
 		}
 						
 		if(LevelOverSound)
 		{
-		  LevelOverSound.audio.volume =  gMain.SoundFxValue/100.0f;
+		  LevelOverSound.audio.volume =  (float)gMain.SoundFxValue/100.0f;
 		}
 		
 		if(CoinSound)
 		{
-		  CoinSound.audio.volume =  gMain.SoundFxValue/100.0f;
+		  CoinSound.audio.volume =  (float)gMain.SoundFxValue/100.0f;
 		}
 				
 		// Only a change of the toggle swaps the terrain shader, so the material is not reassigned
@@ -103,9 +103,7 @@ public partial class GuiMain : MonoBehaviour
 			
 			GameObject terrain = GameObject.Find ("terrain2");	
 					
-			// This tests the class's own HqTerrain member, not gMain.HqTerrain, which is the value
-			// the toggle sets.
-			if(HqTerrain == true)
+			if(gMain.HqTerrain == true)
 			{
 				if(terrain)
 				{

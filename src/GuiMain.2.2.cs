@@ -301,7 +301,7 @@ public partial class GuiMain : MonoBehaviour
 		if(GUI.Button(new Rect(aspectx*-38,aspecty*-887,aspectx*1024,aspecty*1024),string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
-  			gMain.DisplayIABData("farm_coins_f");
+  			gMain.DisplayIABData("farm2_coins_f");
 			
    			// The 2,250,000 pack logs "2250", following the thousands rule used by the other
    			// packs.

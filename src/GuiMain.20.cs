@@ -295,11 +295,11 @@ public partial class GuiMain : MonoBehaviour
         GUI.skin = MenuGuiSkin;
         // Sliders work in 0 to 100. Volumes below divide by 100 to get Unity's 0 to 1 range, so 75
         // becomes 0.75.
-        gMain.MusicValue = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 30, aspectx * 289, aspecty * 46), gMain.MusicValue, 0, 100);
-        gMain.SoundFxValue = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 85, aspectx * 289, aspecty * 46), gMain.SoundFxValue, 0, 100);
+        gMain.MusicValue = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 30, aspectx * 289, aspecty * 46), (float)gMain.MusicValue, 0, 100);
+        gMain.SoundFxValue = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 85, aspectx * 289, aspecty * 46), (float)gMain.SoundFxValue, 0, 100);
 
         if (gMain.bEnableAccelerator)
-            gMain.LowPassKernelWidthInSeconds = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 230, aspectx * 289, aspecty * 46), gMain.LowPassKernelWidthInSeconds, .001f, 1);
+            gMain.LowPassKernelWidthInSeconds = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 230, aspectx * 289, aspecty * 46), (float)gMain.LowPassKernelWidthInSeconds, .001f, 1);
 
         // The toggles are fixed at 32 pixels and do not scale with aspect like the rest of the
         // panel.

@@ -14,10 +14,10 @@ public partial class GuiMain : MonoBehaviour {
         // The offset is scaled by aspecty, but on the iPhone 5 it is a fixed 125 that is not
         // scaled.
         int PositionY = (int)(100 * aspecty);
-        if (DeviceID == (int)DeviceStatus.DEVICE_IPHONE_5)
+        if (DeviceID == 5)
             PositionY = 125;
 
-        if (gMain.GameMode == (int)GameMode.MODE_DELIVERY)
+        if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
         {
             // The group clips a 1024x1024 sprite sheet drawn at a negative offset, so only the
             // region inside the group shows. Changing either the group size or the offset shows a
@@ -155,7 +155,7 @@ public partial class GuiMain : MonoBehaviour {
 
         }//end of if(gMain.GameMode == 1)
 
-        if (gMain.GameMode == (int)GameMode.MODE_RACE)
+        if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
         {
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66,PositionY + aspecty * 223,aspectx*215, aspecty*89));
             GUI.Label(new Rect(aspectx*-15,aspecty*-614,aspectx*1024, aspecty*1024),"", MenuGuiSkin2.customStyles[0]);
@@ -206,14 +206,14 @@ public partial class GuiMain : MonoBehaviour {
                 // It stays 0 in race mode, so race always checks the first tractor.
                 int BuyedTractorNum = 0;
 
-                if (gMain.GameMode == (int)GameMode.MODE_SKILL)
+                if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
                 {
                     // GetLevelNeedTractor is 1-based and buyedTractor is 0-based, so a level
                     // needing tractor 3 checks buyedTractor[2].
                     BuyedTractorNum = gMain.LevelSkillFull[gMain.CurrentSkillFullLevel].GetLevelNeedTractor() - 1;
                 }
 
-                if (gMain.GameMode == (int)GameMode.MODE_DELIVERY)
+                if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
                 {
                     BuyedTractorNum = gMain.LevelHaulage[gMain.CurrentHaulageLevel].GetLevelNeedTractor() - 1;
                     
@@ -246,7 +246,7 @@ public partial class GuiMain : MonoBehaviour {
                     gMain.bShowTurnFinishedWindow = false;
                     gMain.bLevelFinished = false;
                     bShowSuccesWindow = false;
-                    if (gMain.GameMode == (int)GameMode.MODE_DELIVERY)
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
                         gMain.RestartLevel();
 
                     gMain.levelStart = true;
@@ -307,7 +307,7 @@ public partial class GuiMain : MonoBehaviour {
     /// </summary>
     private void ShowUnlockAllMessageWindow_iphone4() {
         int PositionY = (int)(100 * aspecty);
-        if (gMain.GameMode == (int)GameMode.MODE_DELIVERY) {
+        if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE) {
             // levelNum goes in by ref; the 4 is a starting value that countLockedAndMax2StarLevel
             // may replace before it is shown as the number of tractors.
             int levelNum = 4;
@@ -465,13 +465,13 @@ public partial class GuiMain : MonoBehaviour {
                     bShowLevelUnlockMessageWindow = false;
                     // Only skill and delivery levels can be unlocked. In any other mode the coins
                     // are spent and nothing is unlocked.
-                    if (gMain.GameMode == (int)GameMode.MODE_SKILL)
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
                     {
                         gMain.LevelSkillFull[iCanUnlockLevelNum].SetUnlockState(true);
                         gMain.CurrentSkillFullLevel = iCanUnlockLevelNum;
                     }
 
-                    if (gMain.GameMode == (int)GameMode.MODE_DELIVERY)
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
                     {
                         gMain.LevelHaulage[iCanUnlockLevelNum].SetUnlockState(true);
                         gMain.CurrentHaulageLevel = iCanUnlockLevelNum;

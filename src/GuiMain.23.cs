@@ -25,7 +25,7 @@ public partial class GuiMain : MonoBehaviour
 		}
 		
 	
-		if(gMain.GameMode == GameMain.GAMEMODE_DELIVERY)
+		if(gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 		{
 					
 			GUI.BeginGroup(new Rect(guioffsetx+aspectx*30,sizey+aspecty*243,aspectx*215,aspecty*89));
@@ -102,7 +102,7 @@ public partial class GuiMain : MonoBehaviour
 						gMain.bLevelFinished = false;
 						bShowSuccesWindow = false;
 						
-						if(gMain.GameMode == GameMain.GAMEMODE_DELIVERY)	gMain.RestartLevel();
+						if(gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)	gMain.RestartLevel();
 	
 					// stateIndex drops by one and then rises again, so the net change is zero.
 					// OldState gets the state beneath the current top, and the top entry itself is
@@ -110,7 +110,7 @@ public partial class GuiMain : MonoBehaviour
 					stateIndex--;
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = (int)STATE.STATE_INGAMEMENU;
+					stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
 					gMain.GameState = stateManager[stateIndex]; 	
 						
 						
@@ -156,7 +156,7 @@ public partial class GuiMain : MonoBehaviour
 					
 	
 					stateIndex++;
-					stateManager[stateIndex] = (int)STATE.STATE_SHOP;
+					stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 					gMain.GameState = stateManager[stateIndex]; 					
 					
 					// Clearing the flag means that returning from the shop shows the buy offer
@@ -440,7 +440,7 @@ public partial class GuiMain : MonoBehaviour
 				gMain.OldState = stateManager[stateIndex];
 				
 				stateIndex++;
-				stateManager[stateIndex] = (int)STATE.STATE_SHOP;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex]; 
 				
 				// Both flags are cleared so the fuel dialog stays closed after returning from the

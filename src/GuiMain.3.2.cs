@@ -64,7 +64,7 @@ public partial class GuiMain : MonoBehaviour
 			// stateIndex must stay within the array.
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex++;
-			stateManager[stateIndex] = (int)GameMain.GAMESTATE.COINSHOPMENU;
+			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			
 			gMain.GameState = (int)stateManager[stateIndex];
 		}
@@ -126,7 +126,7 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex++;
-			stateManager[stateIndex] = (int)GameMain.GAMESTATE.COINSHOPMENU;
+			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			
 			gMain.GameState = (int)stateManager[stateIndex];
 		}

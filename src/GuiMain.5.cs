@@ -71,9 +71,8 @@ public partial class GuiMain : MonoBehaviour
 			int num5 = Mathf.CeilToInt((float)this.gMain.restSeconds);
 			int num6 = num5 % 60;
 			int num7 = num5 / 60 % 60;
-			// The third field divides by 60 and then by 24. For 125 s this gives 00:02:05, and the
-			// leading field stays 0 until num5 reaches 1440.
-			int num8 = num5 / 60 / 24 % 60;
+			// The leading field is whole hours: 125 s gives 00:02:05 and 3725 s gives 01:02:05.
+			int num8 = num5 / 3600 % 24;
 			num = num5;
 			text = string.Format("{0:00}:{1:00}:{2:00}", num8, num7, num6);
 			// The formatted text is parsed back into a DateTime to feed the star lookup. The same
@@ -230,7 +229,7 @@ public partial class GuiMain : MonoBehaviour
 			int num = Mathf.CeilToInt((float)this.gMain.restSeconds2);
 			int num2 = num % 60;
 			int num3 = num / 60 % 60;
-			int num4 = num / 60 / 24 % 60;
+			int num4 = num / 3600 % 24;
 			string text = string.Format("{0:00}:{1:00}:{2:00}", num4, num3, num2);
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			// Only game modes 1 and 2 log an event; other modes restart without one.
@@ -316,7 +315,7 @@ public partial class GuiMain : MonoBehaviour
 			int num = Mathf.CeilToInt((float)this.gMain.restSeconds2);
 			int num2 = num % 60;
 			int num3 = num / 60 % 60;
-			int num4 = num / 60 / 24 % 60;
+			int num4 = num / 3600 % 24;
 			string text = string.Format("{0:00}:{1:00}:{2:00}", num4, num3, num2);
 			if (this.gMain.GameMode == 2)
 			{

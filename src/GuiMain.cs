@@ -8,7 +8,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
     /// </summary>
     public void GarageMenu()
     {
-        // currentCar runs from 1 to 6, so Next is hidden on the last tractor and Prev on the
+        // currentCar runs from 0 to 6, so Next is hidden on the last tractor and Prev on the
         // first. PrevCar and NextCar can then never step outside that range.
         if (currentCar == 6)
         {
@@ -18,7 +18,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         {
             bEnableNextButton = true;
         }
-        if (currentCar == 1)
+        if (currentCar == 0)
         {
             bEnablePrewButton = false;
         }
@@ -404,7 +404,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
 
         if (audioSource)
         {
-            audioSource.audio.volume = gMain.MusicValue / 100;
+            audioSource.audio.volume = (float)gMain.MusicValue / 100;
         }
         if (sicleMainCamera)
         {
@@ -413,24 +413,24 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
             AudioSource temp = sicleMainCamera.GetComponent<AudioSource>();
             if (temp)
             {
-                temp.volume = gMain.SoundFxValue / 100;
+                temp.volume = (float)gMain.SoundFxValue / 100;
             }
         }
         if (connectSoundSrc)
         {
-            connectSoundSrc.audio.volume = gMain.SoundFxValue / 100;
+            connectSoundSrc.audio.volume = (float)gMain.SoundFxValue / 100;
         }
         if (buttonSoundSrc)
         {
-            buttonSoundSrc.audio.volume = gMain.SoundFxValue / 100;
+            buttonSoundSrc.audio.volume = (float)gMain.SoundFxValue / 100;
         }
         if (levelOverSoundSrc)
         {
-            levelOverSoundSrc.audio.volume = gMain.SoundFxValue / 100;
+            levelOverSoundSrc.audio.volume = (float)gMain.SoundFxValue / 100;
         }
         if (coinSoundSrc)
         {
-            coinSoundSrc.audio.volume = gMain.SoundFxValue / 100;
+            coinSoundSrc.audio.volume = (float)gMain.SoundFxValue / 100;
         }
 
         // OldHqTerrain remembers the last applied setting, so the shader swap and click sound

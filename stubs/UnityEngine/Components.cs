@@ -35,6 +35,7 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Shader shader;
+		public Color color = Color.white;
 		public void SetTexture(string propertyName, Texture texture) { }
 		public void SetTextureScale(string propertyName, Vector2 scale) { }
 	}

@@ -51,7 +51,7 @@ namespace UnityEngine
 		public Rect rect;
 		public string text;
 
-		public override string ToString() { return kind + " " + rect + " " + text; }
+		public override string ToString() { return kind + " " + rect + " " + text.Replace("\n", "\\n"); }
 	}
 
 	public static class GUI

@@ -16,7 +16,10 @@ namespace UnityEngine
 
 		public static implicit operator bool(Object o) { return !IsDead(o); }
 
-		static bool IsDead(Object o) { return o is null || o.destroyed; }
+		static bool IsDead(Object o)
+		{
+			return o is null || o.destroyed || (o is Component c && !(c.gameObject is null) && c.gameObject.destroyed);
+		}
 
 		public static bool operator ==(Object a, Object b)
 		{
@@ -34,7 +37,13 @@ namespace UnityEngine
 		{
 			if (IsDead(obj)) return;
 			obj.destroyed = true;
-			if (obj is GameObject go) Scene.objects.Remove(go);
+			if (obj is GameObject go)
+				foreach (GameObject o in Scene.objects.ToArray())
+					if (o == go || o.transform.IsChildOf(go.transform))
+					{
+						o.destroyed = true;
+						Scene.objects.Remove(o);
+					}
 		}
 
 		/// <summary>A copy of a prefab named "X(Clone)" put into the scene at the given pose.</summary>
