@@ -247,6 +247,8 @@ public class LevelDescriptor
 	/// <summary>On unhooking in the target: a load with items missing is barely delivered.</summary>
 	public void CheckCargo(GameMain gm)
 	{
+		if (!gm.TargetFinished)
+			return;
 		if (CargoOnTrailer() < Scenarios[currentScenario].iMaxCargoNum)
 			LostCargoInLevel++;
 	}
