@@ -92,18 +92,24 @@ public class GameHost
 		Frames(2);
 	}
 
-	/// <summary>The car touches the collider NAME for one frame (stands in for physics).</summary>
+	/// <summary>The car, and the trailer hooked to it, touch the collider NAME for one frame (stands
+	/// in for physics).</summary>
 	public void Trigger(string name)
 	{
 		GameObject car = Game.pcarSc != null ? Game.pcarSc.carObj : null;
 		if (!car)
 			throw new InvalidOperationException("no car in the scene");
+		HingeJoint joint = car.GetComponent<HingeJoint>();
+		GameObject[] touching = { car, joint && joint.connectedBody ? joint.connectedBody.gameObject : null };
 		GameObject target = GameObject.Find(name) ?? new GameObject(name);
 		Collider collider = target.GetComponent<Collider>() ?? target.AddComponent<Collider>();
-		car.SendMessage("OnTriggerEnter", collider, SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject vehicle in touching)
+			if (vehicle)
+				vehicle.SendMessage("OnTriggerEnter", collider, SendMessageOptions.DontRequireReceiver);
 		Frame();
-		if (car)
-			car.SendMessage("OnTriggerExit", collider, SendMessageOptions.DontRequireReceiver);
+		foreach (GameObject vehicle in touching)
+			if (vehicle)
+				vehicle.SendMessage("OnTriggerExit", collider, SendMessageOptions.DontRequireReceiver);
 		Frame();
 	}
 
