@@ -327,6 +327,12 @@ public partial class GuiMain : MonoBehaviour
 	/// becomes the level that Next starts.</summary>
 	void SelectLevel()
 	{
+		// An offer closed with its level still locked gives the selection back to the level that
+		// Next starts, so that a new tap on the locked level offers it again.
+		bool skillful = gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL;
+		LevelDescriptor offered = (skillful ? gMain.LevelSkillFull : gMain.LevelHaulage)[iCanUnlockLevelNum];
+		if (!bShowLevelUnlockMessageWindow && offered.bSelected && offered.bOldSelectedSate && !offered.isUnlocked())
+			SetUnSelectState(skillful ? gMain.CurrentSkillFullLevel : gMain.CurrentHaulageLevel);
 		int level = 0;
 		bool locked = false;
 		if (!iSSelectedLevel(ref level, ref locked))
