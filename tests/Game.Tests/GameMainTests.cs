@@ -66,10 +66,9 @@ public class GameMainTests
 	}
 
 	// Hooks the trailer by its join collider, brings it and the tractor onto the target, unhooks.
-	static void Deliver(GameHost h, string join, string joined)
+	static void Deliver(GameHost h, string join)
 	{
 		h.Trigger(join);
-		Trailer(joined, "OnTriggerEnter", "Plane");
 		h.Trigger("Plane");
 		Unhook(h);
 	}
@@ -158,7 +157,6 @@ public class GameMainTests
 		Assert.True(g.bCargoJoined);
 		Assert.NotNull(GameObject.Find("checker(Clone)"));
 		Assert.Same(GameObject.Find("Ut01_b(Clone)").transform, GameObject.Find("cargo_hay(Clone)").transform.parent);
-		Trailer("Ut01_b(Clone)", "OnTriggerEnter", "Plane");
 		h.Trigger("Plane");
 		Assert.True(g.TargetFinished);
 		Unhook(h);
@@ -168,7 +166,7 @@ public class GameMainTests
 
 		Click(h, "OK");
 		DriveOff(h);
-		Deliver(h, "vontato_utanfuto_04", "Ut04_b(Clone)");
+		Deliver(h, "vontato_utanfuto_04");
 		Assert.True(g.bLevelFinished);
 		Assert.Equal(new[] { 1, 0 }, new[] { level.currentScenario, level.LostCargoInLevel });
 	}
@@ -179,12 +177,11 @@ public class GameMainTests
 		// Level 2: two loads of logs, the second one short of a log: 1 of 2 fully delivered, 2 stars.
 		GameHost h = Play(1);
 		GameMain g = h.Game;
-		Deliver(h, "vontato_utanfuto_02", "Ut02_b(Clone)");
+		Deliver(h, "vontato_utanfuto_02");
 		Click(h, "OK");
 		DriveOff(h);
 		h.Trigger("vontato_utanfuto_02");
 		Item("cargo_logs(Clone)", 1).position = new Vector3(50, 0, 0);
-		Trailer("Ut02_b(Clone)", "OnTriggerEnter", "Plane");
 		h.Trigger("Plane");
 		Unhook(h);
 		Click(h, "OK");
@@ -237,7 +234,6 @@ public class GameMainTests
 	{
 		GameHost h = Play(3);
 		h.Trigger("vontato_utanfuto_01");
-		Trailer("Ut01_b(Clone)", "OnTriggerEnter", "Plane");
 		Trailer("Ut01_b(Clone)", "OnTriggerEnter", "Wall01");
 		h.Trigger("Plane");
 		Assert.False(h.Game.TargetFinished);
@@ -260,7 +256,7 @@ public class GameMainTests
 		Assert.Same(GameObject.Find("Ut01(Clone)").transform, GameObject.Find("cargo_hay(Clone)").transform.parent);
 
 		DriveOff(h);
-		Deliver(h, "vontato_utanfuto_01", "Ut01_b(Clone)");
+		Deliver(h, "vontato_utanfuto_01");
 		Assert.Equal(new[] { 1, 1 }, new[] { level.currentScenario, level.LostCargoInLevel });
 	}
 
@@ -288,7 +284,7 @@ public class GameMainTests
 		GameHost h = Play(3);
 		LevelDescriptor level = h.Game.LevelHaulage[3];
 		Item("cargo_hay(Clone)", 1).position = new Vector3(50, 0, 0);
-		Deliver(h, "vontato_utanfuto_01", "Ut01_b(Clone)");
+		Deliver(h, "vontato_utanfuto_01");
 		Click(h, "OK");
 
 		h.Touch(834, 698);
