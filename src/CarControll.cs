@@ -33,6 +33,13 @@ public class CarControll : MonoBehaviour
 			gm.TriggerEnterUT(other);
 			return;
 		}
+		if (other.name == "CamColl")
+		{
+			// Near a trailer's hitch: the camera rises to show it.
+			CameramoveUp = true;
+			gm.CameraMoveUp(this);
+			return;
+		}
 		lastCollider = other;
 		gm.TriggerEnterCar(other);
 	}
@@ -43,6 +50,12 @@ public class CarControll : MonoBehaviour
 		if (gameObject != gm.pcarSc.carObj)
 		{
 			gm.TriggerExitUT(other);
+			return;
+		}
+		if (other.name == "CamColl")
+		{
+			CameramoveUp = false;
+			gm.CameraMoveDown(this);
 			return;
 		}
 		if (other == lastCollider)

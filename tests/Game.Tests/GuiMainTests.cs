@@ -292,6 +292,31 @@ public class GuiMainTests : IDisposable
 	}
 
 	[Fact]
+	public void TutorialPagesFollowTheFirstDelivery()
+	{
+		Start();
+		ToLevelChoice();
+		Click("Next");
+		Click("OK");
+		Click("YES");
+		AssertDrawn("Welcome to the Farm");
+		Click("OK");
+		host.Trigger("CamColl");            // near the trailer's hitch
+		AssertDrawn("Now connect the cargo");
+		Click("OK");
+		host.Trigger("vontato_utanfuto_01");
+		AssertDrawn("Now take the cargo");
+		Click("OK");
+		host.Trigger("Plane");
+		AssertDrawn("Now press the disconnect button");
+		Assert.False(host.Game.bIngameMenuActive);
+		Click("OK");
+		Touch("ingame_connect_iphone");
+		host.Frame();
+		AssertDrawn("Succesfully finished");
+	}
+
+	[Fact]
 	public void SuccessWindowPaysCoinsAndStarsAndUnlocksTheNextLevel()
 	{
 		Start();
