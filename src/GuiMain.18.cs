@@ -413,8 +413,8 @@ public partial class GuiMain : MonoBehaviour
 					// of index 3.
 					if (gMain.CurrentHaulageLevel > 0)
 					{
-						string prevStars = string.Format("{0}", gMain.LevelHaulage[gMain.CurrentHaulageLevel - 1].GetStarNum());
-						string eventName = string.Format("delivery_level{0}_start_click", gMain.CurrentHaulageLevel + 1);
+						string prevStars = $"{gMain.LevelHaulage[gMain.CurrentHaulageLevel - 1].GetStarNum()}";
+						string eventName = $"delivery_level{gMain.CurrentHaulageLevel + 1}_start_click";
 						Dictionary<string, string> parameters = new Dictionary<string, string>();
 						parameters.Add("prevLevelstar", prevStars);
 						FlurryAndroid.logEvent(eventName, parameters, false);
@@ -424,7 +424,7 @@ public partial class GuiMain : MonoBehaviour
 						// The first haulage level has no previous level, so "0" is sent instead of
 						// reading index -1.
 						string prevStars = "0";
-						string eventName2 = string.Format("delivery_level{0}_start_click", gMain.CurrentHaulageLevel + 1);
+						string eventName2 = $"delivery_level{gMain.CurrentHaulageLevel + 1}_start_click";
 						Dictionary<string, string> parameters2 = new Dictionary<string, string>();
 						parameters2.Add("prevLevelstar", prevStars);
 						FlurryAndroid.logEvent(eventName2, parameters2, false);
@@ -460,7 +460,7 @@ public partial class GuiMain : MonoBehaviour
 					gMain.GameState = stateManager[stateIndex];
 					// The tractor name in the event is 1-based. For example, tractorIndex 0 is
 					// logged as "Traktor1".
-					string tractorName = string.Format("Traktor{0}", tractorIndex + 1);
+					string tractorName = $"Traktor{tractorIndex + 1}";
 					Dictionary<string, string> parameters3 = new Dictionary<string, string>();
 					parameters3.Add("traktor", tractorName);
 					FlurryAndroid.logEvent("Delivery buytractor screen", parameters3, false);
