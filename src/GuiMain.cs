@@ -391,7 +391,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         gMain.MusicValue = GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 60, aspectx * 289, aspecty * 46), (float)gMain.MusicValue, 0.0f, 100.0F);
         gMain.SoundFxValue = GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 120, aspectx * 289, aspecty * 46), (float)gMain.SoundFxValue, 0.0f, 100.0F);
         // The toggle is a fixed 32 by 32 pixels and does not scale with aspectx or aspecty.
-        HqTerrain = GUI.Toggle(new Rect(aspectx * 25, aspecty * 200, 32, 32), HqTerrain, string.Empty);
+        HqTerrain = gMain.HqTerrain = GUI.Toggle(new Rect(aspectx * 25, aspecty * 200, 32, 32), HqTerrain, string.Empty);
 
         // GameObject.Find runs on every frame. An object that is missing or inactive is not found,
         // and its volume is skipped.

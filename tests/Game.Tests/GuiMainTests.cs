@@ -19,7 +19,7 @@ public class GuiMainTests : IDisposable
 	}
 
 	// A new game on its own save folder, the update notice of a first start closed.
-	void Start(string dir = null)
+	void Start(string dir = null, int width = 1024, int height = 768)
 	{
 		FlurryAndroid.Reset();
 		TapjoyAndroid.Reset();
@@ -27,7 +27,7 @@ public class GuiMainTests : IDisposable
 		AdMobAndroid.Reset();
 		ChartBoostAndroid.Reset();
 		folder = dir ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-		host = new GameHost(1024, 768, folder);
+		host = new GameHost(width, height, folder);
 		host.Frame();
 		if (Drawn("OK"))
 			Click("OK");
@@ -145,6 +145,17 @@ public class GuiMainTests : IDisposable
 		Assert.False(host.Game.HqTerrain);
 		Assert.True(host.Game.bEnableAccelerator);
 		Assert.False(host.Gui.bShowNewUpdate, "the update notice was already read");
+	}
+
+	[Fact]
+	public void PlainFamilyTerrainOptionIsSaved()
+	{
+		Start(null, 800, 480);
+		Click("Options");
+		Tap(Nth("Toggle", 0));              // HQ TERRAIN
+		Click("Back");
+		Start(folder, 800, 480);
+		Assert.False(host.Game.HqTerrain);
 	}
 
 	[Fact]
