@@ -10,15 +10,21 @@ public class GameMainTests
 {
 	static GameHost Start(string dir)
 	{
-		FlurryAndroid.Reset();
-		TapjoyAndroid.Reset();
-		IABAndroid.Reset();
-		AdMobAndroid.Reset();
-		ChartBoostAndroid.Reset();
+		HostTests.ResetSdks();
 		return new GameHost(1024, 768, dir);
 	}
 
 	static string NewDir() { return Path.Combine(Path.GetTempPath(), "gamemain-" + Guid.NewGuid().ToString("N")); }
+
+	// A game in practice mode, its tractor on the field.
+	static GameHost Practice()
+	{
+		GameHost h = Start(NewDir());
+		h.Game.GameMode = 2;
+		h.Game.GameState = 1;
+		h.Frame();
+		return h;
+	}
 
 	// Starts a delivery level the way the level screen does, and closes its brief.
 	static GameHost Play(int level, GameHost h = null)
@@ -193,11 +199,8 @@ public class GameMainTests
 	[Fact]
 	public void PracticeRestartPutsTrailersBack()
 	{
-		GameHost h = Start(NewDir());
+		GameHost h = Practice();
 		GameMain g = h.Game;
-		g.GameMode = 2;
-		g.GameState = 1;
-		h.Frame();
 		GameObject ut = GameObject.Find("Ut02");
 		Vector3 home = ut.transform.position;
 		ut.transform.position = new Vector3(30, 0, 0);
@@ -314,11 +317,8 @@ public class GameMainTests
 	[Fact]
 	public void GasBurnsFuelUnlessItIsUnlimited()
 	{
-		GameHost h = Start(NewDir());
+		GameHost h = Practice();
 		GameMain g = h.Game;
-		g.GameMode = 2;
-		g.GameState = 1;
-		h.Frame();
 		TraktorAttribute tractor = g.Traktors[g.SelectedCar];
 		tractor.iCurrentFuel = 10;
 

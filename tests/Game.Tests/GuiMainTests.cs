@@ -21,11 +21,7 @@ public class GuiMainTests : IDisposable
 	// A new game on its own save folder, the update notice of a first start closed.
 	void Start(string dir = null, int width = 1024, int height = 768)
 	{
-		FlurryAndroid.Reset();
-		TapjoyAndroid.Reset();
-		IABAndroid.Reset();
-		AdMobAndroid.Reset();
-		ChartBoostAndroid.Reset();
+		HostTests.ResetSdks();
 		folder = dir ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 		host = new GameHost(width, height, folder);
 		host.Frame();

@@ -11,7 +11,8 @@ public class HostTests
 		return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 	}
 
-	static void ResetSdks()
+	// The SDK stand-ins keep their state and subscribers across games: each test starts clean.
+	internal static void ResetSdks()
 	{
 		FlurryAndroid.Reset();
 		TapjoyAndroid.Reset();
