@@ -1,5 +1,6 @@
 // Stand-in for the Flurry analytics Android plug-in: records logged events and
-// the session state in memory instead of sending them anywhere.
+// the session state in memory instead of sending them anywhere, and names each event on
+// standard error, the game's log.
 // This is a stand-in written from the game's calls, not the SDK.
 
 using System.Collections.Generic;
@@ -48,6 +49,7 @@ public static class FlurryAndroid
             ? new Dictionary<string, string>()
             : new Dictionary<string, string>(parameters);
         Events.Add(new KeyValuePair<string, Dictionary<string, string>>(eventName, copy));
+        System.Console.Error.WriteLine("Flurry " + eventName + (copy.Count > 0 ? " " + string.Join(", ", System.Linq.Enumerable.Select(copy, p => p.Key + "=" + p.Value)) : ""));
     }
 
     /// <summary>Clears the logged events and the session state.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's immediate-mode GUI. Nothing is drawn: every control is recorded
-// with its visible rectangle and its text (or its style's name when the text is empty), and a tap
+// with its visible rectangle and its text (or its style's name when the text is empty; a toggle
+// that is on adds " on"), and a tap
 // that the host queued is hit-tested the way the engine does: the first control drawn whose
 // visible rectangle holds the point takes it.
 using System.Collections.Generic;
@@ -91,7 +92,7 @@ namespace UnityEngine
 			if (groups.Count > 0) groups.Pop();
 		}
 
-		static bool Record(string kind, Rect position, string text, GUIStyle style, out Rect visible)
+		static bool Record(string kind, Rect position, string text, GUIStyle style, out Rect visible, bool on = false)
 		{
 			float ox = 0, oy = 0;
 			float left = float.MinValue, top = float.MinValue, right = float.MaxValue, bottom = float.MaxValue;
@@ -106,14 +107,14 @@ namespace UnityEngine
 			visible = new Rect(x1, y1, System.Math.Max(0, x2 - x1), System.Math.Max(0, y2 - y1));
 			if (visible.width <= 0 || visible.height <= 0) return false;
 			string shown = string.IsNullOrEmpty(text) ? "[" + (style != null ? style.name : skin.name) + "]" : text;
-			Controls.Add(new GUIControl { kind = kind, rect = visible, text = shown });
+			Controls.Add(new GUIControl { kind = kind, rect = visible, text = shown + (on ? " on" : "") });
 			if (kind == "Label" || click == null || !visible.Contains(click.Value)) return false;
 			return true;
 		}
 
-		static bool Take(string kind, Rect position, string text, GUIStyle style, out Rect visible)
+		static bool Take(string kind, Rect position, string text, GUIStyle style, out Rect visible, bool on = false)
 		{
-			bool hit = Record(kind, position, text, style, out visible);
+			bool hit = Record(kind, position, text, style, out visible, on);
 			if (hit) click = null;
 			return hit;
 		}
@@ -137,7 +138,7 @@ namespace UnityEngine
 		public static bool Toggle(Rect position, bool value, string text, GUIStyle style)
 		{
 			Rect visible;
-			return Take("Toggle", position, text, style, out visible) ? !value : value;
+			return Take("Toggle", position, text, style, out visible, value) ? !value : value;
 		}
 
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's static services. The host sets the screen, the touches, the
-// frame time and the data folder; the rest only records the last value it was given.
+// frame time and the data folder; the rest only records the last value it was given, and a page
+// opened is also named on standard error, the game's log.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -40,7 +41,11 @@ namespace UnityEngine
 		public static int targetFrameRate;
 		public static readonly List<string> openedUrls = new List<string>();
 
-		public static void OpenURL(string url) { openedUrls.Add(url); }
+		public static void OpenURL(string url)
+		{
+			openedUrls.Add(url);
+			System.Console.Error.WriteLine("OpenURL " + url);
+		}
 	}
 
 	public static class QualitySettings

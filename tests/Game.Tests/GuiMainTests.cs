@@ -212,9 +212,12 @@ public class GuiMainTests : IDisposable
 		Click("Delivery");
 		Assert.Equal(1, host.Game.GameMode);
 		AssertDrawn("Deliver the cargo");
+		Assert.EndsWith(" on", Control("Delivery").text);   // the listing shows the chosen mode
+		Assert.False(Control("Practice").text.EndsWith(" on"));
 		Click("Next");
 		AssertState(6);
 		Assert.All(Enumerable.Range(1, 15), level => Assert.True(Drawn(level.ToString()), "no level " + level));
+		Assert.EndsWith(" on", Control("1").text);
 	}
 
 	[Fact]
