@@ -123,12 +123,14 @@ public partial class GuiMain : MonoBehaviour
 		gMain.bGuiMainAwaked = true;
 
 		// What the save says: the mode toggles, the terrain setting, the one-time update notice,
-		// and the unlock-all offer while a delivery level is still locked.
+		// the unlock-all offer while a delivery level is still locked, and the delivery level that
+		// Next plays.
 		bHaulageSelected = gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE;
 		bPracticeSelected = gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE;
 		HqTerrain = OldHqTerrain = gMain.HqTerrain;
 		bShowNewUpdate = !gMain.bUpdateScreenShowed;
 		bShowAllUnlockButton = gMain.LevelHaulage.Exists(level => !level.isUnlocked());
+		gMain.CurrentHaulageLevel = Math.Max(0, gMain.LevelHaulage.FindIndex(level => level.bSelected && level.isUnlocked()));
 		GameObject miniCamera = GameObject.Find("LevelTrakiCamera");
 		if (miniCamera)
 			MiniCamStartPos = MiniCameraOffset = miniCamera.transform.position.x;
@@ -233,7 +235,7 @@ public partial class GuiMain : MonoBehaviour
 					bShowRestartLevel = true;
 				else if (Tapped(touch, "ingame_connect", "ingame_connect1", "ingame_connect2", "ingame_connect_iphone"))
 					gMain.UnJoinCargo();
-				else if (Tapped(touch, "ingame_fuel", "ingame_fuel_iphone"))
+				else if (gMain.bShowFuelEmpty && Tapped(touch, "ingame_fuel", "ingame_fuel_iphone"))
 					bShowFuelOopsMessage = true;
 			}
 			if (gMain.bEnableAccelerator)
@@ -297,6 +299,7 @@ public partial class GuiMain : MonoBehaviour
 				playScreenDefault();
 				levelSelector();
 				SelectLevel();
+				if (bShowNotEnoughtCoinFuel && fuelOffer != null) fuelOffer();
 				break;
 			case (int)GameMain.GameStates.TRACTORBUY:
 				playScreenDefault();
@@ -304,6 +307,7 @@ public partial class GuiMain : MonoBehaviour
 				GameObject miniCamera = GameObject.Find("LevelTrakiCamera");
 				if (miniCamera)
 					miniCamera.transform.position = new Vector3(MiniCameraOffset, miniCamera.transform.position.y, miniCamera.transform.position.z);
+				if (bShowNotEnoughtCoinFuel && fuelOffer != null) fuelOffer();
 				break;
 			case (int)GameMain.GameStates.UNLOCKALL:
 				unlockAll();

@@ -51,9 +51,10 @@ public class LevelDescriptor
 		{ 5, 0, 400, 150, 600, 900, 1200, 1 },
 	};
 
-	// The routes each level drives, in order (rows of Routes).
+	// The routes each level drives, in order (rows of Routes); level 1's is the one its tutorial
+	// describes.
 	static readonly int[][] LevelRoutes = {
-		new int[] { 0 }, new int[] { 1 }, new int[] { 2 }, new int[] { 0, 3 }, new int[] { 4, 1 },
+		new int[] { 10 }, new int[] { 1 }, new int[] { 2 }, new int[] { 0, 3 }, new int[] { 4, 1 },
 		new int[] { 5 }, new int[] { 6, 2 }, new int[] { 7, 3 }, new int[] { 8, 4 }, new int[] { 9, 0 },
 		new int[] { 5, 6, 7 }, new int[] { 1, 9, 3 }, new int[] { 2, 8, 4 }, new int[] { 5, 6, 7, 8 }, new int[] { 9, 0, 1, 2 },
 	};
@@ -71,10 +72,11 @@ public class LevelDescriptor
 		{ "Ut06_gas",   "cargo_gas",    "loc_depot",   "loc_farm",    "Diesel", "depot",   "farm" },
 		{ "Ut06_soda",  "cargo_soda",   "loc_factory", "loc_shop",    "Soda",   "factory", "shop" },
 		{ "Ut08",       "cargo_stones", "loc_quarry",  "loc_road",    "Stone",  "quarry",  "road" },
+		{ "Ut06_water", "cargo_water",  "loc_central", "loc_cowshed", "Water",  "Central", "cowshed" },
 	};
 
 	// Items in each route's cargo, children "item1".."itemN" of the cargo prefab.
-	static readonly int[] RouteItems = { 6, 4, 5, 6, 8, 1, 1, 1, 1, 5 };
+	static readonly int[] RouteItems = { 6, 4, 5, 6, 8, 1, 1, 1, 1, 5, 1 };
 
 	public void Init(bool selected, int level, int starNum, bool unlocked, int scenario)
 	{

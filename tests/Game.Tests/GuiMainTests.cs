@@ -221,6 +221,18 @@ public class GuiMainTests : IDisposable
 	}
 
 	[Fact]
+	public void FuelOfferOpensOverTheLevelChoice()
+	{
+		Start(null, 480, 320);
+		ToLevelChoice();
+		host.Click(85, 50);                 // the unlimited-fuel button
+		AssertDrawn("Would you like to buy unlimited fuel");
+		Click("LATER");
+		Assert.False(Drawn("Unlimited Fuel"));
+		AssertState(6);
+	}
+
+	[Fact]
 	public void LockedLevelUnlocksForTenThousandCoinsOnly()
 	{
 		Start();
@@ -274,6 +286,9 @@ public class GuiMainTests : IDisposable
 		for (int i = 1; i <= 3; i++)
 			host.Game.LevelHaulage[i].SetUnlockState(true);   // level 4 needs the second tractor
 		Click("4");
+		host.Run("quit");                   // the choice is kept across a restart
+		Start(folder);
+		ToLevelChoice();
 		Click("Next");
 		AssertState(7);
 		AssertDrawn("You need to buy\nRunner");
@@ -295,7 +310,7 @@ public class GuiMainTests : IDisposable
 		Click("Next");
 		AssertState(1);
 		AssertDrawn("ACTUAL CARGO");
-		AssertDrawn("Hay cargo from the barn");
+		AssertDrawn("Water cargo from the Central to the cowshed");
 		Assert.False(host.Game.bIngameMenuActive);
 		Click("OK");
 		Assert.False(Drawn("ACTUAL CARGO"));
@@ -314,7 +329,7 @@ public class GuiMainTests : IDisposable
 		host.Trigger("CamColl");            // near the trailer's hitch
 		AssertDrawn("Now connect the cargo");
 		Click("OK");
-		host.Trigger("vontato_utanfuto_01");
+		host.Trigger("vontato_utanfuto_06Water");
 		AssertDrawn("Now take the cargo");
 		Click("OK");
 		host.Trigger("Plane");
@@ -370,6 +385,9 @@ public class GuiMainTests : IDisposable
 	{
 		Start();
 		StartFirstLevel();
+		Touch("ingame_fuel");               // no refuel offer while there is fuel in the tank
+		Assert.False(Drawn("GET FUEL"));
+		Assert.True(host.Game.bIngameMenuActive);
 		TraktorAttribute tank = host.Game.Traktors[host.Game.SelectedCar];
 		tank.iCurrentFuel = 0.001f;
 		Touch("iranyitonyil_gas");          // gas on the last drop
