@@ -1511,10 +1511,10 @@ private int DeviceID = 3;
 	  if((bool)pcarSc && (bool)pcarSc.carObj)
 	  {
 	  	int touchCount = Input.touchCount;
+		bGasPressed = false;
 		for (int i=0; i < touchCount; i++)
 		{
 			Touch touch = Input.GetTouch (i);
-			bGasPressed = false;
 			if (gasRect.Contains (touch.position))
 			{
 				if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
@@ -2212,6 +2212,7 @@ private int DeviceID = 3;
   {
     Destroy(pcarSc.carObj);
         pcarSc.carObj = null;
+    lastUnjoinedUt = null;
   }
   //Csak rajt, vagy újrakezdés
   public void Restart()

@@ -130,8 +130,8 @@ public partial class GuiMain : MonoBehaviour
 		
 		
 		// Find runs every GUI pass; if the object is missing the reference is null, and the
-		// ".guiTexture" access throws before the null check.
-		GUITexture t = GameObject.Find ("levelBuyTraktorbg").guiTexture;
+		// null check skips the inset.
+		GUITexture t = GameObject.Find ("levelBuyTraktorbg")?.guiTexture;
 		
 		if(t)
 		{

@@ -11,7 +11,7 @@ public partial class GuiMain : MonoBehaviour
 	{
         int ypos = 300;
 
-        GUITexture bg = GameObject.Find("levelBuyTraktorbg").guiTexture;
+        GUITexture bg = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
 		if (bg)
 		{
 			// This is set on every frame the dialog is drawn, so the background follows the

@@ -230,7 +230,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_f");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 2250);
+				string strCoins = string.Format("{0}", 2000);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
 				flurryParams7.Add("Coin", strCoins);
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
@@ -327,8 +327,6 @@ public partial class GuiMain : MonoBehaviour
 			stateManager[stateIndex] = 4;
 			gMain.GameState = stateManager[stateIndex];
 						
-			// Only the DeviceID 5 branch logs main_buycoin_click, so analytics counts miss clicks
-			// made in the other layout.
 			FlurryAndroid.logEvent("main_buycoin_click");
 		}
 		GUI.EndGroup();
@@ -368,6 +366,7 @@ public partial class GuiMain : MonoBehaviour
 			stateManager[stateIndex] = 4;
 			gMain.GameState = stateManager[stateIndex];
 						
+			FlurryAndroid.logEvent("main_buycoin_click");
 		}
 		GUI.EndGroup();
 		

@@ -10,7 +10,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		
 		
-		if( GameObject.Find("levelBuyTraktorbg").guiTexture)
+		if( GameObject.Find("levelBuyTraktorbg")?.guiTexture)
 		{
 			// DeviceID 5 places the background further left and higher up. All other devices share
 			// the second inset.

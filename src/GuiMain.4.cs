@@ -14,7 +14,7 @@ public partial class GuiMain : MonoBehaviour
     {
         // GameObject.Find is called on every IMGUI pass. If the object is missing, Find returns
         // null and the null check below skips the inset.
-        GUITexture healthBarGUITexture = GameObject.Find("levelBuyTraktorbg").guiTexture;
+        GUITexture healthBarGUITexture = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
 
         if (healthBarGUITexture)
         {
@@ -869,7 +869,7 @@ public partial class GuiMain : MonoBehaviour
         }
 
         // Unchecking the active practice toggle re-checks it, so exactly one mode stays selected.
-        // The same applies to haulage below.
+        // The same applies to haulage and skillful below.
         if (bPracticeSelected == false && gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
         {
             bPracticeSelected = true;
@@ -879,6 +879,12 @@ public partial class GuiMain : MonoBehaviour
         if (bHaulageSelected == false && gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
         {
             bHaulageSelected = true;
+            ButtonSound.PlayOneShot(ButtonSound.clip);
+        }
+
+        if (bSkilfullSelected == false && gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
+        {
+            bSkilfullSelected = true;
             ButtonSound.PlayOneShot(ButtonSound.clip);
         }
 	}

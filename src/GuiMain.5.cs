@@ -30,7 +30,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), text);
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
-		if (GUI.Button(new Rect((this.aspectx * 430f), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 430f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.bEnableCheckCargo = true;

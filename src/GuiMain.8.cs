@@ -167,7 +167,7 @@ public partial class GuiMain : MonoBehaviour
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.DisplayIABData("farm2_coins_f");
-			string text8 = string.Format("{0}", 2250);
+			string text8 = string.Format("{0}", 2000);
 			Dictionary<string, string> dictionary6 = new Dictionary<string, string>();
 			dictionary6.Add("Coin", text8);
 			FlurryAndroid.logEvent("coinshop_coins_click", dictionary6, false);

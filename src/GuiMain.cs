@@ -59,7 +59,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         style = GUI.skin.GetStyle("Label");
         style.normal.textColor = new Color32(255, 255, 255, 255);
         style.alignment = TextAnchor.MiddleCenter;
-        GUI.Label(new Rect(guioffsetx + aspectx * 22, aspecty * 5, aspectx * 186, aspecty * 42), currentTractorAttribute.sType);
+        GUI.Label(new Rect(aspectx * 22, aspecty * 5, aspectx * 186, aspecty * 42), currentTractorAttribute.sType);
         style.alignment = TextAnchor.MiddleCenter;
         GUI.EndGroup();
 
@@ -237,9 +237,9 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
 
             string notEnoughText = "Not enough coins";
             style.normal.textColor = new Color32(255, 255, 255, 255);
-            GUI.Label(new Rect(aspectx * 290f, aspecty * 169f, aspectx * 287f, aspecty * 140f), notEnoughText + "\n\n\nOooops! You need more coins to buy these tractor!");
+            GUI.Label(new Rect(guioffsetx + aspectx * 290f, aspecty * 169f, aspectx * 287f, aspecty * 140f), notEnoughText + "\n\n\nOooops! You need more coins to buy these tractor!");
 
-            if (GUI.Button(new Rect(aspectx * 257f, aspecty * 330f, aspectx * 100f, aspecty * 30f), "BUY COINS", MenuGuiSkin2.customStyles[2]))
+            if (GUI.Button(new Rect(guioffsetx + aspectx * 257f, aspecty * 330f, aspectx * 100f, aspecty * 30f), "BUY COINS", MenuGuiSkin2.customStyles[2]))
             {
                 ButtonSound.PlayOneShot(ButtonSound.clip);
                 // Goes to state 4 like the shop button and closes the popup, so returning to the
@@ -251,7 +251,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
                 bNotEnoughtCoin = false;
             }
 
-            if (GUI.Button(new Rect(aspectx * 482f, aspecty * 330f, aspectx * 100f, aspecty * 30f), "LATER", MenuGuiSkin2.customStyles[2]))
+            if (GUI.Button(new Rect(guioffsetx + aspectx * 482f, aspecty * 330f, aspectx * 100f, aspecty * 30f), "LATER", MenuGuiSkin2.customStyles[2]))
             {
                 ButtonSound.PlayOneShot(ButtonSound.clip);
                 bNotEnoughtCoin = false;

@@ -276,7 +276,7 @@ public partial class GuiMain : MonoBehaviour
 		int messy = 75;
 		
 		
-		GUITexture gt = GameObject.Find("levelBuyTraktorbg").guiTexture;
+		GUITexture gt = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
 		if(gt) {
 			if (DeviceID == 5) {
 				gt.pixelInset=new Rect(guioffsetx-320*aspectx,-10-130*aspecty,380*aspectx,190*aspecty );

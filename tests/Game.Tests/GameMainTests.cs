@@ -216,6 +216,14 @@ public class GameMainTests
 		Assert.Equal(home, free.transform.position);
 		Assert.False(free.rigidbody.isKinematic);
 		Assert.Equal(g.pcarSc.transform.position, g.pcarSc.carObj.transform.position);
+
+		// Unhooked and left for the main menu, which takes the tractor away.
+		h.Trigger("vontato_utanfuto_02");
+		Unhook(h);
+		h.Touch(954, 698);
+		Click(h, "MAIN MENU");
+		h.Frames(2);
+		Assert.Equal(2, g.GameState);
 	}
 
 	[Fact]
