@@ -472,16 +472,16 @@ private int DeviceID = 3;
           {
             buyedTractor[i] = sr.ReadInt32();
           }
-          int num=LevelHaulage.Count;
-          for(int i=0; i<num; i++)
+          int levelCount=LevelHaulage.Count;
+          for(int i=0; i<levelCount; i++)
           {
             LevelHaulage[i].bSelected=sr.ReadBoolean();
             LevelHaulage[i].bOldSelectedSate=sr.ReadBoolean();
             LevelHaulage[i].iStarNum=sr.ReadInt32();
             LevelHaulage[i].bUnlocked=sr.ReadBoolean();
           }
-          int num2=Traktors.Count;
-          for(int i=0; i<num2; i++)
+          int tractorCount=Traktors.Count;
+          for(int i=0; i<tractorCount; i++)
           {
             Traktors[i].iCurrentFuel = (float)sr.ReadDouble();
           }
@@ -602,8 +602,8 @@ private int DeviceID = 3;
           {
             sw.Write(buyedTractor[i]);
           }
-          int num=LevelHaulage.Count;
-          for(int i=0; i<num; i++)
+          int levelCount=LevelHaulage.Count;
+          for(int i=0; i<levelCount; i++)
           {
             LevelDescriptor ld=(LevelDescriptor)LevelHaulage[i];
             sw.Write(ld.bSelected);
@@ -611,8 +611,8 @@ private int DeviceID = 3;
             sw.Write(ld.iStarNum);
             sw.Write(ld.bUnlocked);
           }
-          int num2=Traktors.Count;
-          for(int i=0; i<num2; i++)
+          int tractorCount=Traktors.Count;
+          for(int i=0; i<tractorCount; i++)
           {
             TraktorAttribute td=(TraktorAttribute)Traktors[i];
             sw.Write((double)td.iCurrentFuel);
@@ -950,47 +950,47 @@ private int DeviceID = 3;
         {
          if(Screen.width >= 2048 || Screen.width >= 1536)
          {
-          int www = 2048;
-          int hhh = 1536;
+          int width = 2048;
+          int height = 1536;
           Texture tex = (Texture) Resources.Load("MainMenu/garage_2048");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
          } 
          else
          {
-			int www = Screen.width;
-          	int hhh = Screen.height;
+			int width = Screen.width;
+          	int height = Screen.height;
 			if(Screen.width == 768)
 			{
-				www = Screen.height;
-				www = Screen.width;
+				width = Screen.height;
+				width = Screen.width;
 			}
 			if(Screen.width == 1536)
 			{
-				www = Screen.height;
-				www = Screen.width;
+				width = Screen.height;
+				width = Screen.width;
 			}
           Texture tex = (Texture) Resources.Load("MainMenu/garage_1024");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
          }
       
         }
         if(Screen.width == 960 || Screen.width == 640)
         {
-          int www = 960;
-          int hhh = 640;
+          int width = 960;
+          int height = 640;
           Texture tex = (Texture) Resources.Load("MainMenu/garage_960");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
         }
         if(Screen.width == 480 || Screen.width == 320)
         {
-          int www = 480;
-          int hhh = 320;
+          int width = 480;
+          int height = 320;
           Texture tex = (Texture) Resources.Load("MainMenu/garage_960");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
         }
       }
     }
@@ -1005,25 +1005,25 @@ private int DeviceID = 3;
         {
          if(Screen.width >= 2048 || Screen.width >= 1536)
          {
-          int www = 2048;
-          int hhh = 1536;
+          int width = 2048;
+          int height = 1536;
           Texture tex = (Texture) Resources.Load("MainMenu/mm_2048");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
          }
          else 
          {
-            int www = Screen.width;
-            int hhh = Screen.height;
+            int width = Screen.width;
+            int height = Screen.height;
 			if(Screen.width == 768 )
 			{
-				www = Screen.height;
-				www = Screen.width;
+				width = Screen.height;
+				width = Screen.width;
 			}
 			if(Screen.width == 1536)
 			{
-				www = Screen.height;
-				www = Screen.width;
+				width = Screen.height;
+				width = Screen.width;
 			}
           Texture tex = (Texture) Resources.Load("MainMenu/mm_1024");
           guiTexture.texture = tex;
@@ -1033,19 +1033,19 @@ private int DeviceID = 3;
         }
         if(Screen.width == 960 || Screen.width == 640)
         {
-          int www = 960;
-          int hhh = 640;
+          int width = 960;
+          int height = 640;
           Texture tex = (Texture) Resources.Load("MainMenu/mm_960");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
         }
         if(Screen.width == 480 || Screen.width == 320)
         {
-          int www = 480;
-          int hhh = 320;
+          int width = 480;
+          int height = 320;
           Texture tex = (Texture) Resources.Load("MainMenu/mm_960");
           guiTexture.texture = tex;
-          guiTexture.pixelInset = new Rect(-www/2, -hhh/2, www, hhh);
+          guiTexture.pixelInset = new Rect(-width/2, -height/2, width, height);
         }
       }
      }
