@@ -1630,154 +1630,154 @@ private int DeviceID = 3;
     CheckGameMode();
     
     //Ut1 
-    CarProperties c = new CarProperties();
-    c.utanfuto="Ut01";
-    c.utanfuto_join="vontato_utanfuto_01";
-    c.joinedUtanfuto="tarktor1_utanfuto1_1tengely_csatlakoztatott";
-    c.JoinedCar="Ut01_b";
+    CarProperties ut01 = new CarProperties();
+    ut01.utanfuto="Ut01";
+    ut01.utanfuto_join="vontato_utanfuto_01";
+    ut01.joinedUtanfuto="tarktor1_utanfuto1_1tengely_csatlakoztatott";
+    ut01.JoinedCar="Ut01_b";
 	
-	GameObject go=GameObject.Find(c.utanfuto);
+	GameObject go=GameObject.Find(ut01.utanfuto);
 	if((bool)go)
 	{
-		c.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-		c.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+		ut01.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+		ut01.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c);
+    utPropList.Add(ut01);
     
     //Ut2
-    CarProperties c01 = new CarProperties();
-    c01.utanfuto="Ut02";
-    c01.utanfuto_join="vontato_utanfuto_02";
-    c01.joinedUtanfuto="Ut02_b";
-    c01.JoinedCar="Ut02_b";
+    CarProperties ut02 = new CarProperties();
+    ut02.utanfuto="Ut02";
+    ut02.utanfuto_join="vontato_utanfuto_02";
+    ut02.joinedUtanfuto="Ut02_b";
+    ut02.JoinedCar="Ut02_b";
     
-	go=GameObject.Find(c01.utanfuto);
+	go=GameObject.Find(ut02.utanfuto);
 	if((bool)go)
 	{
-		c01.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-		c01.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+		ut02.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+		ut02.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c01);
+    utPropList.Add(ut02);
     
     //Ut3
-    CarProperties c4 = new CarProperties();
-    c4.utanfuto="Ut03";
-    c4.utanfuto_join="vontato_utanfuto_03";
-    c4.joinedUtanfuto="tarktor1_utanfuto3_csatlakoztatott";
-    c4.JoinedCar="Ut03_b";
+    CarProperties ut03 = new CarProperties();
+    ut03.utanfuto="Ut03";
+    ut03.utanfuto_join="vontato_utanfuto_03";
+    ut03.joinedUtanfuto="tarktor1_utanfuto3_csatlakoztatott";
+    ut03.JoinedCar="Ut03_b";
     
-	go=GameObject.Find(c4.utanfuto);
+	go=GameObject.Find(ut03.utanfuto);
 	if((bool)go)
 	{
-	c4.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	c4.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	ut03.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	ut03.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c4);
+    utPropList.Add(ut03);
     
     //Ut4
-    CarProperties c3 = new CarProperties();
-    c3.utanfuto="Ut04";
-    c3.utanfuto_join="vontato_utanfuto_04";
-    c3.joinedUtanfuto="tarktor1_utanfuto4_csatlakoztatott";
-    c3.JoinedCar="Ut04_b";
+    CarProperties ut04 = new CarProperties();
+    ut04.utanfuto="Ut04";
+    ut04.utanfuto_join="vontato_utanfuto_04";
+    ut04.joinedUtanfuto="tarktor1_utanfuto4_csatlakoztatott";
+    ut04.JoinedCar="Ut04_b";
     
-	go=GameObject.Find(c3.utanfuto);
+	go=GameObject.Find(ut04.utanfuto);
 	if((bool)go)
 	{
-	c3.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	c3.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	ut04.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	ut04.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c3);
+    utPropList.Add(ut04);
     
     //Ut5
-    CarProperties c2 = new CarProperties();
-    c2.utanfuto="Ut05";
-    c2.utanfuto_join="vontato_utanfuto_05";
-    c2.joinedUtanfuto="Ut05_b";
-    c2.JoinedCar="Ut05_b";
+    CarProperties ut05 = new CarProperties();
+    ut05.utanfuto="Ut05";
+    ut05.utanfuto_join="vontato_utanfuto_05";
+    ut05.joinedUtanfuto="Ut05_b";
+    ut05.JoinedCar="Ut05_b";
     
-	go=GameObject.Find(c2.utanfuto);
+	go=GameObject.Find(ut05.utanfuto);
 	if((bool)go)
 	{
-	c2.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	c2.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	ut05.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	ut05.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c2);
+    utPropList.Add(ut05);
     
     //Ut6_milk
-    CarProperties c5 = new CarProperties();
-    c5.utanfuto="Ut06_milk";
-    c5.utanfuto_join="vontato_utanfuto_06Milk";
-    c5.joinedUtanfuto="Ut06_milk_b";
-    c5.JoinedCar="Ut06_milk_b";
+    CarProperties ut06Milk = new CarProperties();
+    ut06Milk.utanfuto="Ut06_milk";
+    ut06Milk.utanfuto_join="vontato_utanfuto_06Milk";
+    ut06Milk.joinedUtanfuto="Ut06_milk_b";
+    ut06Milk.JoinedCar="Ut06_milk_b";
 	
-	go=GameObject.Find(c5.utanfuto);
+	go=GameObject.Find(ut06Milk.utanfuto);
 	if((bool)go)
 	{
-	  c5.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	  c5.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	  ut06Milk.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	  ut06Milk.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c5);
+    utPropList.Add(ut06Milk);
     
     //Ut6_water
-    CarProperties c6 = new CarProperties();
-    c6.utanfuto="Ut06_water";
-    c6.utanfuto_join="vontato_utanfuto_06Water";
-    c6.joinedUtanfuto="Ut06_water_b";
-    c6.JoinedCar="Ut06_water_b";
+    CarProperties ut06Water = new CarProperties();
+    ut06Water.utanfuto="Ut06_water";
+    ut06Water.utanfuto_join="vontato_utanfuto_06Water";
+    ut06Water.joinedUtanfuto="Ut06_water_b";
+    ut06Water.JoinedCar="Ut06_water_b";
 	
-	go=GameObject.Find(c6.utanfuto);
+	go=GameObject.Find(ut06Water.utanfuto);
 	if((bool)go)
 	{
-	  c6.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	  c6.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	  ut06Water.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	  ut06Water.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c6);
+    utPropList.Add(ut06Water);
     
     //Ut6_gas
-    CarProperties c7 = new CarProperties();
-    c7.utanfuto="Ut06_gas";
-    c7.utanfuto_join="vontato_utanfuto_06Gas";
-    c7.joinedUtanfuto="tarktor1_utanfuto6b_gas_csatlakoztatott";
-    c7.JoinedCar="Ut06_gas_b";
+    CarProperties ut06Gas = new CarProperties();
+    ut06Gas.utanfuto="Ut06_gas";
+    ut06Gas.utanfuto_join="vontato_utanfuto_06Gas";
+    ut06Gas.joinedUtanfuto="tarktor1_utanfuto6b_gas_csatlakoztatott";
+    ut06Gas.JoinedCar="Ut06_gas_b";
 	
-	go=GameObject.Find(c7.utanfuto);
+	go=GameObject.Find(ut06Gas.utanfuto);
 	if((bool)go)
 	{
-	  c7.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	  c7.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	  ut06Gas.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	  ut06Gas.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c7);
+    utPropList.Add(ut06Gas);
     
     //Ut6_soda
-    CarProperties c8 = new CarProperties();
-    c8.utanfuto="Ut06_soda";
-    c8.utanfuto_join="vontato_utanfuto_06Soda";
-    c8.joinedUtanfuto="Ut06_soda_b";
-    c8.JoinedCar="Ut06_soda_b";
+    CarProperties ut06Soda = new CarProperties();
+    ut06Soda.utanfuto="Ut06_soda";
+    ut06Soda.utanfuto_join="vontato_utanfuto_06Soda";
+    ut06Soda.joinedUtanfuto="Ut06_soda_b";
+    ut06Soda.JoinedCar="Ut06_soda_b";
 	
-	go=GameObject.Find(c8.utanfuto);
+	go=GameObject.Find(ut06Soda.utanfuto);
 	if((bool)go)
 	{
-	  c8.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-	  c8.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+	  ut06Soda.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+	  ut06Soda.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c8);
+    utPropList.Add(ut06Soda);
     
     //Ut8
-    CarProperties c_8 = new CarProperties();
-    c_8.utanfuto="Ut08";
-    c_8.utanfuto_join="vontato_utanfuto_08";
-    c_8.joinedUtanfuto="Ut08_b";
-    c_8.JoinedCar="Ut08_b";
+    CarProperties ut08 = new CarProperties();
+    ut08.utanfuto="Ut08";
+    ut08.utanfuto_join="vontato_utanfuto_08";
+    ut08.joinedUtanfuto="Ut08_b";
+    ut08.JoinedCar="Ut08_b";
     
-	go=GameObject.Find(c_8.utanfuto);
+	go=GameObject.Find(ut08.utanfuto);
 	if((bool)go)
 	{
-		c_8.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
-		c_8.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
+		ut08.initialPos = new Vector3(go.transform.position.x, go.transform.position.y, go.transform.position.z);
+		ut08.initialRot= new Quaternion(go.transform.rotation.x,go.transform.rotation.y, go.transform.rotation.z, go.transform.rotation.w);
 	}
-    utPropList.Add(c_8);
+    utPropList.Add(ut08);
   }
   private void SetDefaultCargoJoinerButtonAlpha()
   {
