@@ -1483,12 +1483,12 @@ private int DeviceID = 3;
 		}
 	}
   //Useful to hit button
-  public bool HitTest(GameObject obj, Vector2 pos)
+  public bool HitTest(GameObject button, Vector2 pos)
   {
-  	if((bool)obj)
+  	if(button)
   	{
-	    Rect btnRect = obj.guiTexture.pixelInset;
-	    Vector3 v = new Vector3( obj.guiTexture.transform.position.x, obj.guiTexture.transform.position.y, obj.guiTexture.transform.position.z);
+	    Rect btnRect = button.guiTexture.pixelInset;
+	    Vector3 v = new Vector3( button.guiTexture.transform.position.x, button.guiTexture.transform.position.y, button.guiTexture.transform.position.z);
 	    v.x = Screen.width * v.x;
 	    v.y = Screen.height * v.y;
 	    Rect btn = new Rect(v.x + btnRect.x, v.y + btnRect.y, btnRect.width + 10, btnRect.height + 10);
@@ -2008,9 +2008,9 @@ private int DeviceID = 3;
 	    pcarSc.carObj.GetComponent<CarControll>().ResetCollider();
 	    Vector3 back = pcarSc.carObj.transform.position;
 	    Vector3 dist = back - oldCarPos;
-	    float lenn = dist.magnitude;
+	    float moved = dist.magnitude;
 	    
-	    if(lenn > 2.8f)
+	    if(moved > 2.8f)
 	    {
 	    	bJoined = false;
 	    }
@@ -2078,24 +2078,24 @@ private int DeviceID = 3;
     	CarProperties c=(CarProperties)utPropList[i];
     	
     	string utName = c.utanfuto;
-    	GameObject obj=GameObject.Find(utName);
-    	if((bool)obj)
+    	GameObject trailer=GameObject.Find(utName);
+    	if(trailer)
     	{
-    		obj.rigidbody.isKinematic=false;
-    		obj.transform.position = c.initialPos;
-    		obj.transform.rotation = c.initialRot;
-    		obj.rigidbody.WakeUp();
+    		trailer.rigidbody.isKinematic=false;
+    		trailer.transform.position = c.initialPos;
+    		trailer.transform.rotation = c.initialRot;
+    		trailer.rigidbody.WakeUp();
     	}
     	else
     	{
     		utName = utName + "(Clone)";
-    		obj=GameObject.Find(utName);
-    		if((bool)obj)
+    		trailer=GameObject.Find(utName);
+    		if(trailer)
     		{
-    			obj.rigidbody.isKinematic=false;
-    			obj.transform.position = c.initialPos;
-    			obj.transform.rotation = c.initialRot;
-    			obj.rigidbody.WakeUp();
+    			trailer.rigidbody.isKinematic=false;
+    			trailer.transform.position = c.initialPos;
+    			trailer.transform.rotation = c.initialRot;
+    			trailer.rigidbody.WakeUp();
     		}
     	}
 
@@ -2341,12 +2341,11 @@ private int DeviceID = 3;
             Transform transZeroPoint = GameObject.Find("TrJoin").transform;
             Vector3 zeroPoint = transZeroPoint.position;
             Transform c_connectBack = joindCar.transform.Find(c.utanfuto_join);
-            Vector3 temp2 = zeroPoint;
             
-            Vector3 tempvector = temp2 - c_connectBack.position;
+            Vector3 hitchOffset = zeroPoint - c_connectBack.position;
             
             Vector3 carPositionNew = pcarSc.carObj.transform.position;
-            Vector3 carPositionBack = carPositionNew - tempvector;
+            Vector3 carPositionBack = carPositionNew - hitchOffset;
             
             pcarSc.carObj.transform.position = carPositionBack;
             
@@ -2368,16 +2367,14 @@ private int DeviceID = 3;
             {
             	LevelHaulage[CurrentHaulageLevel].EnableChecker(true);
     			LevelHaulage[CurrentHaulageLevel].SetStartLocRed();
-            	LevelDescriptor ld=(LevelDescriptor)LevelHaulage[CurrentHaulageLevel];
-            	ld.AddRakomany(joindCar.transform);
+            	LevelHaulage[CurrentHaulageLevel].AddRakomany(joindCar.transform);
                 string hook_up = String.Format("Hooked_up_level{0}", CurrentHaulageLevel+1);
                 FlurryAndroid.logEvent(hook_up, false);
 
             }
             
             CameraAttacher ca = (CameraAttacher) mainCam.GetComponent(typeof (CameraAttacher));
-            GameObject camtarget=joindCar;
-            ca.target = camtarget.transform;
+            ca.target = joindCar.transform;
             ca.bEnableOffset = true;
             ca.distance = 9;
             ca.height = 8.5f;
@@ -2460,9 +2457,9 @@ private int DeviceID = 3;
     return (GameObject)Instantiate(Resources.Load("prefabs/"+cargoName, typeof(GameObject)), new Vector3(0,0,0), Quaternion.identity);
   }
   //csak traktoros ----------------
-  public void DeleteCargo(GameObject obj)
+  public void DeleteCargo(GameObject cargo)
   {
-  	Destroy(obj);
+  	Destroy(cargo);
   }
   //Level vége esemény
   //Csak traktoros, befejezes
@@ -2481,26 +2478,26 @@ private int DeviceID = 3;
       if(delScenario.Szallitmany != null)
       {
         string currentObjectName = delScenario.sSzallitmany;
-        GameObject BaledImpregnator = GameObject.Find(currentObjectName);
-        if(BaledImpregnator)
+        GameObject cargo = GameObject.Find(currentObjectName);
+        if(cargo)
         {
-          Destroy(BaledImpregnator);
+          Destroy(cargo);
         }
         else
         {
           currentObjectName = delScenario.sSzallitmany + "(Clone)";
-          BaledImpregnator = GameObject.Find(currentObjectName);
-          if(BaledImpregnator)
+          cargo = GameObject.Find(currentObjectName);
+          if(cargo)
           {
-            Destroy(BaledImpregnator);
+            Destroy(cargo);
           }
         }
       }
       
-      GameObject chk = GameObject.Find("checker(Clone)");
-      if((bool)chk)
+      GameObject checker = GameObject.Find("checker(Clone)");
+      if(checker)
       {
-        Destroy(chk);
+        Destroy(checker);
       }
     }
   }
