@@ -2075,7 +2075,7 @@ private int DeviceID = 3;
     int len=utPropList.Count;
     for(int i=0; i<len; i++)
     {
-    	CarProperties c=(CarProperties)utPropList[i];
+    	CarProperties c=utPropList[i];
     	
     	string utName = c.utanfuto;
     	GameObject trailer=GameObject.Find(utName);
@@ -2136,7 +2136,7 @@ private int DeviceID = 3;
       if(LastDestroyObject!=-1)
       {
         
-          CarProperties c=(CarProperties)utPropList[LastDestroyObject];
+          CarProperties c=utPropList[LastDestroyObject];
           destroyableObject = GameObject.Find(c.JoinedCar + "(Clone)");
           
           Vector3 backPos=destroyableObject.transform.position;
@@ -2242,7 +2242,7 @@ private int DeviceID = 3;
     
     if(LastDestroyObject != -1)
     {
-      CarProperties c=(CarProperties)utPropList[LastDestroyObject];
+      CarProperties c=utPropList[LastDestroyObject];
        GameObject fromToDestroy = GameObject.Find(c.JoinedCar + "(Clone)");
           
        GameObject ezis = (GameObject)Instantiate(Resources.Load("prefabs/"+c.utanfuto, typeof(GameObject)),c.initialPos,c.initialRot);
@@ -2298,7 +2298,7 @@ private int DeviceID = 3;
     {
       for(int i=0; i<utPropList.Count; i++)
       {
-        CarProperties c=(CarProperties)utPropList[i];
+        CarProperties c=utPropList[i];
         if(other.name == c.utanfuto_join)//adott nevű járműhöz csatlakozm
         {
           if(pcarSc.carObj == null)
@@ -2472,7 +2472,7 @@ private int DeviceID = 3;
   {
     if(GameMode == 1)
     {
-      Scenario delScenario = ((Scenario)LevelHaulage[CurrentHaulageLevel].Scenarios[LevelHaulage[CurrentHaulageLevel].currentScenario]);
+      Scenario delScenario = LevelHaulage[CurrentHaulageLevel].Scenarios[LevelHaulage[CurrentHaulageLevel].currentScenario];
       LevelHaulage[CurrentHaulageLevel].SetInitialState(LevelHaulage[CurrentHaulageLevel].currentScenario);
       
       if(delScenario.Szallitmany != null)
