@@ -38,10 +38,10 @@ public class GameMain : MonoBehaviour {
   //2 practice
   public enum GameModeNum { SKILLFULL = 0, HAULAGE = 1, PRACTICE = 2 }
   public enum GameStates { GARAGE = 0, TURNDATA = 1, MAINMENU = 2, OPTIONS = 3, BUYSTATE = 4, MODESELECT = 5, LEVELSELECT = 6, TRACTORBUY = 7, UNLOCKALL = 8 }
-  public int GameState=2;
-  public int OldState=2;
+  public int GameState=(int)GameStates.MAINMENU;
+  public int OldState=(int)GameStates.MAINMENU;
   public int TempGameState=-1;
-  public int GameMode=2;
+  public int GameMode=(int)GameModeNum.PRACTICE;
   public int LevelNumPerGameMode=15;
   public bool levelStart=true;
   public bool bEnableCheckJoin=true;
@@ -692,32 +692,32 @@ private int DeviceID = 3;
 			case 999:
 				stateName = "NOT YET STARTRED";
 				break;
-			case 0:
+			case (int)GameStates.GARAGE:
 				stateName = "GARAGE";
 				break;
 				
-			case 2:
+			case (int)GameStates.MAINMENU:
 				stateName = "MAIN MENU";
 				break;
 
-			case 3:
+			case (int)GameStates.OPTIONS:
 				stateName = "OPTIONS";
 				break;
 
-			case 4:
+			case (int)GameStates.BUYSTATE:
 				stateName = "COINSHOP";
 				break;
 
-			case 6:
+			case (int)GameStates.LEVELSELECT:
 				stateName = "LEVEL SELECTOR DELIVERY";
 				break;
 
-			case 1:
-				if(GameMode == 1)
+			case (int)GameStates.TURNDATA:
+				if(GameMode == (int)GameModeNum.HAULAGE)
 				{
 					stateName = "IN GAME DELIVERY";
 				}
-				if(GameMode == 2)
+				if(GameMode == (int)GameModeNum.PRACTICE)
 				{
 					stateName = "IN GAME PRACTICE";
 				}
@@ -743,7 +743,7 @@ private int DeviceID = 3;
   //trakcás
   public void TriggerEnterCar(Collider other)
   {
-  if(GameMode==1)
+  if(GameMode==(int)GameModeNum.HAULAGE)
   {
   	if(other.name=="Plane")
   	{
@@ -771,7 +771,7 @@ private int DeviceID = 3;
   //trakcás
   public void TriggerExitCar(Collider other)
   {
-  if(GameMode==1)
+  if(GameMode==(int)GameModeNum.HAULAGE)
   {
   	if(other.name=="Plane")
   	{
@@ -832,7 +832,7 @@ private int DeviceID = 3;
   {
     if(bCargoJoined)
     {
-      if(GameMode==1)
+      if(GameMode==(int)GameModeNum.HAULAGE)
       {
         if(other.name=="Plane")
         {
@@ -861,7 +861,7 @@ private int DeviceID = 3;
   //trakcás
   public void TriggerExitUT(Collider other)
   {
-  	if(GameMode==1)
+  	if(GameMode==(int)GameModeNum.HAULAGE)
   	{
       if(other.name=="Plane")
       {
@@ -934,12 +934,12 @@ private int DeviceID = 3;
   public void ChangeBgTexture()
   {
     //______GARAGE_________//
-     if(GameState == 0 || 
-     GameState == 3 || 
-     GameState == 4 || 
-     GameState == 5 || 
-     GameState == 6 || 
-     GameState == 7
+     if(GameState == (int)GameStates.GARAGE || 
+     GameState == (int)GameStates.OPTIONS || 
+     GameState == (int)GameStates.BUYSTATE || 
+     GameState == (int)GameStates.MODESELECT || 
+     GameState == (int)GameStates.LEVELSELECT || 
+     GameState == (int)GameStates.TRACTORBUY
      )
      {
       GameObject bckgrnd_garage = GameObject.Find ("bckgrnd_garage");
@@ -995,7 +995,7 @@ private int DeviceID = 3;
       }
     }
     /*_____MAIN MENU_____*/
-     if(GameState == 2)
+     if(GameState == (int)GameStates.MAINMENU)
      {
       GameObject bckgrnd_mainmenu = GameObject.Find ("bckgrnd_mainmenu");
       if (bckgrnd_mainmenu)
@@ -1066,7 +1066,7 @@ private int DeviceID = 3;
   	TempGameState = GameState;
     switch(GameState)
     {
-      case 0: //garage
+      case (int)GameStates.GARAGE: //garage
       
         Save(); //save progress
 
@@ -1103,7 +1103,7 @@ private int DeviceID = 3;
         bEnableCheckJoin=true;
         bJoined=false;
         break;
-      case 2: //main menu
+      case (int)GameStates.MAINMENU: //main menu
 
         IngameGuiHaulage.SetActiveRecursively(false);
         IngameGuiPractice.SetActiveRecursively(false);
@@ -1137,7 +1137,7 @@ private int DeviceID = 3;
         Save();
         
         break;
-      case 3: //options
+      case (int)GameStates.OPTIONS: //options
         Save();
       
         IngameGuiHaulage.SetActiveRecursively(false);
@@ -1167,7 +1167,7 @@ private int DeviceID = 3;
 	    
 	    enableBanner	= true;
         break;
-      case 4: //coin shop
+      case (int)GameStates.BUYSTATE: //coin shop
         Save();
       
         IngameGuiHaulage.SetActiveRecursively(false);
@@ -1197,8 +1197,8 @@ private int DeviceID = 3;
 	    enableBanner	= true;
         FlurryAndroid.logEvent("coinshop_screen", false);
         break;
-      case 5:
-      case 6: //level selectors
+      case (int)GameStates.MODESELECT:
+      case (int)GameStates.LEVELSELECT: //level selectors
         Save();
       
         IngameGuiHaulage.SetActiveRecursively(false);
@@ -1226,7 +1226,7 @@ private int DeviceID = 3;
         EnableBacgroundEffect(false);
         
         enableBanner	= true;
-        if(GameState == 6)
+        if(GameState == (int)GameStates.LEVELSELECT)
         {
         		bIntersitialShowed = true;
           if(bCoinBuyed == false)
@@ -1240,7 +1240,7 @@ private int DeviceID = 3;
           }
         }
         break;
-      case 7: //tractor selector
+      case (int)GameStates.TRACTORBUY: //tractor selector
         Save();
       
         IngameGuiHaulage.SetActiveRecursively(false);
@@ -1269,7 +1269,7 @@ private int DeviceID = 3;
         
         enableBanner	= true;
         break;
-      case 8: //animation
+      case (int)GameStates.UNLOCKALL: //animation
         Save();
       
         IngameGuiHaulage.SetActiveRecursively(false);
@@ -1300,7 +1300,7 @@ private int DeviceID = 3;
 
         TargetArrow.SetActiveRecursively(false);
         break;
-      case 1: //in game
+      case (int)GameStates.TURNDATA: //in game
         Save();
       
         IngameGuiHaulage.SetActiveRecursively(false);
@@ -1326,7 +1326,7 @@ private int DeviceID = 3;
         {
           PlayScreen01Gui.SetActiveRecursively(false);
         } 
-        if(GameMode == 1)
+        if(GameMode == (int)GameModeNum.HAULAGE)
         {
           TargetArrow.SetActiveRecursively(true);
           enableBanner	= true;
@@ -1623,7 +1623,7 @@ private int DeviceID = 3;
   //--------------------------------------------
   public void EnterGarage()
   {
-    GameState = 0;
+    GameState = (int)GameStates.GARAGE;
   }
   //--------------------------------------------
   void Start () {
@@ -1803,9 +1803,9 @@ private int DeviceID = 3;
   {
 	switch(GameMode)
 	{
-	    case 0:
+	    case (int)GameModeNum.SKILLFULL:
 	     break;
-	  case 1:
+	  case (int)GameModeNum.HAULAGE:
 		if(lastUnjoinedUt)
 		{
 			//Mivel ritkán előfordulhat hogy nem valasztodik le rendesen az ut erról elsimitja
@@ -1915,7 +1915,7 @@ private int DeviceID = 3;
 	      SetDefaultCargoJoinerButtonAlpha();
 	    }
         break;
-      case 2:
+      case (int)GameModeNum.PRACTICE:
 		if(lastUnjoinedUt)
 		{
 			//Mivel ritkán előfordulhat hogy nem valasztodik le rendesen az ut erról elsimitja
@@ -1941,8 +1941,8 @@ private int DeviceID = 3;
       bEnableCheckCargo = false;
       DeleteScenarioObjects();
       DeletePlayerCar();
-      OldState = 0;
-      GameState = 2;
+      OldState = (int)GameStates.GARAGE;
+      GameState = (int)GameStates.MAINMENU;
       bGoMainMenu = false;
     }
     
@@ -1971,21 +1971,21 @@ private int DeviceID = 3;
   	CheckGameMode();
     switch(GameMode)
     {
-      case 0:
+      case (int)GameModeNum.SKILLFULL:
         if(bIngameMenuActive)
         {
           HandleTouch();
             
         }
         break;
-      case 1:
+      case (int)GameModeNum.HAULAGE:
         if(bIngameMenuActive)
         {
           HandleTouch();
     
         }
         break;
-      case 2:
+      case (int)GameModeNum.PRACTICE:
         if(bIngameMenuActive)
         {
           HandleTouch();
@@ -2019,13 +2019,13 @@ private int DeviceID = 3;
     
     switch(GameState)
     {
-      case 0:
+      case (int)GameStates.GARAGE:
         break;
-      case 2:
+      case (int)GameStates.MAINMENU:
         break;      
-      case 3:
+      case (int)GameStates.OPTIONS:
         break;      
-      case 1:
+      case (int)GameStates.TURNDATA:
         CarControll cControll = (CarControll) pcarSc.carObj.GetComponent(typeof (CarControll));
         if((bool)cControll)
         {
@@ -2039,10 +2039,10 @@ private int DeviceID = 3;
     
     switch(GameMode)
     {
-      case 0:
+      case (int)GameModeNum.SKILLFULL:
           break;
           
-      case 1:
+      case (int)GameModeNum.HAULAGE:
       {
           FlashTargetRect();
         //time measuring
@@ -2052,7 +2052,7 @@ private int DeviceID = 3;
         }
         break;
       }
-      case 2:
+      case (int)GameModeNum.PRACTICE:
       {
         //time measuring
         if(bEnableTimer)
