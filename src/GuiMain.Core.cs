@@ -91,7 +91,7 @@ public partial class GuiMain : MonoBehaviour
 	{
 		gMain = (GameMain)GameObject.Find("GameMain").GetComponent(typeof(GameMain));
 		stateIndex = 0;
-		stateManager[0] = 2;
+		stateManager[0] = (int)GameMain.GameStates.MAINMENU;
 		ChooseDeviceFamily();
 	}
 
