@@ -14,20 +14,20 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(238, 251, 66, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 5f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "ACTUAL CARGO");
 		// Both indexes are used unchecked, so CurrentHaulageLevel and currentScenario must be
 		// valid for their arrays.
 		LevelDescriptor levelDescriptor = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel];
-		Scenario st = levelDescriptor.Scenarios[levelDescriptor.currentScenario];
+		Scenario scenario = levelDescriptor.Scenarios[levelDescriptor.currentScenario];
 		GUI.skin = this.MainMenuFont16;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(87, 240, 85, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		string text = st.sActual_cargo + " cargo from the " + st.sActual_cargo_start + "\n to the " + st.sActual_cargo_end;
-		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), text);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(87, 240, 85, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		string cargoText = scenario.sActual_cargo + " cargo from the " + scenario.sActual_cargo_start + "\n to the " + scenario.sActual_cargo_end;
+		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), cargoText);
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
 		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 430f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
@@ -52,79 +52,79 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	public void ShowSuccesWindow()
 	{
-		string text = string.Empty;
-		int num = 0;
+		string timeText = string.Empty;
+		int score = 0;
 		int maxCargoInLevel = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].MaxCargoInLevel;
 		int lostCargoInLevel = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].LostCargoInLevel;
 		// Cargo that is not lost pays the full rate. For example, 5 cargo with 1 lost and
 		// reward_fully_coins 100 gives 4 * 100 = 400.
-		int num2 = (maxCargoInLevel - lostCargoInLevel) * this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].reward_fully_coins;
+		int fullCargoCoins = (maxCargoInLevel - lostCargoInLevel) * this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].reward_fully_coins;
 		// Lost cargo still pays, at reward_coins, which matches the "barely delivered" line shown
 		// below.
-		int num3 = lostCargoInLevel * this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].reward_coins;
-		int num4 = 0;
+		int lostCargoCoins = lostCargoInLevel * this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].reward_coins;
+		int stars = 0;
 		// Reward type 0 rates stars by the time left; any other type rates them by the count of
 		// delivered cargo.
 		if (this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].actRevardType == 0)
 		{
 			// Time left is rounded up to whole seconds, so 0.2 s left counts as 1.
-			int num5 = Mathf.CeilToInt((float)this.gMain.restSeconds);
-			int num6 = num5 % 60;
-			int num7 = num5 / 60 % 60;
+			int secondsLeft = Mathf.CeilToInt((float)this.gMain.restSeconds);
+			int seconds = secondsLeft % 60;
+			int minutes = secondsLeft / 60 % 60;
 			// The leading field is whole hours: 125 s gives 00:02:05 and 3725 s gives 01:02:05.
-			int num8 = num5 / 3600 % 24;
-			num = num5;
-			text = string.Format("{0:00}:{1:00}:{2:00}", num8, num7, num6);
+			int hours = secondsLeft / 3600 % 24;
+			score = secondsLeft;
+			timeText = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 			// The formatted text is parsed back into a DateTime to feed the star lookup. The same
 			// text is sent as "time" in the analytics event.
-			DateTime randomValue = DateTime.Parse(text);
-			num4 = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].GetRewardStarsNumInTime(randomValue);
+			DateTime timeLeft = DateTime.Parse(timeText);
+			stars = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].GetRewardStarsNumInTime(timeLeft);
 		}
 		else
 		{
-			num4 = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].GetRewardStarsNumInCar(maxCargoInLevel - lostCargoInLevel);
+			stars = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].GetRewardStarsNumInCar(maxCargoInLevel - lostCargoInLevel);
 		}
 		// Bonus is 1000, 500 or 200 coins for 3, 2 or 1 stars, and 0 for any other star count.
-		int num9 = 0;
-		if (num4 == 3)
+		int starBonus = 0;
+		if (stars == 3)
 		{
-			num9 = 1000;
+			starBonus = 1000;
 		}
-		if (num4 == 2)
+		if (stars == 2)
 		{
-			num9 = 500;
+			starBonus = 500;
 		}
-		if (num4 == 1)
+		if (stars == 1)
 		{
-			num9 = 200;
+			starBonus = 200;
 		}
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(238, 251, 66, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "Succesfully finished");
 		GUI.skin = this.MainMenuFont16;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(255, 255, 255, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		// Tabs separate the count from the coins. The labels are 420 wide and start at -10, so
 		// they spill slightly past the 397-wide group on both sides.
-		string text2 = string.Format("{0}/{1} cargo fully delivered\t\t{2} coins", maxCargoInLevel - lostCargoInLevel, maxCargoInLevel, num2);
-		string text3 = string.Format("{0}/{1} cargo barely delivered\t\t{2} coins", lostCargoInLevel, maxCargoInLevel, num3);
-		GUI.Label(new Rect((this.aspectx * -10f), (this.aspecty * 40f), (this.aspectx * 420f), (this.aspecty * 60f)), text2);
-		GUI.Label(new Rect((this.aspectx * - 10f), (this.aspecty * 60f), (this.aspectx * 420f), (this.aspecty * 60f)), text3);
+		string fullyDeliveredText = string.Format("{0}/{1} cargo fully delivered\t\t{2} coins", maxCargoInLevel - lostCargoInLevel, maxCargoInLevel, fullCargoCoins);
+		string barelyDeliveredText = string.Format("{0}/{1} cargo barely delivered\t\t{2} coins", lostCargoInLevel, maxCargoInLevel, lostCargoCoins);
+		GUI.Label(new Rect((this.aspectx * -10f), (this.aspecty * 40f), (this.aspectx * 420f), (this.aspecty * 60f)), fullyDeliveredText);
+		GUI.Label(new Rect((this.aspectx * - 10f), (this.aspecty * 60f), (this.aspectx * 420f), (this.aspecty * 60f)), barelyDeliveredText);
 		GUI.skin = this.MainMenuFont26;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(87, 240, 85, 255);
-		string text4 = string.Format("Overall reward: {0} coins", num2 + num3 + num9);
-		GUI.Label(new Rect((this.aspectx * 10f), (this.aspecty * 90f), (this.aspectx * 377f), (this.aspecty * 60f)), text4);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(87, 240, 85, 255);
+		string rewardText = string.Format("Overall reward: {0} coins", fullCargoCoins + lostCargoCoins + starBonus);
+		GUI.Label(new Rect((this.aspectx * 10f), (this.aspecty * 90f), (this.aspectx * 377f), (this.aspecty * 60f)), rewardText);
 		GUI.EndGroup();
 		// Each star is a 30x29 group that clips a shared 1024x1024 sheet style, shifted by
 		// -629,-479 so only one icon shows. The icons are centred around x 420 for 3, 2 or 1
 		// stars.
-		if (num4 == 3)
+		if (stars == 3)
 		{
 			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 390f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
@@ -136,7 +136,7 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 		}
-		if (num4 == 2)
+		if (stars == 2)
 		{
 			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 405f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
@@ -145,7 +145,7 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 		}
-		if (num4 == 1)
+		if (stars == 1)
 		{
 			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 420f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
@@ -159,22 +159,21 @@ public partial class GuiMain : MonoBehaviour
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.bShowSuccesWindow = false;
 			// Event names are 1-based; CurrentHaulageLevel is 0-based.
-			string text5 = string.Format("delivery_level{0}_finished", this.gMain.CurrentHaulageLevel + 1);
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			dictionary.Add("starNum", num4.ToString());
-			dictionary.Add("time", text);
-			FlurryAndroid.logEvent(text5, dictionary, false);
+			string eventName = string.Format("delivery_level{0}_finished", this.gMain.CurrentHaulageLevel + 1);
+			Dictionary<string, string> eventParams = new Dictionary<string, string>();
+			eventParams.Add("starNum", stars.ToString());
+			eventParams.Add("time", timeText);
+			FlurryAndroid.logEvent(eventName, eventParams, false);
 			// Score is the rounded-up seconds left, taken again at the moment of the press.
-			int num10 = Mathf.CeilToInt((float)this.gMain.restSeconds);
-			num = num10;
+			score = Mathf.CeilToInt((float)this.gMain.restSeconds);
 			// All three coin parts are awarded together, the same total that is shown as the
 			// overall reward.
-			this.gMain.SubmitHiScore(this.gMain.CurrentHaulageLevel, num);
-			this.gMain.AwardTapPoints(num2 + num3 + num9);
-			this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].SetStarNum(num4);
+			this.gMain.SubmitHiScore(this.gMain.CurrentHaulageLevel, score);
+			this.gMain.AwardTapPoints(fullCargoCoins + lostCargoCoins + starBonus);
+			this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].SetStarNum(stars);
 			// The next level unlocks only with at least 2 stars and only below index 14, so index
 			// 15 is never written from here.
-			if (this.gMain.CurrentHaulageLevel < 14 && num4 >= 2)
+			if (this.gMain.CurrentHaulageLevel < 14 && stars >= 2)
 			{
 				this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel + 1].SetUnlockState(true);
 			}
@@ -204,14 +203,14 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(238, 251, 66, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "Restart level");
 		GUI.skin = this.MainMenuFont18;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(255, 255, 255, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		string sLevelDesc = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].sLevelDesc;
 		GUI.Label(new Rect((this.aspectx * 15f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), "Would you like to restart this level?\nActual progress will lost!");
 		GUI.EndGroup();
@@ -226,26 +225,26 @@ public partial class GuiMain : MonoBehaviour
 		{
 			// Same time format as the success window, but built from restSeconds2. 125 s gives
 			// "00:02:05".
-			int num = Mathf.CeilToInt((float)this.gMain.restSeconds2);
-			int num2 = num % 60;
-			int num3 = num / 60 % 60;
-			int num4 = num / 3600 % 24;
-			string text = string.Format("{0:00}:{1:00}:{2:00}", num4, num3, num2);
+			int elapsedSeconds = Mathf.CeilToInt((float)this.gMain.restSeconds2);
+			int seconds = elapsedSeconds % 60;
+			int minutes = elapsedSeconds / 60 % 60;
+			int hours = elapsedSeconds / 3600 % 24;
+			string elapsedTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			// Only game modes 1 and 2 log an event; other modes restart without one.
 			if (this.gMain.GameMode == 2)
 			{
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("Elapsed_Time", text);
-				dictionary.Add("Hooked_up", this.gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("practice_restart", dictionary, false);
+				Dictionary<string, string> eventParams = new Dictionary<string, string>();
+				eventParams.Add("Elapsed_Time", elapsedTime);
+				eventParams.Add("Hooked_up", this.gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("practice_restart", eventParams, false);
 			}
 			if (this.gMain.GameMode == 1)
 			{
-				Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-				dictionary2.Add("Elapsed_Time", text);
-				dictionary2.Add("Hooked_up", this.gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("delivery_restart", dictionary2, false);
+				Dictionary<string, string> eventParams = new Dictionary<string, string>();
+				eventParams.Add("Elapsed_Time", elapsedTime);
+				eventParams.Add("Hooked_up", this.gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("delivery_restart", eventParams, false);
 			}
 			// Hook counters are cleared after hooked_up has been logged, and before RestartLevel.
 			this.gMain.hooked_down = 0;
@@ -265,14 +264,14 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(238, 251, 66, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "Oooooops!");
 		GUI.skin = this.MainMenuFont18;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(255, 255, 255, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		string sLevelDesc = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].sLevelDesc;
 		GUI.Label(new Rect((this.aspectx * 15f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 80f)), "Unfortunately you've lost your cargo.\nYou must to deliver at least one item per cargo succesfully for finish this level!");
 		GUI.EndGroup();
@@ -280,10 +279,10 @@ public partial class GuiMain : MonoBehaviour
 		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 340f)), (this.aspecty * 320f), (this.aspectx * 200f), (this.aspecty * 50f)), "RESTART",this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
-			string text = string.Format("{0}", this.gMain.CurrentHaulageLevel + 1);
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			dictionary.Add("level", text);
-			FlurryAndroid.logEvent("Lost_cargo", dictionary, false);
+			string levelNumber = string.Format("{0}", this.gMain.CurrentHaulageLevel + 1);
+			Dictionary<string, string> eventParams = new Dictionary<string, string>();
+			eventParams.Add("level", levelNumber);
+			FlurryAndroid.logEvent("Lost_cargo", eventParams, false);
 			this.gMain.ResumeGame();
 			// bRestartLevel is cleared along with the window flag, so the level restarts once.
 			this.gMain.bRestartLevel = false;
@@ -303,26 +302,26 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(87, 240, 85, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(87, 240, 85, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 5f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "GAME PAUSED!");
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
 		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 250f)), (this.aspecty * 330f), (this.aspectx * 180f), (this.aspecty * 50f)), "MAIN MENU", this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
-			int num = Mathf.CeilToInt((float)this.gMain.restSeconds2);
-			int num2 = num % 60;
-			int num3 = num / 60 % 60;
-			int num4 = num / 3600 % 24;
-			string text = string.Format("{0:00}:{1:00}:{2:00}", num4, num3, num2);
+			int elapsedSeconds = Mathf.CeilToInt((float)this.gMain.restSeconds2);
+			int seconds = elapsedSeconds % 60;
+			int minutes = elapsedSeconds / 60 % 60;
+			int hours = elapsedSeconds / 3600 % 24;
+			string elapsedTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 			if (this.gMain.GameMode == 2)
 			{
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
-				dictionary.Add("Elapsed_Time", text);
-				dictionary.Add("Hooked_up", this.gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("practice_mainmenu", dictionary, false);
+				Dictionary<string, string> eventParams = new Dictionary<string, string>();
+				eventParams.Add("Elapsed_Time", elapsedTime);
+				eventParams.Add("Hooked_up", this.gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("practice_mainmenu", eventParams, false);
 				// The interstitial flag is set even when no ad is shown.
 				this.gMain.bIntersitialShowed = true;
 				// An ad is shown at most once while bShowed stays true, and never once coins have
@@ -336,10 +335,10 @@ public partial class GuiMain : MonoBehaviour
 			}
 			if (this.gMain.GameMode == 1)
 			{
-				Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-				dictionary2.Add("Elapsed_Time", text);
-				dictionary2.Add("Hooked_up", this.gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("delivery_mainmenu", dictionary2, false);
+				Dictionary<string, string> eventParams = new Dictionary<string, string>();
+				eventParams.Add("Elapsed_Time", elapsedTime);
+				eventParams.Add("Hooked_up", this.gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("delivery_mainmenu", eventParams, false);
 				this.gMain.bIntersitialShowed = true;
 				if (!this.gMain.bCoinBuyed && !this.gMain.bShowed)
 				{
@@ -376,23 +375,23 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.GarageMenuFontSkin24;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(238, 251, 66, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 5f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "Cargo delivered succesfully");
 		GUI.skin = this.MainMenuFont16;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(255, 255, 255, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 40f), (this.aspectx * 377f), (this.aspecty * 60f)), "Connect the new cargo");
 		LevelDescriptor levelDescriptor = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel];
-		Scenario st = levelDescriptor.Scenarios[levelDescriptor.currentScenario];
+		Scenario scenario = levelDescriptor.Scenarios[levelDescriptor.currentScenario];
 		GUI.skin = this.MainMenuFont16;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(87, 240, 85, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		string text = st.sActual_cargo + " cargo from the " + st.sActual_cargo_start + "\n to the " + st.sActual_cargo_end;
-		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 80f), (this.aspectx * 377f), (this.aspecty * 60f)), text);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(87, 240, 85, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		string cargoText = scenario.sActual_cargo + " cargo from the " + scenario.sActual_cargo_start + "\n to the " + scenario.sActual_cargo_end;
+		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 80f), (this.aspectx * 377f), (this.aspecty * 60f)), cargoText);
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
 		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 380f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK",this.MenuGuiSkin2.customStyles[2]))
@@ -411,14 +410,14 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.GarageMenuFontSkin24;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(238, 251, 66, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 5f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "Oooooops!");
 		GUI.skin = this.GarageMenuFontSkin24;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32(255, 0, 0, 255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 0, 0, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), "You are running out of fuel");
 		GUI.EndGroup();
 	}
