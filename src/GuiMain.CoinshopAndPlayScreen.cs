@@ -9,7 +9,7 @@ public partial class GuiMain : MonoBehaviour {
 	public void CoinshopMenu() {
 		// The "0,0" custom format groups thousands and always shows at least two digits: 1234567
 		// becomes "1,234,567", 5 becomes "05" and 0 becomes "00".
-		string text = string.Format("{0:0,0}", (new object[]
+		string coinText = string.Format("{0:0,0}", (new object[]
 		{
 			gMain.CoinNum
 		}));
@@ -27,24 +27,24 @@ public partial class GuiMain : MonoBehaviour {
 		// GetStyle returns the skin's shared style object. Colour and alignment set here stay on
 		// the skin for later labels and later frames, which is why every block sets them again
 		// before drawing.
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)238, (byte)251, (byte)66, (byte)255);
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
 		GUI.Label(new Rect(0f, -2f, aspectx * 393f, aspecty * 30f), "Farm Coins");
 		GUI.skin = GarageMenuFontSkin24;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)238, (byte)251, (byte)66, (byte)255);
-		GUI.Label(new Rect(0f, aspecty * 12f, aspectx * 393f, aspecty * 42f), text);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		GUI.Label(new Rect(0f, aspecty * 12f, aspectx * 393f, aspecty * 42f), coinText);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		// The pack amounts and bonus percentages are literal text. Changing a pack means editing
 		// the amount label, the bonus label and the product id in the same block.
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "15,000");
 		// Format with no arguments returns the literal unchanged, so this first pack reads "no
 		// bonus".
-		string text2 = string.Format("no bonus", new object[0]);
+		string bonusText = string.Format("no bonus", new object[0]);
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
 		// The buttons use the same trick. Only the part of the 1024x1024 rect inside the 156x72
 		// group is drawn and clickable, so the group bounds are the real hit area.
@@ -56,15 +56,15 @@ public partial class GuiMain : MonoBehaviour {
 			gMain.DisplayIABData("farm2_coins_aa");
 		}
 		GUI.skin = GarageMenuFontSkin10;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(aspectx * 55f, aspecty * 49f, aspectx * 98f, aspecty * 26f), text2);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label(new Rect(aspectx * 55f, aspecty * 49f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "40,000");
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
 		if (GUI.Button(new Rect(aspectx * -37f, aspecty * -532f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -73,17 +73,17 @@ public partial class GuiMain : MonoBehaviour {
 			gMain.DisplayIABData("farm2_coins_b");
 		}
 		GUI.skin = GarageMenuFontSkin10;
-		// text2 is reused for each pack's bonus line. The value 33 renders as "33% bonus".
-		text2 = string.Format("{0}% bonus", 33);
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(aspectx * 55f, aspecty * 49f, aspectx * 98f, aspecty * 26f), text2);
+		// bonusText is reused for each pack's bonus line. The value 33 renders as "33% bonus".
+		bonusText = string.Format("{0}% bonus", 33);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label(new Rect(aspectx * 55f, aspecty * 49f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "90,000");
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
 		if (GUI.Button(new Rect(aspectx * -35f, aspecty * -619f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -92,16 +92,16 @@ public partial class GuiMain : MonoBehaviour {
 			gMain.DisplayIABData("farm2_coins_c");
 		}
 		GUI.skin = GarageMenuFontSkin10;
-		text2 = string.Format("{0}% bonus", 100);
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(aspectx * 55f, aspecty * 49f, aspectx * 98f, aspecty * 26f), text2);
+		bonusText = string.Format("{0}% bonus", 100);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label(new Rect(aspectx * 55f, aspecty * 49f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "250,000");
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 296f, aspectx * 156f, aspecty * 73f));
 		if (GUI.Button(new Rect(aspectx * -37f, aspecty * -708f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -110,16 +110,16 @@ public partial class GuiMain : MonoBehaviour {
 			gMain.DisplayIABData("farm2_coins_d");
 		}
 		GUI.skin = GarageMenuFontSkin10;
-		text2 = string.Format("{0}% bonus", 233);
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(aspectx * 55f, aspecty * 50f, aspectx * 98f, aspecty * 26f), text2);
+		bonusText = string.Format("{0}% bonus", 233);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label(new Rect(aspectx * 55f, aspecty * 50f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "600,000");
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 295f, aspectx * 155f, aspecty * 75f));
 		if (GUI.Button(new Rect(aspectx * -36f, aspecty * -796f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -128,16 +128,16 @@ public partial class GuiMain : MonoBehaviour {
 			gMain.DisplayIABData("farm2_coins_e");
 		}
 		GUI.skin = GarageMenuFontSkin10;
-		text2 = string.Format("{0}% bonus", 470);
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(aspectx * 55f, aspecty * 52f, aspectx * 98f, aspecty * 26f), text2);
+		bonusText = string.Format("{0}% bonus", 470);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label(new Rect(aspectx * 55f, aspecty * 52f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "2,250,000");
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 295f, aspectx * 156f, aspecty * 78f));
 		if (GUI.Button(new Rect(aspectx * -38f, aspecty * -887f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -146,17 +146,17 @@ public partial class GuiMain : MonoBehaviour {
 			gMain.DisplayIABData("farm2_coins_f");
 		}
 		GUI.skin = GarageMenuFontSkin10;
-		text2 = string.Format("{0}% bonus", 1400);
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(aspectx * 55f, aspecty * 52f, aspectx * 98f, aspecty * 26f), text2);
+		bonusText = string.Format("{0}% bonus", 1400);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label(new Rect(aspectx * 55f, aspecty * 52f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 268f, aspecty * 393f, aspectx * 393f, aspecty * 42f), string.Empty);
 		GUI.Label(new Rect(aspectx * -372f, aspecty * -74f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin24;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)0, (byte)255, (byte)252, (byte)255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(0, 255, 252, 255);
 		GUI.Label(new Rect(0f, aspecty * 5f, aspectx * 393f, aspecty * 42f), "MORE COINS MORE FUN! :)");
 		GUI.EndGroup();
 		// This draws a decorative image only and has no interaction.
@@ -175,8 +175,8 @@ public partial class GuiMain : MonoBehaviour {
 			this.stateIndex--;
 			gMain.GameState = this.stateManager[this.stateIndex];
 		}
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)0, (byte)0, (byte)0, (byte)255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(0, 0, 0, 255);
 		GUI.Label(new Rect(0f, aspecty * 5f, aspectx * 121f, aspecty * 55f), "Back");
 		GUI.EndGroup();
 	}
@@ -185,7 +185,7 @@ public partial class GuiMain : MonoBehaviour {
 	/// stack.
 	/// </summary>
 	private void PlayScreenDefault() {
-		string text = string.Format("{0:0,0}", (new object[]
+		string coinText = string.Format("{0:0,0}", (new object[]
 		{
 			gMain.CoinNum
 		}));
@@ -195,13 +195,13 @@ public partial class GuiMain : MonoBehaviour {
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 329f, aspecty * (97f - (float)guiOffsety), aspectx * 393f, aspecty * 42f), string.Empty);
 		GUI.Label(new Rect(aspectx * -372f, aspecty * -74f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin10;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)238, (byte)251, (byte)66, (byte)255);
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
 		GUI.Label(new Rect(0f, -2f, aspectx * 393f, aspecty * 30f), "Farm Coins");
 		GUI.skin = GarageMenuFontSkin24;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)238, (byte)251, (byte)66, (byte)255);
-		GUI.Label(new Rect(0f, aspecty * 12f, aspectx * 393f, aspecty * 42f), text);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		GUI.Label(new Rect(0f, aspecty * 12f, aspectx * 393f, aspecty * 42f), coinText);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 670f, aspecty * 65f, aspectx * 146f, aspecty * 130f));
 		if (GUI.Button(new Rect(aspectx * -169f, aspecty * -194f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -232,8 +232,8 @@ public partial class GuiMain : MonoBehaviour {
 		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 80f, aspecty * 406f, aspectx * 671f, aspecty * 56f), string.Empty);
 		GUI.Label(new Rect(aspectx * -22f, aspecty * -824f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin10;
-		GUIStyle gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)255, (byte)255, (byte)255, (byte)255);
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		// The description is looked up directly by gMain.GameMode, so GameMode must be a valid
 		// index into ModeDescriptor.
 		GUI.Label(new Rect(aspectx * 110f, 0f, aspectx * 471f, aspecty * 56f), gMain.ModeDescriptor[gMain.GameMode]);
@@ -247,8 +247,8 @@ public partial class GuiMain : MonoBehaviour {
 			this.stateIndex--;
 			gMain.GameState = this.stateManager[this.stateIndex];
 		}
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)0, (byte)0, (byte)0, (byte)255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(0, 0, 0, 255);
 		GUI.Label(new Rect(0f, aspecty * 5f, aspectx * 121f, aspecty * 55f), "Back");
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
@@ -274,21 +274,21 @@ public partial class GuiMain : MonoBehaviour {
 				gMain.GameState = this.stateManager[this.stateIndex];
 			}
 		}
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)0, (byte)0, (byte)0, (byte)255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(0, 0, 0, 255);
 		GUI.Label(new Rect(0f, aspecty * 5f, aspectx * 121f, aspecty * 55f), "Next");
 		GUI.EndGroup();
 		GUI.skin = MainMenuFont16;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)238, (byte)251, (byte)66, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		// The name over the left tile comes from entry 2 and the name over the right tile from
 		// entry 1, whatever GameMode currently is.
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 254f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[2]);
 		GUI.skin = MainMenuFont16;
-		gUIStyle = GUI.skin.GetStyle("Label");
-		gUIStyle.normal.textColor = new Color32((byte)238, (byte)251, (byte)66, (byte)255);
-		gUIStyle.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect((float)guioffsetx + aspectx * 502f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[1]);
 	}
 }
