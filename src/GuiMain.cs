@@ -28,7 +28,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         }
         // "0,0" gives grouped digits with at least two of them, for example 1234567 becomes
         // "1,234,567" and 5 becomes "05". The separator follows the current culture.
-        string str = string.Format("{0:0,0}", gMain.CoinNum);
+        string coinText = string.Format("{0:0,0}", gMain.CoinNum);
         // Each panel clips a 1024x1024 atlas sprite with a group: the label is drawn at a negative
         // offset so only the group-sized window shows. Here the atlas region from x 767 to 1009
         // and y 315 to 419 is shown, in reference units scaled by aspectx and aspecty.
@@ -50,7 +50,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         GUI.skin = GarageMenuFontSkin24;
         style = GUI.skin.GetStyle("Label");
         style.normal.textColor = new Color32(238, 251, 66, 255);
-        GUI.Label(new Rect(0, aspecty * 12, aspectx * 393, aspecty * 42), str);
+        GUI.Label(new Rect(0, aspecty * 12, aspectx * 393, aspecty * 42), coinText);
         GUI.EndGroup();
 
         GUI.BeginGroup(new Rect(guioffsetx + aspectx * 0, aspecty * 195, aspectx * 186, aspecty * 42));
@@ -69,17 +69,17 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         style = GUI.skin.GetStyle("Label");
         style.normal.textColor = new Color32(255, 255, 255, 255);
         style.alignment = TextAnchor.MiddleCenter;
-        string tempString2 = string.Format("Speed: {0}km/h", currentTractorAttribute.iMaxSpeed);
-        GUI.Label(new Rect(aspectx * 2, aspecty * 0, aspectx * 186, aspecty * 43), tempString2);
+        string speedText = string.Format("Speed: {0}km/h", currentTractorAttribute.iMaxSpeed);
+        GUI.Label(new Rect(aspectx * 2, aspecty * 0, aspectx * 186, aspecty * 43), speedText);
         style = GUI.skin.GetStyle("Label");
         style.normal.textColor = new Color32(238, 251, 66, 255);
         style.alignment = TextAnchor.MiddleCenter;
-        string tempString1 = string.Format("Fuel in tank: {0}" , currentTractorAttribute.iMaxFuel );
-        GUI.Label(new Rect(aspectx * 170, aspecty * 0, aspectx * 186, aspecty * 43), tempString1);
+        string fuelText = string.Format("Fuel in tank: {0}" , currentTractorAttribute.iMaxFuel );
+        GUI.Label(new Rect(aspectx * 170, aspecty * 0, aspectx * 186, aspecty * 43), fuelText);
         style.normal.textColor = new Color32(255, 255, 255, 255);
         style.alignment = TextAnchor.MiddleCenter;
-        string sTemp = string.Format("Power: {0} hp", currentTractorAttribute.iMaxPower);
-        GUI.Label(new Rect(aspectx * 330, aspecty * 0, aspectx * 186, aspecty * 43), sTemp);
+        string powerText = string.Format("Power: {0} hp", currentTractorAttribute.iMaxPower);
+        GUI.Label(new Rect(aspectx * 330, aspecty * 0, aspectx * 186, aspecty * 43), powerText);
         style.alignment = TextAnchor.MiddleCenter;
         GUI.EndGroup();
 
@@ -89,8 +89,8 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         GUI.skin = GarageMenuFontSkin24;
         style = GUI.skin.GetStyle("Label");
         style.alignment = TextAnchor.MiddleLeft;
-        string tempString4 = string.Format("{0:0,0}", currentTractorAttribute.iPrice);
-        GUI.Label(new Rect(aspectx * 1, aspecty * 5, aspectx * 150, aspecty * 42), tempString4);
+        string priceText = string.Format("{0:0,0}", currentTractorAttribute.iPrice);
+        GUI.Label(new Rect(aspectx * 1, aspecty * 5, aspectx * 150, aspecty * 42), priceText);
         style.alignment = TextAnchor.MiddleCenter;
         GUI.EndGroup();
 
@@ -266,7 +266,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
     /// </summary>
     public void MainMenu()
     {
-        string str = string.Format("{0:0,0}", gMain.CoinNum);
+        string coinText = string.Format("{0:0,0}", gMain.CoinNum);
         GUI.BeginGroup(new Rect(guioffsetx + aspectx * 275, aspecty * (75 - guiOffsety), aspectx * 315, aspecty * 142));
         GUI.Label(new Rect(aspectx * -697f, aspecty * -438f, aspectx * 1024f, aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[0]);
         GUI.EndGroup();
@@ -356,15 +356,15 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         GUI.Label(new Rect(aspectx * -372f, aspecty * -74f, aspectx * 1024f, aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[0]);
 
         GUI.skin = GarageMenuFontSkin10;
-        GUIStyle style2;
-        style2 = GUI.skin.GetStyle("Label");
-        style2.normal.textColor = new Color32(238, 251, 66, 255);
+        GUIStyle coinStyle;
+        coinStyle = GUI.skin.GetStyle("Label");
+        coinStyle.normal.textColor = new Color32(238, 251, 66, 255);
         GUI.Label(new Rect(0, -2, aspectx * 393, aspecty * 30), "Farm Coins");
 
         GUI.skin = GarageMenuFontSkin24;
-        style2 = GUI.skin.GetStyle("Label");
-        style2.normal.textColor = new Color32(238, 251, 66, 255);
-        GUI.Label(new Rect(0, aspecty * 12, aspectx * 393, aspecty * 42), str);
+        coinStyle = GUI.skin.GetStyle("Label");
+        coinStyle.normal.textColor = new Color32(238, 251, 66, 255);
+        GUI.Label(new Rect(0, aspecty * 12, aspectx * 393, aspecty * 42), coinText);
         GUI.EndGroup();
     }
 
@@ -410,10 +410,10 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         {
             // The camera's own AudioSource carries effects, so it follows the effects slider, not
             // the music slider.
-            AudioSource temp = sicleMainCamera.GetComponent<AudioSource>();
-            if (temp)
+            AudioSource cameraAudio = sicleMainCamera.GetComponent<AudioSource>();
+            if (cameraAudio)
             {
-                temp.volume = (float)gMain.SoundFxValue / 100;
+                cameraAudio.volume = (float)gMain.SoundFxValue / 100;
             }
         }
         if (connectSoundSrc)
