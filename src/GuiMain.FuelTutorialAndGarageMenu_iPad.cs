@@ -88,8 +88,8 @@ public partial class GuiMain : MonoBehaviour
 			
 			// "{0:0,0}" adds group separators and pads to at least two digits, so 1500 shows as
 			// "1,500" and 5 as "05".
-			string Sum = string.Format("{0:0,0}", FuelCost);
-			string message = " Would you like to fulfill your tank for " + Sum + " coins?";
+			string costText = string.Format("{0:0,0}", FuelCost);
+			string message = " Would you like to fulfill your tank for " + costText + " coins?";
 			GUI.Label(new Rect(aspectx*15,aspecty*70,aspectx*377,aspecty*80), message);
 			GUI.EndGroup();
 				
@@ -108,8 +108,8 @@ public partial class GuiMain : MonoBehaviour
 				{
 			    	// The analytics event name carries the level number one-based, so level index
 			    	// 0 logs "fuel_purchased_level1".
-			    	string NoCoinMessage = string.Format("fuel_purchased_level{0}", (gMain.CurrentHaulageLevel+1));
-			    	FlurryAndroid.logEvent(NoCoinMessage, false);
+			    	string eventName = string.Format("fuel_purchased_level{0}", (gMain.CurrentHaulageLevel+1));
+			    	FlurryAndroid.logEvent(eventName, false);
 					// Coins are spent before the tank is reset; both flags are then cleared so the
 					// next time fuel runs out the normal offer shows, not the "Sorry" panel.
 					gMain.SpendTapPoints(FuelCost);
@@ -350,7 +350,7 @@ public partial class GuiMain : MonoBehaviour
 	{
 		// The vertical shift for the lower controls scales with screen height; at aspecty 1 it is
 		// 70 pixels.
-		int tmpOffseter = (int)(70*aspecty);
+		int yoffset = (int)(70*aspecty);
 		// Next is hidden on the last tractor (index 4) and Prev on the first, so PrevCar and
 		// NextCar are never reached at the ends from here.
 		if(currentCar == 4)
@@ -370,7 +370,7 @@ public partial class GuiMain : MonoBehaviour
 			bEnablePrewButton = true;
 		}
 		
-		string Sum = string.Format("{0:0,0}", gMain.CoinNum);
+		string coinText = string.Format("{0:0,0}", gMain.CoinNum);
 		
 		//shadow
 		GUI.skin = MainMenuShadow; 
@@ -405,9 +405,9 @@ public partial class GuiMain : MonoBehaviour
 		//coin
 		GUI.skin = MainMenuGuiCoinNum; 
 		GUIStyle s = GUI.skin.GetStyle("Label"); 
-		GUI.Label(new Rect(aspectx*786,	aspecty*228,	aspectx*154,	aspecty*33), Sum); 
+		GUI.Label(new Rect(aspectx*786,	aspecty*228,	aspectx*154,	aspecty*33), coinText); 
 		
-		GUI.BeginGroup(new Rect(guioffsetx+aspectx*0,	20+tmpOffseter+	aspecty*195,	aspectx*186,	aspecty*42));
+		GUI.BeginGroup(new Rect(guioffsetx+aspectx*0,	20+yoffset+	aspecty*195,	aspectx*186,	aspecty*42));
 			GUI.Label(new Rect(aspectx*-554,aspecty*-136,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[0]);
 		
 			GUI.skin =GarageMenuFontSkin24;
@@ -418,7 +418,7 @@ public partial class GuiMain : MonoBehaviour
 			s.alignment = TextAnchor.MiddleCenter;
 		GUI.EndGroup();                                               
 			
-		GUI.BeginGroup(new Rect(guioffsetx+aspectx*184,	tmpOffseter+	aspecty*452,	aspectx*517,	aspecty*43));
+		GUI.BeginGroup(new Rect(guioffsetx+aspectx*184,	yoffset+	aspecty*452,	aspectx*517,	aspecty*43));
 			GUI.Label(new Rect(aspectx*-374,aspecty*-12,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[0]);
 		
 			GUI.skin = MainMenuFont16;
@@ -443,7 +443,7 @@ public partial class GuiMain : MonoBehaviour
 			s.alignment = TextAnchor.MiddleCenter;
 		GUI.EndGroup();
 		
-		GUI.BeginGroup(new Rect(guioffsetx+aspectx*706,	20+tmpOffseter+	aspecty*195,	aspectx*150,	aspecty*42));
+		GUI.BeginGroup(new Rect(guioffsetx+aspectx*706,	20+yoffset+	aspecty*195,	aspectx*150,	aspecty*42));
 			GUI.Label(new Rect(aspectx*-371,aspecty*-136,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[0]);
 		
 			GUI.skin =GarageMenuFontSkin24;
@@ -459,7 +459,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		if(bEnablePrewButton)
 		{
-			GUI.BeginGroup(new Rect(guioffsetx+aspectx*57,	tmpOffseter+	aspecty*	308,	aspectx*	121,	aspecty*	55));
+			GUI.BeginGroup(new Rect(guioffsetx+aspectx*57,	yoffset+	aspecty*	308,	aspectx*	121,	aspecty*	55));
 			{
 				if (GUI.Button(new Rect(aspectx*-339,aspecty*-213,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[1])) 
 				{
@@ -476,7 +476,7 @@ public partial class GuiMain : MonoBehaviour
 		}
 		if(bEnableNextButton)
 		{
-			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	tmpOffseter+	aspecty*	308,	aspectx*	121,	aspecty*	55));
+			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	yoffset+	aspecty*	308,	aspectx*	121,	aspecty*	55));
 			{
 				if (GUI.Button(new Rect(aspectx*-478,aspecty*-213,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[1]))
 				{
@@ -494,7 +494,7 @@ public partial class GuiMain : MonoBehaviour
 		// index is out of range.
 		if ((stateManager[stateIndex-1] != 2) && (gMain.buyedTractor[currentCar] == 1))
 		{
-			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	tmpOffseter+	aspecty*446,	aspectx*	121,	aspecty*	55));
+			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	yoffset+	aspecty*446,	aspectx*	121,	aspecty*	55));
 			{
 				if (GUI.Button(new Rect(aspectx*-38,aspecty*-344,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[1]))
 				{
@@ -541,7 +541,7 @@ public partial class GuiMain : MonoBehaviour
 		// buyedTractor has values other than 0 and 1.
 		if (gMain.buyedTractor[currentCar] == 0)
 		{
-			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	tmpOffseter+	aspecty*446,	aspectx*	121,	aspecty*	55));
+			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	yoffset+	aspecty*446,	aspectx*	121,	aspecty*	55));
 			{
 				if (GUI.Button(new Rect(aspectx*-618,aspecty*-213,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[1]))
 				{
@@ -575,7 +575,7 @@ public partial class GuiMain : MonoBehaviour
 			GUI.EndGroup();
 		}
 		//back button
-		GUI.BeginGroup(new Rect(guioffsetx+aspectx*57,	tmpOffseter+	aspecty*	446,	aspectx*	121,	aspecty*	55));
+		GUI.BeginGroup(new Rect(guioffsetx+aspectx*57,	yoffset+	aspecty*	446,	aspectx*	121,	aspecty*	55));
 		{
 			if (GUI.Button(new Rect(aspectx*-38,aspecty*-344,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin.customStyles[1])) 
 			{
@@ -596,7 +596,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.EndGroup();
 		if(bNotEnoughtCoin)
 		{
-			GUI.BeginGroup(new Rect(guioffsetx+aspectx*227,	tmpOffseter+	aspecty*	203,	aspectx*397,	aspecty*207));
+			GUI.BeginGroup(new Rect(guioffsetx+aspectx*227,	yoffset+	aspecty*	203,	aspectx*397,	aspecty*207));
 			GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024), System.String.Empty, MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 			
@@ -606,8 +606,8 @@ public partial class GuiMain : MonoBehaviour
 			style.normal.textColor = new Color32(255,255,255,255);
 			// The message is drawn outside any group, so it uses screen coordinates that must
 			// match the panel group above by hand.
-			GUI.Label(new Rect(	guioffsetx+	aspectx*	290,	tmpOffseter+	aspecty*	199, 	aspectx*	287,	aspecty*	140), notEnouthCoin + "\n\n\nOooops! You need more coins to buy these tractor!");
-			if (GUI.Button(new Rect(	guioffsetx+	aspectx*	257,	tmpOffseter+	aspecty*	360,	aspectx*	100,	aspecty*	50), "BUY COINS", MenuGuiSkin2.customStyles[2])) 
+			GUI.Label(new Rect(	guioffsetx+	aspectx*	290,	yoffset+	aspecty*	199, 	aspectx*	287,	aspecty*	140), notEnouthCoin + "\n\n\nOooops! You need more coins to buy these tractor!");
+			if (GUI.Button(new Rect(	guioffsetx+	aspectx*	257,	yoffset+	aspecty*	360,	aspectx*	100,	aspecty*	50), "BUY COINS", MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState = stateManager[stateIndex];
@@ -618,7 +618,7 @@ public partial class GuiMain : MonoBehaviour
 				// the garage is shown again.
 				bNotEnoughtCoin = false;
 			}
-			if (GUI.Button(new Rect(	guioffsetx+	aspectx*	507,	tmpOffseter+	aspecty*	360,	aspectx*	100,	aspecty*	50), "LATER", MenuGuiSkin2.customStyles[2]))
+			if (GUI.Button(new Rect(	guioffsetx+	aspectx*	507,	yoffset+	aspecty*	360,	aspectx*	100,	aspecty*	50), "LATER", MenuGuiSkin2.customStyles[2]))
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				bNotEnoughtCoin = false;

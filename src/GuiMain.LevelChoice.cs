@@ -14,11 +14,11 @@ public partial class GuiMain : MonoBehaviour
     {
         // GameObject.Find is called on every IMGUI pass. If the object is missing, Find returns
         // null and the null check below skips the inset.
-        GUITexture healthBarGUITexture = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
+        GUITexture backgroundTexture = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
 
-        if (healthBarGUITexture)
+        if (backgroundTexture)
         {
-            healthBarGUITexture.pixelInset = new Rect(guioffsetx - 130 * aspectx, -130 * aspecty, 380 * aspectx, 190 * aspecty);
+            backgroundTexture.pixelInset = new Rect(guioffsetx - 130 * aspectx, -130 * aspecty, 380 * aspectx, 190 * aspecty);
         }
 
         if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)//skillfull mode
