@@ -189,10 +189,10 @@ public partial class GuiMain : MonoBehaviour {
 		{
 			gMain.CoinNum
 		}));
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 54f, aspecty * (75f - (float)guiOffsety), aspectx * 242f, aspecty * 99f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 54f, aspecty * (75f - guiOffsety), aspectx * 242f, aspecty * 99f));
 		GUI.Label(new Rect(aspectx * -310f, aspecty * -692f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 329f, aspecty * (97f - (float)guiOffsety), aspectx * 393f, aspecty * 42f), string.Empty);
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 329f, aspecty * (97f - guiOffsety), aspectx * 393f, aspecty * 42f), string.Empty);
 		GUI.Label(new Rect(aspectx * -372f, aspecty * -74f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin10;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -203,7 +203,7 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
 		GUI.Label(new Rect(0f, aspecty * 12f, aspectx * 393f, aspecty * 42f), coinText);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 670f, aspecty * 65f, aspectx * 146f, aspecty * 130f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 670f, aspecty * 65f, aspectx * 146f, aspecty * 130f));
 		if (GUI.Button(new Rect(aspectx * -169f, aspecty * -194f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -221,15 +221,15 @@ public partial class GuiMain : MonoBehaviour {
 	/// buttons that move through stateManager.
 	/// </summary>
 	private void PlayScreenMain() {
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 441f, aspecty * 198f, aspectx * 227f, aspecty * 164f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 441f, aspecty * 198f, aspectx * 227f, aspecty * 164f));
 		// Each toggle writes back into its field every pass. Both fields are independent bools,
 		// and nothing here clears one when the other is set.
 		bHaulageSelected = GUI.Toggle(new Rect(aspectx * -757f, aspecty * -742f, aspectx * 1024f, aspecty * 1024f), bHaulageSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 194f, aspecty * 198f, aspectx * 227f, aspecty * 164f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 194f, aspecty * 198f, aspectx * 227f, aspecty * 164f));
 		bPracticeSelected = GUI.Toggle(new Rect(aspectx * -757f, aspecty * -402f, aspectx * 1024f, aspecty * 1024f), bPracticeSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 80f, aspecty * 406f, aspectx * 671f, aspecty * 56f), string.Empty);
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80f, aspecty * 406f, aspectx * 671f, aspecty * 56f), string.Empty);
 		GUI.Label(new Rect(aspectx * -22f, aspecty * -824f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin10;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -239,7 +239,7 @@ public partial class GuiMain : MonoBehaviour {
 		GUI.Label(new Rect(aspectx * 110f, 0f, aspectx * 471f, aspecty * 56f), gMain.ModeDescriptor[gMain.GameMode]);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 57f, aspecty * 406f, aspectx * 121f, aspecty * 55f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 57f, aspecty * 406f, aspectx * 121f, aspecty * 55f));
 		if (GUI.Button(new Rect(aspectx * -38f, aspecty * -344f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -252,7 +252,7 @@ public partial class GuiMain : MonoBehaviour {
 		GUI.Label(new Rect(0f, aspecty * 5f, aspectx * 121f, aspecty * 55f), "Back");
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 683f, aspecty * 406f, aspectx * 121f, aspecty * 55f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 683f, aspecty * 406f, aspectx * 121f, aspecty * 55f));
 		if (GUI.Button(new Rect(aspectx * -38f, aspecty * -344f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -284,11 +284,11 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle.alignment = TextAnchor.MiddleCenter;
 		// The name over the left tile comes from entry 2 and the name over the right tile from
 		// entry 1, whatever GameMode currently is.
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 254f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[2]);
+		GUI.Label(new Rect(guioffsetx + aspectx * 254f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[2]);
 		GUI.skin = MainMenuFont16;
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 502f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[1]);
+		GUI.Label(new Rect(guioffsetx + aspectx * 502f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[1]);
 	}
 }
