@@ -8,17 +8,17 @@ public partial class GuiMain : MonoBehaviour
 	{
 		// Vertical base offset in pixels, truncated to int. With aspecty 0.75 it is 75. The pack
 		// rows below are placed relative to it, so a change moves the whole grid.
-		int num = (int)(100f * this.aspecty);
+		int baseY = (int)(100f * this.aspecty);
 		// The custom "0,0" format adds group separators and shows at least two digits, so 1234567
 		// gives "1,234,567" and 0 gives "00".
-		string text = string.Format("{0:0,0}", this.gMain.CoinNum);
+		string coinText = string.Format("{0:0,0}", this.gMain.CoinNum);
 		GUI.skin = this.MainMenuShadow;
 		GUIStyle style = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect(this.aspectx * 0f, this.aspecty * 100f, this.aspectx * 1024f, this.aspecty * 220f), string.Empty);
 		GUI.skin = this.MainMenuLogo;
 		style = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect(this.aspectx * 256f, this.aspecty * 100f, this.aspectx * 512f, this.aspecty * 220f), string.Empty);
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 275f, (float)this.guiYoffset + this.aspecty * (float)(75 - this.guiOffsety), this.aspectx * 315f, this.aspecty * 142f));
+		GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 275f, this.guiYoffset + this.aspecty * (75 - this.guiOffsety), this.aspectx * 315f, this.aspecty * 142f));
 		// The style draws a 1024x1024 atlas image. A negative offset inside a small group shows
 		// only one region: the group's size is the visible window, and the offset selects which
 		// part of the atlas appears. Changing either moves the crop, not the element.
@@ -32,8 +32,8 @@ public partial class GuiMain : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuGuiCoinNum;
-		GUIStyle style2 = GUI.skin.GetStyle("Label");
-		GUI.Label(new Rect(this.aspectx * 786f, this.aspecty * 228f, this.aspectx * 154f, this.aspecty * 33f), text);
+		GUIStyle coinStyle = GUI.skin.GetStyle("Label");
+		GUI.Label(new Rect(this.aspectx * 786f, this.aspecty * 228f, this.aspectx * 154f, this.aspecty * 33f), coinText);
 		GUI.skin = this.GarageMenuFontSkin20;
 		style = GUI.skin.GetStyle("Label");
 		// GetStyle returns the skin's own style object, so colour and alignment set here stay on
@@ -43,152 +43,146 @@ public partial class GuiMain : MonoBehaviour
 		style.alignment = TextAnchor.MiddleCenter;
 		// Pack price labels sit 15 px left of guioffsetx so they line up with the button groups
 		// below them, which use the same shift.
-		GUI.Label(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 210f, (float)num + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "15,000");
+		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 210f, baseY + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "15,000");
 		// Format with no arguments returns the text unchanged; the first pack always reads "no
 		// bonus".
-		string text2 = string.Format("no bonus", new object[0]);
+		string bonusText = "no bonus";
 		// The bonus label is drawn after the button inside the same group, so it paints over the
 		// button image and its rect must stay within the 156x72 group to be visible.
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 210f, (float)num + this.aspecty * 197f, this.aspectx * 156f, this.aspecty * 72f));
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 210f, baseY + this.aspecty * 197f, this.aspectx * 156f, this.aspecty * 72f));
 		if (GUI.Button(new Rect(this.aspectx * -35f, this.aspecty * -444f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			// Each pack passes its own product id. The id and the logged amount must be changed
 			// together with the label above, since nothing here ties them.
 			this.gMain.DisplayIABData("farm2_coins_aa");
-			string text3 = string.Format("{0}", 15);
-			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			dictionary.Add("Coin", text3);
+			Dictionary<string, string> coinParams = new Dictionary<string, string>();
+			coinParams.Add("Coin", "15");
 			// The amount is logged in thousands of coins under one shared event name, so the
 			// "Coin" parameter is the only thing that tells packs apart.
-			FlurryAndroid.logEvent("coinshop_coins_click", dictionary, false);
+			FlurryAndroid.logEvent("coinshop_coins_click", coinParams, false);
 		}
 		GUI.skin = this.MainMenuFont12;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 49f, this.aspectx * 98f, this.aspecty * 26f), text2);
+		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 49f, this.aspectx * 98f, this.aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = this.GarageMenuFontSkin20;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 378f, (float)num + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "40,000");
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 378f, (float)num + this.aspecty * 197f, this.aspectx * 156f, this.aspecty * 72f));
+		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 378f, baseY + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "40,000");
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 378f, baseY + this.aspecty * 197f, this.aspectx * 156f, this.aspecty * 72f));
 		if (GUI.Button(new Rect(this.aspectx * -37f, this.aspecty * -532f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.DisplayIABData("farm2_coins_b");
-			string text4 = string.Format("{0}", 40);
-			Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-			dictionary2.Add("Coin", text4);
-			FlurryAndroid.logEvent("coinshop_coins_click", dictionary2, false);
+			Dictionary<string, string> coinParams = new Dictionary<string, string>();
+			coinParams.Add("Coin", "40");
+			FlurryAndroid.logEvent("coinshop_coins_click", coinParams, false);
 		}
 		GUI.skin = this.MainMenuFont12;
-		text2 = string.Format("{0}% bonus", 33);
+		bonusText = string.Format("{0}% bonus", 33);
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 49f, this.aspectx * 98f, this.aspecty * 26f), text2);
+		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 49f, this.aspectx * 98f, this.aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = this.GarageMenuFontSkin20;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 546f, (float)num + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "90,000");
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 546f, (float)num + this.aspecty * 197f, this.aspectx * 156f, this.aspecty * 72f));
+		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 546f, baseY + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "90,000");
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 546f, baseY + this.aspecty * 197f, this.aspectx * 156f, this.aspecty * 72f));
 		if (GUI.Button(new Rect(this.aspectx * -35f, this.aspecty * -619f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.DisplayIABData("farm2_coins_c");
-			string text5 = string.Format("{0}", 90);
-			Dictionary<string, string> dictionary3 = new Dictionary<string, string>();
-			dictionary3.Add("Coin", text5);
-			FlurryAndroid.logEvent("coinshop_coins_click", dictionary3, false);
+			Dictionary<string, string> coinParams = new Dictionary<string, string>();
+			coinParams.Add("Coin", "90");
+			FlurryAndroid.logEvent("coinshop_coins_click", coinParams, false);
 		}
 		GUI.skin = this.MainMenuFont12;
-		text2 = string.Format("{0}% bonus", 50);
+		bonusText = string.Format("{0}% bonus", 50);
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 49f, this.aspectx * 98f, this.aspecty * 26f), text2);
+		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 49f, this.aspectx * 98f, this.aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = this.GarageMenuFontSkin20;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 210f, (float)num + this.aspecty * 268f, this.aspectx * 156f, this.aspecty * 40f), "250,000");
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 210f, (float)num + this.aspecty * 296f, this.aspectx * 156f, this.aspecty * 73f));
+		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 210f, baseY + this.aspecty * 268f, this.aspectx * 156f, this.aspecty * 40f), "250,000");
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 210f, baseY + this.aspecty * 296f, this.aspectx * 156f, this.aspecty * 73f));
 		if (GUI.Button(new Rect(this.aspectx * -37f, this.aspecty * -708f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.DisplayIABData("farm2_coins_d");
-			string text6 = string.Format("{0}", 250);
-			Dictionary<string, string> dictionary4 = new Dictionary<string, string>();
-			dictionary4.Add("Coin", text6);
-			FlurryAndroid.logEvent("coinshop_coins_click", dictionary4, false);
+			Dictionary<string, string> coinParams = new Dictionary<string, string>();
+			coinParams.Add("Coin", "250");
+			FlurryAndroid.logEvent("coinshop_coins_click", coinParams, false);
 		}
 		GUI.skin = this.MainMenuFont12;
-		text2 = string.Format("{0}% bonus", 100);
+		bonusText = string.Format("{0}% bonus", 100);
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 50f, this.aspectx * 98f, this.aspecty * 26f), text2);
+		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 50f, this.aspectx * 98f, this.aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = this.GarageMenuFontSkin20;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 378f, (float)num + this.aspecty * 268f, this.aspectx * 156f, this.aspecty * 40f), "600,000");
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 378f, (float)num + this.aspecty * 295f, this.aspectx * 155f, this.aspecty * 75f));
+		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 378f, baseY + this.aspecty * 268f, this.aspectx * 156f, this.aspecty * 40f), "600,000");
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 378f, baseY + this.aspecty * 295f, this.aspectx * 155f, this.aspecty * 75f));
 		if (GUI.Button(new Rect(this.aspectx * -36f, this.aspecty * -796f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.DisplayIABData("farm2_coins_e");
-			string text7 = string.Format("{0}", 600);
-			Dictionary<string, string> dictionary5 = new Dictionary<string, string>();
-			dictionary5.Add("Coin", text7);
-			FlurryAndroid.logEvent("coinshop_coins_click", dictionary5, false);
+			Dictionary<string, string> coinParams = new Dictionary<string, string>();
+			coinParams.Add("Coin", "600");
+			FlurryAndroid.logEvent("coinshop_coins_click", coinParams, false);
 		}
 		GUI.skin = this.MainMenuFont12;
-		text2 = string.Format("{0}% bonus", 160);
+		bonusText = string.Format("{0}% bonus", 160);
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 52f, this.aspectx * 98f, this.aspecty * 26f), text2);
+		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 52f, this.aspectx * 98f, this.aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		GUI.skin = this.GarageMenuFontSkin20;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 546f, (float)num + this.aspecty * 268f, this.aspectx * 156f, this.aspecty * 40f), "2,000,000");
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 546f, (float)num + this.aspecty * 295f, this.aspectx * 156f, this.aspecty * 78f));
+		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 546f, baseY + this.aspecty * 268f, this.aspectx * 156f, this.aspecty * 40f), "2,000,000");
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 546f, baseY + this.aspecty * 295f, this.aspectx * 156f, this.aspecty * 78f));
 		if (GUI.Button(new Rect(this.aspectx * -38f, this.aspecty * -887f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.DisplayIABData("farm2_coins_f");
-			string text8 = string.Format("{0}", 2000);
-			Dictionary<string, string> dictionary6 = new Dictionary<string, string>();
-			dictionary6.Add("Coin", text8);
-			FlurryAndroid.logEvent("coinshop_coins_click", dictionary6, false);
+			Dictionary<string, string> coinParams = new Dictionary<string, string>();
+			coinParams.Add("Coin", "2000");
+			FlurryAndroid.logEvent("coinshop_coins_click", coinParams, false);
 		}
 		GUI.skin = this.MainMenuFont12;
-		text2 = string.Format("{0}% bonus", 560);
+		bonusText = string.Format("{0}% bonus", 560);
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
 		style.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 52f, this.aspectx * 98f, this.aspecty * 26f), text2);
+		GUI.Label(new Rect(this.aspectx * 55f, this.aspecty * 52f, this.aspectx * 98f, this.aspecty * 26f), bonusText);
 		GUI.EndGroup();
 		// The banner group draws an atlas crop as its background, then text on top. Order matters:
 		// the label must come after the crop or the image covers it.
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 268f, (float)num + this.aspecty * 393f, this.aspectx * 393f, this.aspecty * 42f), string.Empty);
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 268f, baseY + this.aspecty * 393f, this.aspectx * 393f, this.aspecty * 42f), string.Empty);
 		GUI.Label(new Rect(this.aspectx * -372f, this.aspecty * -74f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[0]);
 		GUI.skin = this.GarageMenuFontSkin24;
 		style = GUI.skin.GetStyle("Label");
 		style.normal.textColor = new Color32(0, byte.MaxValue, 252, byte.MaxValue);
 		GUI.Label(new Rect(0f, this.aspecty * 5f, this.aspectx * 393f, this.aspecty * 42f), "MORE COINS MORE FUN! :)");
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 690f, (float)num + this.aspecty * 330f, this.aspectx * 70f, this.aspecty * 71f), string.Empty);
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 690f, baseY + this.aspecty * 330f, this.aspectx * 70f, this.aspecty * 71f), string.Empty);
 		GUI.Label(new Rect(this.aspectx * -384f, this.aspecty * -442f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[0]);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(this.aspectx * 120f, this.aspecty * 300f, this.aspectx * 120f, this.aspecty * 114f));
@@ -196,12 +190,12 @@ public partial class GuiMain : MonoBehaviour
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			// The offers button is placed in raw aspect-scaled coordinates, without guioffsetx or
-			// num, so it does not move with the pack grid.
+			// baseY, so it does not move with the pack grid.
 			this.gMain.ShowOffers();
 		}
 		GUI.EndGroup();
 		GUI.skin = this.GarageMenuFontSkin20;
-		GUI.BeginGroup(new Rect((float)(this.guioffsetx - 15) + this.aspectx * 57f, (float)num + this.aspecty * 406f, this.aspectx * 121f, this.aspecty * 55f));
+		GUI.BeginGroup(new Rect((this.guioffsetx - 15) + this.aspectx * 57f, baseY + this.aspecty * 406f, this.aspectx * 121f, this.aspecty * 55f));
 		if (GUI.Button(new Rect(this.aspectx * -38f, this.aspecty * -344f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
@@ -223,8 +217,8 @@ public partial class GuiMain : MonoBehaviour
 	private void PlayScreenDefault_iPad()
 	{
 		// Coin total formatted with separators; see the note on the coin shop for how 0 is shown.
-		string text = string.Format("{0:0,0}", this.gMain.CoinNum);
-		int num = (int)(100f * this.aspecty);
+		string coinText = string.Format("{0:0,0}", this.gMain.CoinNum);
+		int baseY = (int)(100f * this.aspecty);
 		GUI.skin = this.MainMenuShadow;
 		GUIStyle style = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect(this.aspectx * 0f, this.aspecty * 100f, this.aspectx * 1024f, this.aspecty * 220f), string.Empty);
@@ -233,12 +227,12 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(this.aspectx * 256f, this.aspecty * 100f, this.aspectx * 512f, this.aspecty * 220f), string.Empty);
 		// Uses guiYoffset and guiOffsety, both of which shift the logo crop vertically. The result
 		// is 75 minus guiOffsety in scaled units plus guiYoffset in raw pixels.
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 275f, (float)this.guiYoffset + this.aspecty * (float)(75 - this.guiOffsety), this.aspectx * 315f, this.aspecty * 142f));
+		GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 275f, this.guiYoffset + this.aspecty * (75 - this.guiOffsety), this.aspectx * 315f, this.aspecty * 142f));
 		GUI.Label(new Rect(this.aspectx * -697f, this.aspecty * -438f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[0]);
 		GUI.EndGroup();
 		// The unlimited-fuel button shows only while fuel is not yet unlimited and the game is in
 		// state 5. A tap only raises the not-enough-coins flag and logs; no purchase starts here.
-		if (!this.gMain.bUnlimitedFuel && this.gMain.GameState == 5)
+		if (!this.gMain.bUnlimitedFuel && this.gMain.GameState == (int)GameMain.GameStates.MODESELECT)
 		{
 			GUI.BeginGroup(new Rect(this.aspectx * 118f, this.aspecty * 122f, this.aspectx * 128f, this.aspecty * 114f));
 			if (GUI.Button(new Rect(this.aspectx * -865f, this.aspecty * -76f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
@@ -259,31 +253,31 @@ public partial class GuiMain : MonoBehaviour
 			this.stateIndex++;
 			// 4 is the state this button leads to. The stack always receives this value, whatever
 			// was stored in that slot before.
-			this.stateManager[this.stateIndex] = 4;
+			this.stateManager[this.stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			this.gMain.GameState = this.stateManager[this.stateIndex];
 		}
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuGuiCoinNum;
-		GUIStyle style2 = GUI.skin.GetStyle("Label");
-		GUI.Label(new Rect(this.aspectx * 786f, this.aspecty * 228f, this.aspectx * 154f, this.aspecty * 33f), text);
+		GUIStyle coinStyle = GUI.skin.GetStyle("Label");
+		GUI.Label(new Rect(this.aspectx * 786f, this.aspecty * 228f, this.aspectx * 154f, this.aspecty * 33f), coinText);
 	}
 
 	private void PlayScreenMain_iPad()
 	{
-		int num = (int)(100f * this.aspecty);
+		int baseY = (int)(100f * this.aspecty);
 		// While the not-enough-coins flag is set, the whole mode screen is skipped, including Back
 		// and Next, so the only way out is whatever clears that flag.
 		if (!this.bShowNotEnoughtCoinFuel)
 		{
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 441f, (float)num + this.aspecty * 198f, this.aspectx * 227f, this.aspecty * 164f));
+			GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 441f, baseY + this.aspecty * 198f, this.aspectx * 227f, this.aspecty * 164f));
 			// Each toggle keeps its own bool. Nothing here unsets the other one, so both can be
 			// true at once.
 			this.bHaulageSelected = GUI.Toggle(new Rect(this.aspectx * -757f, this.aspecty * -742f, this.aspectx * 1024f, this.aspecty * 1024f), this.bHaulageSelected, string.Empty, this.MenuGuiSkin2.customStyles[1]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 194f, (float)num + this.aspecty * 198f, this.aspectx * 227f, this.aspecty * 164f));
+			GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 194f, baseY + this.aspecty * 198f, this.aspectx * 227f, this.aspecty * 164f));
 			this.bPracticeSelected = GUI.Toggle(new Rect(this.aspectx * -757f, this.aspecty * -402f, this.aspectx * 1024f, this.aspecty * 1024f), this.bPracticeSelected, string.Empty, this.MenuGuiSkin2.customStyles[1]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 80f, (float)num + this.aspecty * 416f, this.aspectx * 671f, this.aspecty * 56f), string.Empty);
+			GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 80f, baseY + this.aspecty * 416f, this.aspectx * 671f, this.aspecty * 56f), string.Empty);
 			GUI.Label(new Rect(this.aspectx * -22f, this.aspecty * -824f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.skin = this.MainMenuFont18;
 			GUIStyle style = GUI.skin.GetStyle("Label");
@@ -293,7 +287,7 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(this.aspectx * 110f, 0f, this.aspectx * 471f, this.aspecty * 56f), this.gMain.ModeDescriptor[this.gMain.GameMode]);
 			GUI.EndGroup();
 			GUI.skin = this.MainMenuFont18;
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 57f, (float)num + this.aspecty * 416f, this.aspectx * 121f, this.aspecty * 55f));
+			GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 57f, baseY + this.aspecty * 416f, this.aspectx * 121f, this.aspecty * 55f));
 			if (GUI.Button(new Rect(this.aspectx * -38f, this.aspecty * -344f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 			{
 				this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
@@ -306,18 +300,18 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(0f, this.aspecty * 0f, this.aspectx * 121f, this.aspecty * 55f), "Back");
 			GUI.EndGroup();
 			GUI.skin = this.GarageMenuFontSkin20;
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + this.aspectx * 683f, (float)num + this.aspecty * 416f, this.aspectx * 121f, this.aspecty * 55f));
+			GUI.BeginGroup(new Rect(this.guioffsetx + this.aspectx * 683f, baseY + this.aspecty * 416f, this.aspectx * 121f, this.aspecty * 55f));
 			if (GUI.Button(new Rect(this.aspectx * -38f, this.aspecty * -344f, this.aspectx * 1024f, this.aspecty * 1024f), string.Empty, this.MenuGuiSkin.customStyles[1]))
 			{
 				this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 				// GameMode 2 starts practice at once: the game resumes and state 0 is pushed. Any
 				// other mode pushes state 6 and logs delivery.
-				if (this.gMain.GameMode == 2)
+				if (this.gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 				{
 					this.gMain.ResumeGame();
 					this.gMain.OldState = this.stateManager[this.stateIndex];
 					this.stateIndex++;
-					this.stateManager[this.stateIndex] = 0;
+					this.stateManager[this.stateIndex] = (int)GameMain.GameStates.GARAGE;
 					this.gMain.GameState = this.stateManager[this.stateIndex];
 					FlurryAndroid.logEvent("practice_click", false);
 					// bIntersitialShowed is set on every practice start, even when no ad is shown
@@ -338,20 +332,20 @@ public partial class GuiMain : MonoBehaviour
 				{
 					this.gMain.OldState = this.stateManager[this.stateIndex];
 					this.stateIndex++;
-					this.stateManager[this.stateIndex] = 6;
+					this.stateManager[this.stateIndex] = (int)GameMain.GameStates.LEVELSELECT;
 					this.gMain.GameState = this.stateManager[this.stateIndex];
-					Dictionary<string, string> dictionary = new Dictionary<string, string>();
+					Dictionary<string, string> controlParams = new Dictionary<string, string>();
 					// Logs which control scheme was active when delivery mode was chosen; the flag
 					// value is only recorded, not changed.
 					if (this.gMain.bEnableAccelerator)
 					{
-						dictionary.Add("control_mode", "Tilt");
+						controlParams.Add("control_mode", "Tilt");
 					}
 					else
 					{
-						dictionary.Add("control_mode", "Normal");
+						controlParams.Add("control_mode", "Normal");
 					}
-					FlurryAndroid.logEvent("delivery_click", dictionary, false);
+					FlurryAndroid.logEvent("delivery_click", controlParams, false);
 				}
 			}
 			style = GUI.skin.GetStyle("Label");
@@ -364,12 +358,12 @@ public partial class GuiMain : MonoBehaviour
 			style.alignment = TextAnchor.MiddleCenter;
 			// Index 2 labels the left toggle and index 1 the right one, matching GameMode 2 as
 			// practice in the Next handler.
-			GUI.Label(new Rect((float)this.guioffsetx + this.aspectx * 254f, (float)num + this.aspecty * 171f, this.aspectx * 100f, this.aspecty * 32f), this.gMain.GameModeNames[2]);
+			GUI.Label(new Rect(this.guioffsetx + this.aspectx * 254f, baseY + this.aspecty * 171f, this.aspectx * 100f, this.aspecty * 32f), this.gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
 			GUI.skin = this.GarageMenuFontSkin20;
 			style = GUI.skin.GetStyle("Label");
 			style.normal.textColor = new Color32(238, 251, 66, byte.MaxValue);
 			style.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect((float)this.guioffsetx + this.aspectx * 502f, (float)num + this.aspecty * 171f, this.aspectx * 100f, this.aspecty * 32f), this.gMain.GameModeNames[1]);
+			GUI.Label(new Rect(this.guioffsetx + this.aspectx * 502f, baseY + this.aspecty * 171f, this.aspectx * 100f, this.aspecty * 32f), this.gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 		}
 	}
 }
