@@ -43,7 +43,7 @@ public partial class GuiMain : MonoBehaviour
 				// options menu steps the index back down.
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 5;//play game
+				stateManager[stateIndex] = (int)GameMain.GameStates.MODESELECT;//play game
 				gMain.GameState = stateManager[stateIndex];
 
 				FlurryAndroid.logEvent("main_play_click");
@@ -69,7 +69,7 @@ public partial class GuiMain : MonoBehaviour
 				gMain.ResumeGame();
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 0;// garage=0 
+				stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;// garage=0 
 				gMain.GameState = stateManager[stateIndex];
 
 				FlurryAndroid.logEvent("main_garage_click");
@@ -91,7 +91,7 @@ public partial class GuiMain : MonoBehaviour
 
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 3;// options=3 
+				stateManager[stateIndex] = (int)GameMain.GameStates.OPTIONS;// options=3 
 				gMain.GameState = stateManager[stateIndex];
 
 				FlurryAndroid.logEvent("main_options_click");
@@ -179,7 +179,7 @@ public partial class GuiMain : MonoBehaviour
 				
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;//buy more coins=4 
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;//buy more coins=4 
 				gMain.GameState = stateManager[stateIndex];
 
 				FlurryAndroid.logEvent("main_buycoin_click");
@@ -214,12 +214,12 @@ public partial class GuiMain : MonoBehaviour
 
 		// The volumes are kept on a 0-100 scale, and are divided by 100 below to give AudioSource
 		// volumes of 0 to 1.
-		gMain.MusicValue = (float)GUI.HorizontalSlider( new Rect(  aspectx*18, aspecty*30, aspectx*289, aspecty*46 ), (float)gMain.MusicValue, 0, 100 );
-		gMain.SoundFxValue = (float)GUI.HorizontalSlider( new Rect(  aspectx*18, aspecty*90, aspectx*289, aspecty*46 ), (float)gMain.SoundFxValue, 0, 100 );
+		gMain.MusicValue = GUI.HorizontalSlider( new Rect(  aspectx*18, aspecty*30, aspectx*289, aspecty*46 ), (float)gMain.MusicValue, 0, 100 );
+		gMain.SoundFxValue = GUI.HorizontalSlider( new Rect(  aspectx*18, aspecty*90, aspectx*289, aspecty*46 ), (float)gMain.SoundFxValue, 0, 100 );
 		// The sensitivity slider only exists while tilt steering is on, so the kernel width keeps
 		// its last value otherwise.
 		if( gMain.bEnableAccelerator )
-			gMain.LowPassKernelWidthInSeconds = (float)GUI.HorizontalSlider( new Rect(  aspectx*18, aspecty*230, aspectx*289, aspecty*46 ), (float)gMain.LowPassKernelWidthInSeconds, 0.001f, 1);
+			gMain.LowPassKernelWidthInSeconds = GUI.HorizontalSlider( new Rect(  aspectx*18, aspecty*230, aspectx*289, aspecty*46 ), (float)gMain.LowPassKernelWidthInSeconds, 0.001f, 1);
 	
 		// The toggles are a fixed 32 pixels square and do not scale with the aspect factors.
 		gMain.HqTerrain = GUI.Toggle( new Rect(  aspectx*25, aspecty*130, 32, 32 ), gMain.HqTerrain , string.Empty);
