@@ -68,13 +68,13 @@ public partial class GuiMain : MonoBehaviour
 			
 				bShowLevelUnlockMessageWindow=false;
 				
-				if(gMain.GameMode == 0)
+				if(gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
 				{
 					gMain.LevelSkillFull[iCanUnlockLevelNum].SetUnlockState(true);
 					gMain.CurrentSkillFullLevel = iCanUnlockLevelNum;
 				}
 
-				if(gMain.GameMode == 1)
+				if(gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 				{
 					gMain.LevelHaulage[iCanUnlockLevelNum].SetUnlockState(true);
 					gMain.CurrentHaulageLevel = iCanUnlockLevelNum;
@@ -107,7 +107,7 @@ public partial class GuiMain : MonoBehaviour
 				// here. The stack array must have room for one more entry.
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				bNotEnoughCoins = false;
 				bShowLevelUnlockMessageWindow=false;
@@ -131,14 +131,14 @@ public partial class GuiMain : MonoBehaviour
 		
 		// Find runs every GUI pass; if the object is missing the reference is null, and the
 		// null check skips the inset.
-		GUITexture t = GameObject.Find ("levelBuyTraktorbg")?.guiTexture;
+		GUITexture bgTexture = GameObject.Find ("levelBuyTraktorbg")?.guiTexture;
 		
-		if(t)
+		if(bgTexture)
 		{
-			t.pixelInset = new Rect(guioffsetx-210*aspectx,-185*aspecty,380*aspectx,190*aspecty);
+			bgTexture.pixelInset = new Rect(guioffsetx-210*aspectx,-185*aspecty,380*aspectx,190*aspecty);
 		}
 
-		if(gMain.GameMode == 1)
+		if(gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 		{
 			GUI.BeginGroup(new Rect(guioffsetx+aspectx*66,offsety+aspecty*223,aspectx*215, aspecty*89));
 			GUI.Label(	new Rect(aspectx*-15,aspecty*-417,aspectx*1024,aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
@@ -148,7 +148,7 @@ public partial class GuiMain : MonoBehaviour
 			GUIStyle myStyle = GUI.skin.GetStyle("Label");
 			myStyle.normal.textColor= new Color32(238,251,66, 255);
 			myStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(	new Rect(guioffsetx+aspectx*66,offsety+aspecty*190,aspectx*215, aspecty*32), gMain.GameModeNames[1]);
+			GUI.Label(	new Rect(guioffsetx+aspectx*66,offsety+aspecty*190,aspectx*215, aspecty*32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 			
 			
 			
@@ -163,7 +163,7 @@ public partial class GuiMain : MonoBehaviour
 			// needed tractor is in view; index 3 gives MiniCamStartPos - 60.
 			MiniCameraOffset = MiniCamStartPos-availabletractor*20;
 			string tractorname = gMain.Traktors[availabletractor].sType;
-			string str;
+			string priceText;
 			
 			
 			
@@ -171,9 +171,9 @@ public partial class GuiMain : MonoBehaviour
 			myStyle.normal.textColor= new Color32(255,255,255, 255);
 			GUI.Label(	new Rect(guioffsetx+aspectx*480,offsety+aspecty*90,aspectx*200, aspecty*300), "No fitting vehicle!\n\n You need to buy\n"+tractorname+"\nto play this level!");
 			
-			str = String.Format("{0:0,0} coins",gMain.Traktors[availabletractor].iPrice);
+			priceText = String.Format("{0:0,0} coins",gMain.Traktors[availabletractor].iPrice);
 			myStyle.normal.textColor= new Color32(87,240,85, 255);
-			GUI.Label(	new Rect(guioffsetx+aspectx*480,offsety+aspecty*305,aspectx*200, aspecty*50), str);
+			GUI.Label(	new Rect(guioffsetx+aspectx*480,offsety+aspecty*305,aspectx*200, aspecty*50), priceText);
 			
 			
 			if(GUI.Button(new Rect(guioffsetx+aspectx*532,aspecty*20+offsety+aspecty*315,aspectx*150,aspecty*50), "BUY TRACTOR",MenuGuiSkin2.customStyles[2]))
@@ -181,9 +181,9 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				
 				string traktorName = String.Format("Traktor{0}",availabletractor+1);
-				Dictionary<String,String> params1 = new Dictionary<String,String>();
-				params1.Add("traktor",traktorName);
-				FlurryAndroid.logEvent("buytractor_screen_buytractor_click",params1,false);
+				Dictionary<String,String> traktorParams = new Dictionary<String,String>();
+				traktorParams.Add("traktor",traktorName);
+				FlurryAndroid.logEvent("buytractor_screen_buytractor_click",traktorParams,false);
 				
 				
 				// The price is checked only on click, not before the dialog opens; too few coins
@@ -211,7 +211,7 @@ public partial class GuiMain : MonoBehaviour
 					
 					// Always true here, since the whole block sits inside GameMode == 1; the level
 					// restarts with the new tractor.
-					if(gMain.GameMode == 1)
+					if(gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 						gMain.RestartLevel();
 				
 				// Step back one slot to record the state below this dialog as OldState, then
@@ -220,7 +220,7 @@ public partial class GuiMain : MonoBehaviour
 				stateIndex--;
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 1;
+				stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
 				gMain.GameState = stateManager[stateIndex];
 				}
 			}
@@ -249,7 +249,7 @@ public partial class GuiMain : MonoBehaviour
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = 4;
+					stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 					gMain.GameState = stateManager[stateIndex];
 					bNotEnoughCoins = false;
 				}
@@ -276,20 +276,20 @@ public partial class GuiMain : MonoBehaviour
 	public void ShowTutorialWindow_iPad(int page) //TUTORIAL INGAME
 	{
 		
-		string str = "Are you playing with \"Tractor\" for the first time?";
+		string tutorialText = "Are you playing with \"Tractor\" for the first time?";
 		
 		if(page==1)
-			str = "Welcome to the Farm! Your task is to deliver different cargos in time to important stages. This is the Central of the farm, you'll bring some cargos \"to\" and \"from\" here.\n\nFirst, drive your tractor to the cargo at the front of you.";
+			tutorialText = "Welcome to the Farm! Your task is to deliver different cargos in time to important stages. This is the Central of the farm, you'll bring some cargos \"to\" and \"from\" here.\n\nFirst, drive your tractor to the cargo at the front of you.";
 		if(page==2)
-			str = "Now connect the cargo. Bring closer your tractor's hook to the connection point of the trailer.";
+			tutorialText = "Now connect the cargo. Bring closer your tractor's hook to the connection point of the trailer.";
 		if(page==3)
-			str = "Now take the cargo to it's destination.\n\nFind the pulsing green square on the ground when arrived to your target stage, and take the cargo to there.";
+			tutorialText = "Now take the cargo to it's destination.\n\nFind the pulsing green square on the ground when arrived to your target stage, and take the cargo to there.";
 		
 		if(page==4)
-			str = "Now press the disconnect button on the left to disconnect the cargo. It's easy like this :)\n\nTo check your actual delivery task press the \"?\" on the top left of the screen and see the \"Actual cargo\". It's tell your actual task all the time.";		
+			tutorialText = "Now press the disconnect button on the left to disconnect the cargo. It's easy like this :)\n\nTo check your actual delivery task press the \"?\" on the top left of the screen and see the \"Actual cargo\". It's tell your actual task all the time.";		
 					
 		if(page==5)
-			str = "Be careful, do not loose elements from the cargo!\nIt could shrink your reward. For the highest reward deliver all the cargoes without losses. If all the elements are lost, you must restart the level.\n\n You can restart the level anytime by pressing the restart button at the top-right of your screen.";
+			tutorialText = "Be careful, do not loose elements from the cargo!\nIt could shrink your reward. For the highest reward deliver all the cargoes without losses. If all the elements are lost, you must restart the level.\n\n You can restart the level anytime by pressing the restart button at the top-right of your screen.";
 		
 		GUI.BeginGroup(new Rect(guioffsetx+aspectx*240,aspecty*163,aspectx*397, aspecty*207));
 		GUI.Label(	new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
@@ -305,7 +305,7 @@ public partial class GuiMain : MonoBehaviour
 		myStyle = GUI.skin.GetStyle("Label");
 		myStyle.normal.textColor= new Color32(255,255,255, 255);
 		myStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(	new Rect(aspectx*5,aspecty*10,aspectx*380,aspecty*200), str);
+		GUI.Label(	new Rect(aspectx*5,aspecty*10,aspectx*380,aspecty*200), tutorialText);
 		
 		GUI.EndGroup();
 		
@@ -344,8 +344,8 @@ public partial class GuiMain : MonoBehaviour
 					gMain.oldTutorialPage = gMain.tutorialPage;
 					gMain.ShowIngameMenu(true);
 					
-					string str2 = String.Format("Tutorial_OK{0}",page);
-					FlurryAndroid.logEvent(str2,false);
+					string eventName = String.Format("Tutorial_OK{0}",page);
+					FlurryAndroid.logEvent(eventName,false);
 				}
 			}
 	}
@@ -364,16 +364,16 @@ public partial class GuiMain : MonoBehaviour
 		
 		// Reads the current haulage level and scenario without a bounds check; currentScenario
 		// must be a valid index into Scenarios.
-		LevelDescriptor ss = gMain.LevelHaulage[gMain.CurrentHaulageLevel];
-		Scenario sss = ss.Scenarios[ss.currentScenario];
+		LevelDescriptor level = gMain.LevelHaulage[gMain.CurrentHaulageLevel];
+		Scenario scenario = level.Scenarios[level.currentScenario];
 		
 		GUI.skin = GarageMenuFontSkin20;
 		myStyle = GUI.skin.GetStyle("Label");
 		myStyle.normal.textColor= new Color32(87,240,85, 255);
 		myStyle.alignment = TextAnchor.MiddleCenter;
 		
-		string str = sss.sActual_cargo+ " cargo from the "+sss.sActual_cargo_start+" to the "+sss.sActual_cargo_end;
-		GUI.Label(	new Rect(aspectx*20,aspecty*60,aspectx*377,aspecty*100),str);
+		string cargoText = scenario.sActual_cargo+ " cargo from the "+scenario.sActual_cargo_start+" to the "+scenario.sActual_cargo_end;
+		GUI.Label(	new Rect(aspectx*20,aspecty*60,aspectx*377,aspecty*100),cargoText);
 		
 
 		
@@ -418,11 +418,11 @@ public partial class GuiMain : MonoBehaviour
 		
 		for (int i=0;i<intro.Length ;i++ )
 		{
-			float stry = aspecty*200+intro.Length*-30+(i*30+off);
+			float lineY = aspecty*200+intro.Length*-30+(i*30+off);
 			// Alpha follows sin over half a turn across a 200*aspecty band: lines fade in from 0
-			// at stry=0, peak at 100*aspecty and fade out at 200*aspecty. Outside that band the
+			// at lineY=0, peak at 100*aspecty and fade out at 200*aspecty. Outside that band the
 			// sine is negative, and those lines are drawn with alpha below zero.
-			float textalpha = Mathf.Sin((stry/(aspecty*200))*180 * Mathf.Deg2Rad);
+			float textalpha = Mathf.Sin((lineY/(aspecty*200))*180 * Mathf.Deg2Rad);
 			
 			GUIStyle myStyle = GUI.skin.GetStyle("Label");
 		
@@ -431,13 +431,13 @@ public partial class GuiMain : MonoBehaviour
 
 			// Lines that have scrolled above the window top are made fully transparent rather than
 			// skipped, so every line still takes a Label call.
-			if(stry<-(aspecty*210))
+			if(lineY<-(aspecty*210))
 				myStyle.normal.textColor = new Color(1,1,1,0);
 			
-			if(offsety+aspecty*130+stry<offsety+aspecty*153)
+			if(offsety+aspecty*130+lineY<offsety+aspecty*153)
 				myStyle.normal.textColor = new Color(1,1,1,0);
 				
-			GUI.Label(	new Rect(0,offsety+aspecty*130+stry,Screen.width,30), intro[i]);
+			GUI.Label(	new Rect(0,offsety+aspecty*130+lineY,Screen.width,30), intro[i]);
 			
 			// Reset the shared label colour so the fade does not carry over to other windows drawn
 			// with this skin.
@@ -451,7 +451,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle myStyle2 = GUI.skin.GetStyle("Label");
+		GUIStyle backStyle = GUI.skin.GetStyle("Label");
 		
 		
 		
@@ -547,7 +547,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				bFuelNotEnoughCoins = false;
 				bShowNotEnoughtCoinFuel=false;
