@@ -61,7 +61,7 @@ public void GarageMenu_iPad3(){
 				// stateIndex and writes the new state (4, coin shop) into that slot. Back buttons
 				// lower stateIndex instead, so the two must stay paired.
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				FlurryAndroid.logEvent("main_buycoin_click");
 			}
@@ -173,7 +173,7 @@ GUI.Label(new Rect(aspectx*1.000f, aspecty*5.000f, aspectx*150.000f, aspecty*42.
 	GUIStyle styleText32Right;
 	// The Next button shows only for an owned tractor, and only when the screen under the garage
 	// on the state stack is not state 2.
-	if(stateManager[stateIndex-1] != 2 && gMain.buyedTractor[currentCar] == 1)
+	if(stateManager[stateIndex-1] != (int)GameMain.GameStates.MAINMENU && gMain.buyedTractor[currentCar] == 1)
 	{		
 		GUI.BeginGroup (new Rect (guioffsetx + aspectx*684, iButtonsMoveOffsetY + aspecty*486, aspectx*121.0f, aspecty*55.0f ));//button
 		if(GUI.Button(new Rect(aspectx*-38.0f, aspecty*-344.0f, aspectx*1024.0f, aspecty*1024.0f), string.Empty, MenuGuiSkin.customStyles[1])){		
@@ -188,7 +188,7 @@ GUI.Label(new Rect(aspectx*1.000f, aspecty*5.000f, aspectx*150.000f, aspecty*42.
 				gMain.Restart();
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 1;
+				stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
 				gMain.GameState = stateManager[stateIndex];
 				Player.SetActiveRecursively(true);
 			
@@ -281,7 +281,7 @@ GUI.Label(new Rect(aspectx*1.000f, aspecty*5.000f, aspectx*150.000f, aspecty*42.
 		// BUY COINS pushes the coin shop (state 4) on top of the garage and closes the dialog, so
 		// Back from the shop returns here.
 		stateIndex++;
-		stateManager[stateIndex] = 4;
+		stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 		gMain.GameState = stateManager[stateIndex];
 		bNotEnoughtCoin = false;
 	}	
@@ -329,7 +329,7 @@ public void MainMenu_iPad3(){
 			gMain.OldState = stateManager[stateIndex];
 			// Play pushes state 5. Garage pushes 0, Options 3 and the coin shop 4.
 			stateIndex++;
-			stateManager[stateIndex] = 5;
+			stateManager[stateIndex] = (int)GameMain.GameStates.MODESELECT;
 			gMain.GameState = stateManager[stateIndex];
 			FlurryAndroid.logEvent("main_play_click");
 		}			
@@ -347,7 +347,7 @@ public void MainMenu_iPad3(){
 			gMain.ResumeGame();
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex++;
-			stateManager[stateIndex] = 0;
+			stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;
 			gMain.GameState = stateManager[stateIndex];
 			FlurryAndroid.logEvent("main_garage_click");
 		}
@@ -364,7 +364,7 @@ public void MainMenu_iPad3(){
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex++;
-			stateManager[stateIndex] = 3;
+			stateManager[stateIndex] = (int)GameMain.GameStates.OPTIONS;
 			gMain.GameState = stateManager[stateIndex];
 			FlurryAndroid.logEvent("main_options_click");
 		}
@@ -427,7 +427,7 @@ public void MainMenu_iPad3(){
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				FlurryAndroid.logEvent("main_buycoin_click");
 			}
@@ -465,8 +465,8 @@ public void OptionsMenu_iPad3(){
 	GUI.skin = MenuGuiSkinIpad3;	
 	// Volumes are stored on a 0 to 100 scale and divided by 100 below for AudioSource, which takes
 	// 0 to 1. For example, 50 becomes 0.5.
-	gMain.MusicValue = (float)GUI.HorizontalSlider(new Rect(aspectx*18.000f, aspecty*30.000f, aspectx*289.000f, aspecty*46.000f), (float)gMain.MusicValue, 0.0f, 100.0f);
-	gMain.SoundFxValue = (float)GUI.HorizontalSlider(new Rect(aspectx*18.000f, aspecty*90.000f, aspectx*289.000f, aspecty*46.000f), (float)gMain.SoundFxValue, 0.0f, 100.0f);
+	gMain.MusicValue = GUI.HorizontalSlider(new Rect(aspectx*18.000f, aspecty*30.000f, aspectx*289.000f, aspecty*46.000f), (float)gMain.MusicValue, 0.0f, 100.0f);
+	gMain.SoundFxValue = GUI.HorizontalSlider(new Rect(aspectx*18.000f, aspecty*90.000f, aspectx*289.000f, aspecty*46.000f), (float)gMain.SoundFxValue, 0.0f, 100.0f);
 	
 	if(gMain.bEnableAccelerator){	
 	// Sensitivity is kept between 0.001 and 1.0 and can only be changed while tilt steering is on.
