@@ -10,7 +10,7 @@ public partial class GuiMain : MonoBehaviour
 		int yofs = 300; 
 		// The "0,0" format uses grouping separators and pads to at least two digits. For example,
 		// 1234567 becomes "1,234,567", and a balance of 0 shows as "00".
-		string temp = string.Format("{0:0,0}", gMain.CoinNum);
+		string labelText = string.Format("{0:0,0}", gMain.CoinNum);
 		
 		GUI.skin = MainMenuShadow;
 		GUIStyle style = GUI.skin.GetStyle("Label");	
@@ -45,7 +45,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		GUI.skin = MainMenuGuiCoinNumIpad3;
 		GUIStyle styleT = GUI.skin.GetStyle("Label");	
-		GUI.Label(new Rect(aspectx * (786), aspecty * (228), aspectx * 154, aspecty * 33), temp);
+		GUI.Label(new Rect(aspectx * (786), aspecty * (228), aspectx * 154, aspecty * 33), labelText);
 		
 		
 		GUI.skin = GarageMenuFontSkin40;
@@ -57,9 +57,9 @@ public partial class GuiMain : MonoBehaviour
 		style.alignment = TextAnchor.MiddleCenter;	
 		GUI.Label(new Rect(guioffsetx + aspectx * 210, yofs + aspecty * (167), aspectx * 156, aspecty * 40), "15,000");	
 		
-		// The format string has no placeholders, so the extra arguments are ignored and the text
-		// is always "no bonus". Each later pack reassigns temp before drawing its own label.
-		temp = string.Format("no bonus", 0, false, false);
+		// The first pack has no bonus, so its text is always "no bonus". Each later pack
+		// reassigns labelText before drawing its own label.
+		labelText = "no bonus";
 		GUI.BeginGroup(new Rect(guioffsetx + aspectx * (210), yofs + aspecty * (197), aspectx * 156, aspecty * 72));
 		{
 			if (GUI.Button(new Rect(aspectx * (-35), aspecty * (-444), aspectx * 1024, aspecty * 1024), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -72,9 +72,8 @@ public partial class GuiMain : MonoBehaviour
 				
 				// Analytics records the pack size in thousands, so this 15,000-coin pack is logged
 				// as "15".
-				string strCoin = string.Format("{0}", 15);
 				Dictionary<string, string> paramMap = new Dictionary<string, string>();
-				paramMap.Add("Coin", strCoin);
+				paramMap.Add("Coin", "15");
 				FlurryAndroid.logEvent("coinshop_coins_click", paramMap);
 			}
 			
@@ -82,7 +81,7 @@ public partial class GuiMain : MonoBehaviour
 			style = GUI.skin.GetStyle("Label");	
 			style.normal.textColor = new Color32(255,255,255,255);
 			style.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect(aspectx * 55, aspecty * 49, aspectx * 98, aspecty * 26), temp);	
+			GUI.Label(new Rect(aspectx * 55, aspecty * 49, aspectx * 98, aspecty * 26), labelText);	
 			
 		}
 		GUI.EndGroup();
@@ -100,18 +99,17 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_b");
 				
-				string strCoin = string.Format("{0}", 40);
 				Dictionary<string, string> paramMap = new Dictionary<string, string>();
-				paramMap.Add("Coin", strCoin);
+				paramMap.Add("Coin", "40");
 				FlurryAndroid.logEvent("coinshop_coins_click", paramMap);
 			}
 			
 			GUI.skin = GarageMenuFontSkin24;
-			temp = string.Format("{0}% bonus", 33);	
+			labelText = string.Format("{0}% bonus", 33);	
 			style = GUI.skin.GetStyle("Label");	
 			style.normal.textColor = new Color32(255,255,255,255);
 			style.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect(aspectx * 55, aspecty * 49, aspectx * 98, aspecty * 26), temp);	
+			GUI.Label(new Rect(aspectx * 55, aspecty * 49, aspectx * 98, aspecty * 26), labelText);	
 		}
 		GUI.EndGroup();
 
@@ -130,18 +128,17 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_c");
 				
-				string strCoin = string.Format("{0}", 90);
 				Dictionary<string, string> paramMap = new Dictionary<string, string>();
-				paramMap.Add("Coin", strCoin);
+				paramMap.Add("Coin", "90");
 				FlurryAndroid.logEvent("coinshop_coins_click", paramMap);
 			}
 			
 			GUI.skin = GarageMenuFontSkin24;
-			temp = string.Format("{0}% bonus", 50);	
+			labelText = string.Format("{0}% bonus", 50);	
 			style = GUI.skin.GetStyle("Label");	
 			style.normal.textColor = new Color32(255,255,255,255);
 			style.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect(aspectx * 55, aspecty * 49, aspectx * 98, aspecty * 26), temp);	
+			GUI.Label(new Rect(aspectx * 55, aspecty * 49, aspectx * 98, aspecty * 26), labelText);	
 		}
 		GUI.EndGroup();
 
@@ -159,18 +156,17 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_d");
 				
-				string strCoin = string.Format("{0}", 250);
 				Dictionary<string, string> paramMap = new Dictionary<string, string>();
-				paramMap.Add("Coin", strCoin);
+				paramMap.Add("Coin", "250");
 				FlurryAndroid.logEvent("coinshop_coins_click", paramMap);
 			}
 			
 			GUI.skin = GarageMenuFontSkin24;
-			temp = string.Format("{0}% bonus", 100);	
+			labelText = string.Format("{0}% bonus", 100);	
 			style = GUI.skin.GetStyle("Label");	
 			style.normal.textColor = new Color32(255,255,255,255);
 			style.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect(aspectx * 55, aspecty * 50, aspectx * 98, aspecty * 26), temp);	
+			GUI.Label(new Rect(aspectx * 55, aspecty * 50, aspectx * 98, aspecty * 26), labelText);	
 		}
 		GUI.EndGroup();
 		
@@ -187,18 +183,17 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_e");
 				
-				string strCoin = string.Format("{0}", 600);
 				Dictionary<string, string> paramMap = new Dictionary<string, string>();
-				paramMap.Add("Coin", strCoin);
+				paramMap.Add("Coin", "600");
 				FlurryAndroid.logEvent("coinshop_coins_click", paramMap);
 			}
 			
 			GUI.skin = GarageMenuFontSkin24;
-			temp = string.Format("{0}% bonus", 160);	
+			labelText = string.Format("{0}% bonus", 160);	
 			style = GUI.skin.GetStyle("Label");	
 			style.normal.textColor = new Color32(255,255,255,255);
 			style.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect(aspectx * 55, aspecty * 52, aspectx * 98, aspecty * 26), temp);	
+			GUI.Label(new Rect(aspectx * 55, aspecty * 52, aspectx * 98, aspecty * 26), labelText);	
 		}
 		GUI.EndGroup();
 		
@@ -216,18 +211,17 @@ public partial class GuiMain : MonoBehaviour
 				
 				gMain.DisplayIABData("farm2_coins_f");
 				
-				string strCoin = string.Format("{0}", 2000);
 				Dictionary<string, string> paramMap = new Dictionary<string, string>();
-				paramMap.Add("Coin", strCoin);
+				paramMap.Add("Coin", "2000");
 				FlurryAndroid.logEvent("coinshop_coins_click", paramMap);
 			}
 			
 			GUI.skin = GarageMenuFontSkin24;
-			temp = string.Format("{0}% bonus", 560);	
+			labelText = string.Format("{0}% bonus", 560);	
 			style = GUI.skin.GetStyle("Label");	
 			style.normal.textColor = new Color32(255,255,255,255);
 			style.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect(aspectx * 55, aspecty * 52, aspectx * 98, aspecty * 26), temp);	
+			GUI.Label(new Rect(aspectx * 55, aspecty * 52, aspectx * 98, aspecty * 26), labelText);	
 		}
 		GUI.EndGroup();
 
@@ -283,7 +277,7 @@ public partial class GuiMain : MonoBehaviour
 	
 	private void PlayScreenDefault_iPad3()
 	{
-		string temp = string.Format("{0:0,0}", gMain.CoinNum);
+		string coinText = string.Format("{0:0,0}", gMain.CoinNum);
 		int yofs = 300;
 		
 		GUI.skin = MainMenuShadow;
@@ -303,7 +297,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		// The unlimited-fuel offer appears only when fuel is not yet unlimited and the current
 		// state is 5. When this method is drawn in any other state, the button is hidden.
-		if( gMain.bUnlimitedFuel == false && gMain.GameState == 5 )
+		if( gMain.bUnlimitedFuel == false && gMain.GameState == (int)GameMain.GameStates.MODESELECT )
 		{
 			//Unlimited Fuel button
 			GUI.BeginGroup(new Rect(aspectx * (118), aspecty * 122, aspectx * 128, aspecty * 114));
@@ -333,7 +327,7 @@ public partial class GuiMain : MonoBehaviour
 				// replaced. The index grows by one for each push, and the stateManager array has
 				// to be large enough for the deepest chain of screens.
 				stateIndex += 1;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 			}	
 		}
@@ -342,7 +336,7 @@ public partial class GuiMain : MonoBehaviour
 		
 		GUI.skin = MainMenuGuiCoinNumIpad3;
 		GUIStyle styleT = GUI.skin.GetStyle("Label");	
-		GUI.Label(new Rect(aspectx * (786), aspecty * (228), aspectx * 154, aspecty * 33), temp);
+		GUI.Label(new Rect(aspectx * (786), aspecty * (228), aspectx * 154, aspecty * 33), coinText);
 	}
 	
 	private void PlayScreenMain_iPad3()
@@ -409,7 +403,7 @@ public partial class GuiMain : MonoBehaviour
 					
 					// Mode 2 is the practice path. It resumes the game and pushes state 0. All
 					// other modes push state 6 and log which control scheme is in use.
-					if( gMain.GameMode == 2 )
+					if( gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE )
 					{
 						// ResumeGame is called before the state push, so the game is already
 						// running when GameState changes to 0.
@@ -417,7 +411,7 @@ public partial class GuiMain : MonoBehaviour
 						
 						gMain.OldState = stateManager[stateIndex];
 						stateIndex += 1;
-						stateManager[stateIndex] = 0;
+						stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;
 						gMain.GameState = stateManager[stateIndex];
 						
 						FlurryAndroid.logEvent("practice_click");
@@ -427,7 +421,7 @@ public partial class GuiMain : MonoBehaviour
 					{
 						gMain.OldState = stateManager[stateIndex];
 						stateIndex += 1;
-						stateManager[stateIndex] = 6;
+						stateManager[stateIndex] = (int)GameMain.GameStates.LEVELSELECT;
 						gMain.GameState = stateManager[stateIndex];
 						
 						Dictionary<string, string> paramMap = new Dictionary<string, string>();
@@ -453,13 +447,13 @@ public partial class GuiMain : MonoBehaviour
 			// The label at x 254 sits above the left toggle and shows mode name 2. The label at x
 			// 502 sits above the right toggle and shows mode name 1. This order matches the
 			// practice and delivery toggles, whose groups start at x 194 and x 441.
-			GUI.Label(new Rect( guioffsetx + (aspectx * 254), yofs + aspecty * 171, aspectx * 100, aspecty * 32), gMain.GameModeNames[2]);	
+			GUI.Label(new Rect( guioffsetx + (aspectx * 254), yofs + aspecty * 171, aspectx * 100, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);	
 
 			GUI.skin = GarageMenuFontSkin40;	
 			styleLabel = GUI.skin.GetStyle("Label");	
 			styleLabel.normal.textColor = new Color32(238, 251, 66, 255);
 			styleLabel.alignment = TextAnchor.MiddleCenter;	
-			GUI.Label(new Rect( guioffsetx + (aspectx * 502), yofs + aspecty * 171, aspectx * 100, aspecty * 32), gMain.GameModeNames[1]);		
+			GUI.Label(new Rect( guioffsetx + (aspectx * 502), yofs + aspecty * 171, aspectx * 100, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);		
 		}
 	}
 }
