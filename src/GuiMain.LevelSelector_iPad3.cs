@@ -24,11 +24,11 @@ public partial class GuiMain : MonoBehaviour
             FontStyle.normal.textColor = new Color32(238, 251, 66, 255);
             FontStyle.alignment = TextAnchor.MiddleCenter;
             GUI.Label(new Rect(guioffsetx + aspectx * 66, yoffset + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
-            int cnt = 0;
+            int levelIndex = 0;
             if(!bShowLevelUnlockMessageWindow)
             {
                 // Fifteen level tiles in 3 rows of 5, so LevelHaulage must hold at least 15
-                // entries. cnt walks the levels in row order: the tile in row y and column i shows
+                // entries. levelIndex walks the levels in row order: the tile in row y and column i shows
                 // level y*5 + i.
                 for (int y = 0; y < 3; y++)
                 {
@@ -36,15 +36,15 @@ public partial class GuiMain : MonoBehaviour
                     {
                         // The old toggle value is kept so a click sound plays only when this
                         // frame's Toggle call changed the selection.
-                        bool lastToggle = gMain.LevelHaulage[cnt].bSelected;
-                        if (gMain.LevelHaulage[cnt].isUnlocked())
+                        bool lastToggle = gMain.LevelHaulage[levelIndex].bSelected;
+                        if (gMain.LevelHaulage[levelIndex].isUnlocked())
                         {
                             // Each star count picks its own tile art by offsetting a 1024x1024
                             // atlas inside a 63x63 group. The column offset steps by roughly 75 to
                             // 77 atlas pixels from 0 stars to 3 stars. A star count outside 0..3
                             // matches no case, so that unlocked level draws no tile and cannot be
                             // toggled.
-                            switch (gMain.LevelHaulage[cnt].GetStarNum())
+                            switch (gMain.LevelHaulage[levelIndex].GetStarNum())
                             {
                                 case 0:
                                     // Tile origin is 302 plus 80 per column and 172 plus 66 per
@@ -52,45 +52,45 @@ public partial class GuiMain : MonoBehaviour
                                     // second row (i=2, y=1) sits at x 302+160=462 and y
                                     // 172+66=238, before scaling and offsets.
                                     GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302 + i * (aspectx * 80f), yoffset + aspecty * 172 + y * (aspecty * 66f), aspectx * 63, aspecty * 63));
-                                    gMain.LevelHaulage[cnt].bSelected = GUI.Toggle(new Rect(aspectx * -722, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[cnt].bSelected, "", MenuGuiSkin2.customStyles[1]);
+                                    gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * -722, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[levelIndex].bSelected, "", MenuGuiSkin2.customStyles[1]);
                                     GUI.skin = MainMenuFont48;
                                     var LevelNumStyle = GUI.skin.GetStyle("Label");
                                     LevelNumStyle.normal.textColor = new Color32(255, 255, 255, 255);
                                     LevelNumStyle.alignment = TextAnchor.MiddleCenter;
-                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[cnt].GetLevelNum()));
+                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[levelIndex].GetLevelNum()));
                                     GUI.EndGroup();
                                     break;
 
                                 case 1:
                                     GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302 + i * (aspectx * 80f), yoffset + aspecty * 172 + y * (aspecty * 66f), aspectx * 63, aspecty * 63));
-                                    gMain.LevelHaulage[cnt].bSelected = GUI.Toggle(new Rect(aspectx * -645, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[cnt].bSelected, "", MenuGuiSkin2.customStyles[1]);
+                                    gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * -645, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[levelIndex].bSelected, "", MenuGuiSkin2.customStyles[1]);
                                     GUI.skin = MainMenuFont48;
                                     var Level1NumStyle = GUI.skin.GetStyle("Label");
                                     Level1NumStyle.normal.textColor = new Color32(255, 255, 255, 255);
                                     Level1NumStyle.alignment = TextAnchor.MiddleCenter;
-                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[cnt].GetLevelNum()));
+                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[levelIndex].GetLevelNum()));
                                     GUI.EndGroup();
                                     break;
 
                                 case 2:
                                     GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302 + i * (aspectx * 80f), yoffset + aspecty * 172 + y * (aspecty * 66f), aspectx * 63, aspecty * 63));
-                                    gMain.LevelHaulage[cnt].bSelected = GUI.Toggle(new Rect(aspectx * -568, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[cnt].bSelected, "", MenuGuiSkin2.customStyles[1]);
+                                    gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * -568, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[levelIndex].bSelected, "", MenuGuiSkin2.customStyles[1]);
                                     GUI.skin = MainMenuFont48;
                                     var Level2NumStyle = GUI.skin.GetStyle("Label");
                                     Level2NumStyle.normal.textColor = new Color32(255, 255, 255, 255);
                                     Level2NumStyle.alignment = TextAnchor.MiddleCenter;
-                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[cnt].GetLevelNum()));
+                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[levelIndex].GetLevelNum()));
                                     GUI.EndGroup();
                                     break;
 
                                 case 3:
                                     GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302 + i * (aspectx * 80f), yoffset + aspecty * 172 + y * (aspecty * 66f), aspectx * 63, aspecty * 63));
-                                    gMain.LevelHaulage[cnt].bSelected = GUI.Toggle(new Rect(aspectx * -493, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[cnt].bSelected, "", MenuGuiSkin2.customStyles[1]);
+                                    gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * -493, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[levelIndex].bSelected, "", MenuGuiSkin2.customStyles[1]);
                                     GUI.skin = MainMenuFont48;
                                     var Level3NumStyle = GUI.skin.GetStyle("Label");
                                     Level3NumStyle.normal.textColor = new Color32(255, 255, 255, 255);
                                     Level3NumStyle.alignment = TextAnchor.MiddleCenter;
-                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[cnt].GetLevelNum()));
+                                    GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[levelIndex].GetLevelNum()));
                                     GUI.EndGroup();
                                     break;
                             }
@@ -100,21 +100,21 @@ public partial class GuiMain : MonoBehaviour
                             // Locked levels use the atlas column at -418 and can still be toggled,
                             // so a locked level can be selected from this grid.
                             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302 + i * (aspectx * 80f), yoffset + aspecty * 172 + y * (aspecty * 66f), aspectx * 63, aspecty * 63));
-                            gMain.LevelHaulage[cnt].bSelected = GUI.Toggle(new Rect(aspectx * -418, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[cnt].bSelected, "", MenuGuiSkin2.customStyles[1]);
+                            gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * -418, aspecty * -72, aspectx * 1024, aspecty * 1024), gMain.LevelHaulage[levelIndex].bSelected, "", MenuGuiSkin2.customStyles[1]);
                             GUI.skin = MainMenuFont48;
                             var LevelDefNumStyle = GUI.skin.GetStyle("Label");
                             LevelDefNumStyle.normal.textColor = new Color32(255, 255, 255, 255);
                             LevelDefNumStyle.alignment = TextAnchor.MiddleCenter;
-                            GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[cnt].GetLevelNum()));
+                            GUI.Label(new Rect(aspectx * 0, aspecty * 11, aspectx * 63, aspecty * 63), Convert.ToString(gMain.LevelHaulage[levelIndex].GetLevelNum()));
                             GUI.EndGroup();
                         }
                         // The toggle is compared after drawing, so a click changes bSelected in
                         // the same frame it is detected here.
-                        if(lastToggle != gMain.LevelHaulage[cnt].bSelected)
+                        if(lastToggle != gMain.LevelHaulage[levelIndex].bSelected)
                         {
                             ButtonSound.PlayOneShot(ButtonSound.clip);
                         }
-                        cnt++;
+                        levelIndex++;
                     }
                 }
                 // The mode description bar is drawn only while the unlock dialog is closed, so it
@@ -193,25 +193,25 @@ public partial class GuiMain : MonoBehaviour
                     // previous level, so "0" is reported instead of reading LevelHaulage[-1].
                     if (gMain.CurrentHaulageLevel > 0)
                     {
-                        string FLevelType = String.Format("{0}", gMain.LevelHaulage[gMain.CurrentHaulageLevel - 1].GetStarNum());
+                        string prevStars = String.Format("{0}", gMain.LevelHaulage[gMain.CurrentHaulageLevel - 1].GetStarNum());
                         // Event names are one-based, so CurrentHaulageLevel 4 logs
                         // "delivery_level5_start_click".
-                        string FLevelNum = String.Format("delivery_level{0}_start_click", gMain.CurrentHaulageLevel + 1);
-                        Dictionary<string, string> LevelBonusClick = new Dictionary<string, string>()
+                        string eventName = String.Format("delivery_level{0}_start_click", gMain.CurrentHaulageLevel + 1);
+                        Dictionary<string, string> eventParams = new Dictionary<string, string>()
                             {
-                                {"prevLevelstar", FLevelType}
+                                {"prevLevelstar", prevStars}
                             };
-                        FlurryAndroid.logEvent(FLevelNum, LevelBonusClick, false);
+                        FlurryAndroid.logEvent(eventName, eventParams, false);
                     }
                     else
                     {
-                        string FLevelType = "0";
-                        string FLevelNum = String.Format("delivery_level{0}_start_click", gMain.CurrentHaulageLevel + 1);
-                        Dictionary<string, string> LevelBonusClick = new Dictionary<string, string>()
+                        string prevStars = "0";
+                        string eventName = String.Format("delivery_level{0}_start_click", gMain.CurrentHaulageLevel + 1);
+                        Dictionary<string, string> eventParams = new Dictionary<string, string>()
                             {
-                                {"prevLevelstar", FLevelType}
+                                {"prevLevelstar", prevStars}
                             };
-                        FlurryAndroid.logEvent(FLevelNum, LevelBonusClick, false);
+                        FlurryAndroid.logEvent(eventName, eventParams, false);
                     }
                 }
                 // A value of 1 in buyedTractor means owned. Any other value sends the player to
@@ -247,10 +247,10 @@ public partial class GuiMain : MonoBehaviour
                     stateManager[stateIndex] = (int)GameMain.GameStates.TRACTORBUY;
                     gMain.GameState = stateManager[stateIndex];
                     // The tractor label is one-based, so garageSelect 2 is logged as "Traktor3".
-                    string FLevelType = String.Format("Traktor{0}", garageSelect + 1);
+                    string traktor = String.Format("Traktor{0}", garageSelect + 1);
                     Dictionary<string, string> OpenIndividualBuyScreenTractor = new Dictionary<string, string>()
                             {
-                                {"traktor", FLevelType}
+                                {"traktor", traktor}
                             };
                     FlurryAndroid.logEvent("Delivery buytractor screen", OpenIndividualBuyScreenTractor, false);
                 }
@@ -288,10 +288,10 @@ public partial class GuiMain : MonoBehaviour
         int yoffset = 300;
         if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
         {
-            // lvlstoprice starts at 4 and is passed by ref, so countLockedAndMax2StarLevel may
+            // tractorsIncluded starts at 4 and is passed by ref, so countLockedAndMax2StarLevel may
             // change it. The value after the call is shown as the number of tractors included.
-            int lvlstoprice = 4;
-            int ShowUnlockAPrice = countLockedAndMax2StarLevel(ref lvlstoprice);
+            int tractorsIncluded = 4;
+            int unlockPrice = countLockedAndMax2StarLevel(ref tractorsIncluded);
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 227, yoffset + aspecty * 173, aspectx * 397, aspecty * 207));
             GUI.Label(new Rect(aspectx * 0, aspecty * 0, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin2.customStyles[0]);
             GUI.EndGroup();
@@ -299,13 +299,13 @@ public partial class GuiMain : MonoBehaviour
             var FontStyle = GUI.skin.GetStyle("Label");
             if (!bNotEnoughCoins)
             {
-                string sGameModeText = gMain.GameModeNames[(int)gMain.GameMode];
+                string sGameModeText = gMain.GameModeNames[gMain.GameMode];
                 FontStyle.normal.textColor = new Color32(255, 255, 255, 255);
-                GUI.Label(new Rect(guioffsetx + aspectx * 290, yoffset + aspecty * 175, aspectx * 287, aspecty * 140), sGameModeText + "\n\nWould you like to unlock and play\nall of the levels included in the package now ?\n" + Convert.ToString(lvlstoprice) + " new traktors included !");
+                GUI.Label(new Rect(guioffsetx + aspectx * 290, yoffset + aspecty * 175, aspectx * 287, aspecty * 140), sGameModeText + "\n\nWould you like to unlock and play\nall of the levels included in the package now ?\n" + Convert.ToString(tractorsIncluded) + " new traktors included !");
 
                 // The "0,0" format adds group separators and shows at least two digits. For
                 // example, 25000 becomes "25,000" in invariant-style cultures.
-                string sCostA = string.Format("{0:0,0} FARM COINS", ShowUnlockAPrice);
+                string sCostA = string.Format("{0:0,0} FARM COINS", unlockPrice);
                 FontStyle.normal.textColor = new Color32(87, 240, 85, 255);
                 GUI.Label(new Rect(guioffsetx + aspectx * 290, yoffset + aspecty * 300, aspectx * 287, aspecty * 50), sCostA);
 
@@ -314,7 +314,7 @@ public partial class GuiMain : MonoBehaviour
                     ButtonSound.PlayOneShot(ButtonSound.clip);
                     // The price is checked before anything is spent, so a short balance only
                     // switches to the not-enough-coins view and no coins are deducted.
-                    if (gMain.CoinNum < ShowUnlockAPrice)
+                    if (gMain.CoinNum < unlockPrice)
                     {
                         bNotEnoughCoins = true;
                     }
@@ -323,7 +323,7 @@ public partial class GuiMain : MonoBehaviour
                         // Coins are spent before the unlock and before leaving the dialog. The
                         // dialog closes by popping one state, back to the screen that pushed
                         // EGS_UNLOCK_ALL_PURCHASE.
-                        gMain.SpendTapPoints(ShowUnlockAPrice);
+                        gMain.SpendTapPoints(unlockPrice);
                         UnlockAllLevelAndTractor();
                         gMain.OldState = stateManager[stateIndex];
                         stateIndex--;
