@@ -239,9 +239,9 @@ public partial class GuiMain : MonoBehaviour
                 // logged event name carries the page number, for example "Tutorial_OK3".
                 gMain.oldTutorialPage = gMain.tutorialPage;
                 gMain.ShowIngameMenu(true);
-				string tmpstr = string.Format("Tutorial_OK{0}", page);
+				string eventName = string.Format("Tutorial_OK{0}", page);
 				
-				FlurryAndroid.logEvent(tmpstr,false);
+				FlurryAndroid.logEvent(eventName,false);
             }
         }
 
@@ -321,10 +321,10 @@ public partial class GuiMain : MonoBehaviour
             float yy = 800 + intro.Length * -60 + (i * 60 + off);
             // Alpha follows sin(yy * pi / 400). It is 1 at yy = 200 and 0 at yy = 0 and 400, so a
             // line fades in and out as it scrolls.
-            float col = Mathf.Sin(yy / 400 * 180 * Mathf.Deg2Rad);
+            float alpha = Mathf.Sin(yy / 400 * 180 * Mathf.Deg2Rad);
 
             GUIStyle introStyle = GUI.skin.GetStyle("Label");
-            introStyle.normal.textColor = new Color(1, 1, 1, col);
+            introStyle.normal.textColor = new Color(1, 1, 1, alpha);
 
             if (yy < -800) introStyle.normal.textColor = new Color(1, 1, 1, 0);
             // Lines are forced invisible outside the band 400 <= 650 + yy <= 1000, that is,
@@ -510,9 +510,9 @@ public partial class GuiMain : MonoBehaviour
         {
             ButtonSound.PlayOneShot(ButtonSound.clip);
 			// The level is logged 1-based, matching the other level events.
-			string tmp=string.Format("{0}",gMain.CurrentHaulageLevel+1);
+			string levelText=string.Format("{0}",gMain.CurrentHaulageLevel+1);
 			Dictionary<string,string> lostCargo=new Dictionary<string,string>();
-			lostCargo.Add("level",tmp);
+			lostCargo.Add("level",levelText);
             FlurryAndroid.logEvent("Lost_cargo",lostCargo, false);
             gMain.ResumeGame();
             // Restart flags are cleared before RestartLevel runs so this window is not drawn again
