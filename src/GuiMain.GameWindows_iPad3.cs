@@ -60,22 +60,22 @@ public partial class GuiMain : MonoBehaviour
         // GetStyle returns the style shared by the skin, so colour and alignment changes persist
         // for every later label drawn with it. That is why each window sets them again before
         // drawing.
-        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-        TempStyle.normal.textColor = new Color32 (238, 251, 66, 255);   // yellow text
-        TempStyle.alignment = TextAnchor.MiddleCenter;
+        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+        labelStyle.normal.textColor = new Color32 (238, 251, 66, 255);   // yellow text
+        labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*0, aspecty*7, aspectx*397, aspecty*60), "Succesfully finished");
 
 		GUI.skin = MenuFontSkin32;
-        TempStyle = GUI.skin.GetStyle ("Label");
-		TempStyle.normal.textColor = new Color32 (255,255,255,255); // white text
-		TempStyle.alignment = TextAnchor.MiddleCenter;
+        labelStyle = GUI.skin.GetStyle ("Label");
+		labelStyle.normal.textColor = new Color32 (255,255,255,255); // white text
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		string sCarsReward 				= string.Format("{0}/{1} cargo fully delivered\t\t{2} coins", (iCars - iCarsLeft),(iCars), iCarsReward);
 		string sCarsBarelyReward 		= string.Format("{0}/{1} cargo barely delivered\t\t{2} coins", (iCarsLeft), (iCars), iCarsBarelyReward);
 		GUI.Label(new Rect(aspectx*-10, aspecty*40, aspectx*420, aspecty*60), sCarsReward);
 		GUI.Label(new Rect(aspectx*-10, aspecty*60, aspectx*420, aspecty*60), sCarsBarelyReward);
         GUI.skin = MainMenuFont48;
-        TempStyle = GUI.skin.GetStyle ("Label");
-        TempStyle.normal.textColor = new Color32 (87, 240, 85, 255);   // GREEN text
+        labelStyle = GUI.skin.GetStyle ("Label");
+        labelStyle.normal.textColor = new Color32 (87, 240, 85, 255);   // GREEN text
         // This total must match the amount awarded on OK below, which uses the same three terms.
         string sOverAllReward 	= string.Format("Overall reward: {0} coins", iCarsReward + iCarsBarelyReward + iTimeReward_coins);
         GUI.Label(new Rect(aspectx*10, aspecty*90, aspectx*377, aspecty*60), sOverAllReward);
@@ -124,12 +124,12 @@ public partial class GuiMain : MonoBehaviour
 			
 			// The level number is shown 1-based in the event name, so index 0 is reported as
 			// level1.
-			string flurry_events = string.Format("delivery_level{0}_finished", gMain.CurrentHaulageLevel + 1);
-			Dictionary<string,string> dic1 = new Dictionary<string,string>();	
+			string eventName = string.Format("delivery_level{0}_finished", gMain.CurrentHaulageLevel + 1);
+			Dictionary<string,string> eventParams = new Dictionary<string,string>();	
 			// sTime is empty when the level is scored by cargo count instead of by time.
-			dic1.Add("starNum", iTimeReward.ToString());
-			dic1.Add("time", sTime);
-			FlurryAndroid.logEvent(flurry_events, dic1,false);
+			eventParams.Add("starNum", iTimeReward.ToString());
+			eventParams.Add("time", sTime);
+			FlurryAndroid.logEvent(eventName, eventParams,false);
 			
 			// The score submitted is read from restSeconds again when the button is pressed, not
 			// taken from the value used to draw the window.
@@ -172,9 +172,9 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(aspectx*0, aspecty*0, aspectx*1024, aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
 		
         GUI.skin = MainMenuFont48;
-        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-        TempStyle.normal.textColor = new Color32 (87, 240, 85, 255);
-        TempStyle.alignment = TextAnchor.MiddleCenter;
+        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+        labelStyle.normal.textColor = new Color32 (87, 240, 85, 255);
+        labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*5, aspecty*7, aspectx*397, aspecty*60), "GAME PAUSED!");
 		
 		GUI.EndGroup();
@@ -192,19 +192,19 @@ public partial class GuiMain : MonoBehaviour
 			int hour = (secs / 3600) % 24;
 			
 			string sTime 					= string.Format("{0:00}:{1:00}:{2:00}", hour, min, sec);
-			if (gMain.GameMode == 2)
+			if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 			{
-				Dictionary<string,string> dic1 = new Dictionary<string,string>();
-				dic1.Add("Elapsed_Time", sTime);
-				dic1.Add("Hooked_up", gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("practice_mainmenu",dic1,false);
+				Dictionary<string,string> eventParams = new Dictionary<string,string>();
+				eventParams.Add("Elapsed_Time", sTime);
+				eventParams.Add("Hooked_up", gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("practice_mainmenu",eventParams,false);
 			}
-			if (gMain.GameMode == 1)
+			if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 			{
-				Dictionary<string,string> dic1 = new Dictionary<string,string>();
-				dic1.Add("Elapsed_Time", sTime);
-				dic1.Add("Hooked_up", gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("delivery_mainmenu",dic1,false);
+				Dictionary<string,string> eventParams = new Dictionary<string,string>();
+				eventParams.Add("Elapsed_Time", sTime);
+				eventParams.Add("Hooked_up", gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("delivery_mainmenu",eventParams,false);
 			}
 			
 			// The hook counters are cleared only after they have been logged, so the event carries
@@ -215,7 +215,7 @@ public partial class GuiMain : MonoBehaviour
 			// This resets the state stack to a single root entry, state 2, instead of popping. Any
 			// screens stacked above are discarded.
 			stateIndex = 0;
-			stateManager[stateIndex] = 2;
+			stateManager[stateIndex] = (int)GameMain.GameStates.MAINMENU;
 			gMain.bGoMainMenu = true;
 			gMain.ResumeGame();
 		}
@@ -237,15 +237,15 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(aspectx*0, aspecty*0, aspectx*1024, aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
 		
         GUI.skin = MainMenuFont48;
-        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-        TempStyle.normal.textColor = new Color32 (238, 251, 66, 255);
-        TempStyle.alignment = TextAnchor.MiddleCenter;
+        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+        labelStyle.normal.textColor = new Color32 (238, 251, 66, 255);
+        labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*0, aspecty*7, aspectx*397, aspecty*60), "Restart level");
 
 		GUI.skin = MenuFontSkin32;
-        TempStyle = GUI.skin.GetStyle ("Label");
-		TempStyle.normal.textColor = new Color32 (255,255,255,255);
-		TempStyle.alignment = TextAnchor.MiddleCenter;
+        labelStyle = GUI.skin.GetStyle ("Label");
+		labelStyle.normal.textColor = new Color32 (255,255,255,255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		string tLevelDesc = gMain.LevelHaulage[gMain.CurrentHaulageLevel].sLevelDesc;
 		GUI.Label(new Rect(aspectx*15, aspecty*60, aspectx*377, aspecty*60), "Would you like to restart this level?\nActual progress will lost!");
 		
@@ -267,19 +267,19 @@ public partial class GuiMain : MonoBehaviour
 			
 			string sTime 					= string.Format("{0:00}:{1:00}:{2:00}", hour, min, sec);
 			ButtonSound.PlayOneShot(ButtonSound.clip);
-			if (gMain.GameMode == 2)
+			if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 			{
-				Dictionary<string,string> dic1 = new Dictionary<string,string>();
-				dic1.Add("Elapsed_Time", sTime);
-				dic1.Add("Hooked_up", gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("practice_restart",dic1,false);
+				Dictionary<string,string> eventParams = new Dictionary<string,string>();
+				eventParams.Add("Elapsed_Time", sTime);
+				eventParams.Add("Hooked_up", gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("practice_restart",eventParams,false);
 			}
-			if (gMain.GameMode == 1)
+			if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 			{
-				Dictionary<string,string> dic1 = new Dictionary<string,string>();
-				dic1.Add("Elapsed_Time", sTime);
-				dic1.Add("Hooked_up", gMain.hooked_up.ToString());
-				FlurryAndroid.logEvent("delivery_restart",dic1,false);
+				Dictionary<string,string> eventParams = new Dictionary<string,string>();
+				eventParams.Add("Elapsed_Time", sTime);
+				eventParams.Add("Hooked_up", gMain.hooked_up.ToString());
+				FlurryAndroid.logEvent("delivery_restart",eventParams,false);
 			}
 			
 			gMain.hooked_down = 0;
@@ -300,28 +300,28 @@ public partial class GuiMain : MonoBehaviour
 		
 		// The refill price is 10 coins per unit of tank capacity. For example, iMaxFuel 30 costs
 		// 300 coins.
-		int iCoin = gMain.Traktors[gMain.SelectedCar].iMaxFuel * 10;
+		int iFuelPrice = gMain.Traktors[gMain.SelectedCar].iMaxFuel * 10;
 		// This branch is shown once the player has already been sent to the shop or chose LATER,
 		// and still cannot afford the refill. Otherwise the offer or the not-enough-coins window
 		// is shown, depending on bShowFuelNotEnoughtCoin.
-		if (bShowedGetFuelButNotBuyedCoin == true && gMain.CoinNum < iCoin)
+		if (bShowedGetFuelButNotBuyedCoin == true && gMain.CoinNum < iFuelPrice)
 		{
 			GUI.BeginGroup(new Rect(guioffsetx + aspectx*(240+ipad3x), aspecty*(163+ipad3y), aspectx*397, aspecty*207));
 			GUI.Label(new Rect(aspectx*0, aspecty*0, aspectx*1024, aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
 			
 	        GUI.skin = MainMenuFont48;
-	        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-	        TempStyle.normal.textColor = new Color32 (238, 251, 66, 255);
-	        TempStyle.alignment = TextAnchor.MiddleCenter;
+	        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+	        labelStyle.normal.textColor = new Color32 (238, 251, 66, 255);
+	        labelStyle.alignment = TextAnchor.MiddleCenter;
 			GUI.Label(new Rect(aspectx*0, aspecty*7, aspectx*397, aspecty*60), "Sorry!");
 
 			GUI.skin = MenuFontSkin32;
-	        TempStyle = GUI.skin.GetStyle ("Label");
-			TempStyle.normal.textColor = new Color32 (255,255,255,255);
-			TempStyle.alignment = TextAnchor.MiddleCenter;
+	        labelStyle = GUI.skin.GetStyle ("Label");
+			labelStyle.normal.textColor = new Color32 (255,255,255,255);
+			labelStyle.alignment = TextAnchor.MiddleCenter;
 			// This white overrides the Color32 white set just above. Both leave the shared label
 			// style white.
-			TempStyle.normal.textColor = Color.white;
+			labelStyle.normal.textColor = Color.white;
 			GUI.Label(new Rect(aspectx*15, aspecty*60, aspectx*377, aspecty*80), "Sorry, but you are unable to continue the mission without fuel!");				
 			
 			GUI.EndGroup();
@@ -333,7 +333,7 @@ public partial class GuiMain : MonoBehaviour
 				// This pushes state 4 on top of the current state, so leaving it can return here
 				// by popping.
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState	=  stateManager[stateIndex];
 				
 				bShowFuelNotEnoughtCoin = false;
@@ -343,7 +343,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				bShowFuelOopsMessage = false;
 				stateIndex = 0;
-				stateManager[stateIndex] = 2;
+				stateManager[stateIndex] = (int)GameMain.GameStates.MAINMENU;
 				gMain.bGoMainMenu = true;
 				gMain.ResumeGame();
 			}
@@ -354,17 +354,17 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(aspectx*0, aspecty*0, aspectx*1024, aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
 			
 	        GUI.skin = MainMenuFont48;
-	        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-	        TempStyle.normal.textColor = new Color32 (238, 251, 66, 255);
-	        TempStyle.alignment = TextAnchor.MiddleCenter;
+	        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+	        labelStyle.normal.textColor = new Color32 (238, 251, 66, 255);
+	        labelStyle.alignment = TextAnchor.MiddleCenter;
 			GUI.Label(new Rect(aspectx*0, aspecty*7, aspectx*397, aspecty*60), "Get Fuel");
 
 			GUI.skin = MenuFontSkin32;
-	        TempStyle = GUI.skin.GetStyle ("Label");
-			TempStyle.normal.textColor = new Color32 (255,255,255,255);
-			TempStyle.alignment = TextAnchor.MiddleCenter;
+	        labelStyle = GUI.skin.GetStyle ("Label");
+			labelStyle.normal.textColor = new Color32 (255,255,255,255);
+			labelStyle.alignment = TextAnchor.MiddleCenter;
 			// The format groups thousands, so 1500 is shown as "1,500".
-			string tPrice  =  string.Format("{0:0,0}", iCoin);
+			string tPrice  =  string.Format("{0:0,0}", iFuelPrice);
 			string tInfoStr = " Would you like to fulfill your tank for " + tPrice + " coins?";
 			GUI.Label(new Rect(aspectx*15, aspecty*70, aspectx*377, aspecty*80), tInfoStr);
 			GUI.EndGroup();
@@ -375,7 +375,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				// The balance is checked again at the press rather than relying on the check made
 				// when drawing.
-				if (gMain.CoinNum < iCoin)
+				if (gMain.CoinNum < iFuelPrice)
 				{
 					// No enought coin
 					bShowFuelNotEnoughtCoin = true;
@@ -383,11 +383,11 @@ public partial class GuiMain : MonoBehaviour
 				else
 				{
 					//enought coin
-					string flurry_events = string.Format("fuel_purchased_level{0}", gMain.CurrentHaulageLevel + 1);
-					FlurryAndroid.logEvent(flurry_events,false);
+					string eventName = string.Format("fuel_purchased_level{0}", gMain.CurrentHaulageLevel + 1);
+					FlurryAndroid.logEvent(eventName,false);
 					// Coins are spent before the tank is refilled and the fuel flags are cleared,
 					// so the player continues only after paying.
-					gMain.SpendTapPoints(iCoin);
+					gMain.SpendTapPoints(iFuelPrice);
 
 					gMain.Traktors[gMain.SelectedCar].resetFuelParams();
 					bShowFuelOopsMessage = false;
@@ -405,16 +405,16 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(aspectx*0, aspecty*0, aspectx*1024, aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
 			
 	        GUI.skin = MainMenuFont48;
-	        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-	        TempStyle.normal.textColor = new Color32 (238, 251, 66, 255);
-	        TempStyle.alignment = TextAnchor.MiddleCenter;
+	        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+	        labelStyle.normal.textColor = new Color32 (238, 251, 66, 255);
+	        labelStyle.alignment = TextAnchor.MiddleCenter;
 			GUI.Label(new Rect(aspectx*0, aspecty*7, aspectx*397, aspecty*60), "Not enough coins!");
 
-	        TempStyle.normal.textColor = new Color32(255, 255, 255, 255); 
+	        labelStyle.normal.textColor = new Color32(255, 255, 255, 255); 
 			GUI.skin = MenuFontSkin32;
-	        TempStyle = GUI.skin.GetStyle ("Label");
-			TempStyle.normal.textColor = new Color32 (255,255,255,255);
-			TempStyle.alignment = TextAnchor.MiddleCenter;
+	        labelStyle = GUI.skin.GetStyle ("Label");
+			labelStyle.normal.textColor = new Color32 (255,255,255,255);
+			labelStyle.alignment = TextAnchor.MiddleCenter;
 			// The leading newlines push the text down inside the taller 100-high label.
 			GUI.Label(new Rect(aspectx*15, aspecty*20, aspectx*377, aspecty*100), "\n\n\nOooops! You need more coins to continue the mission!");
 			GUI.EndGroup();
@@ -425,7 +425,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState =  stateManager[stateIndex];	
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState	=  stateManager[stateIndex];
 				
 				bShowFuelNotEnoughtCoin = false;
@@ -451,15 +451,15 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(aspectx*0, aspecty*0, aspectx*1024, aspecty*1024), "", MenuGuiSkin2.customStyles[0]);
 		
         GUI.skin = MainMenuFontSkin48;
-        GUIStyle TempStyle = GUI.skin.GetStyle ("Label");
-        TempStyle.normal.textColor = new Color32 (238, 251, 66, 255);
-        TempStyle.alignment = TextAnchor.MiddleCenter;
+        GUIStyle labelStyle = GUI.skin.GetStyle ("Label");
+        labelStyle.normal.textColor = new Color32 (238, 251, 66, 255);
+        labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*5, aspecty*7, aspectx*397, aspecty*60), "Oooooops!");
 
         GUI.skin = MainMenuFontSkin48;
-        TempStyle = GUI.skin.GetStyle ("Label");
-        TempStyle.normal.textColor = new Color32(255, 0, 0, 255); 
-        TempStyle.alignment = TextAnchor.MiddleCenter;
+        labelStyle = GUI.skin.GetStyle ("Label");
+        labelStyle.normal.textColor = new Color32(255, 0, 0, 255); 
+        labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*20, aspecty*60, aspectx*377, aspecty*60), "You are running out of fuel");
 		GUI.EndGroup();
 		
