@@ -9,7 +9,7 @@ public partial class GuiMain : MonoBehaviour
 		int messy = 75;
 		
 		// skill-full
-		if(gMain.GameMode==0)
+		if(gMain.GameMode==(int)GameMain.GameModeNum.SKILLFULL)
 		{
 			int levelCount=4;
 			int coinCost=countLockedAndMax2StarLevel(ref levelCount);
@@ -76,7 +76,7 @@ public partial class GuiMain : MonoBehaviour
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					gMain.OldState=stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex]=4;
+					stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE;
 					gMain.GameState=stateManager[stateIndex];	
 					bNotEnoughCoins=false;						
 				}
@@ -92,7 +92,7 @@ public partial class GuiMain : MonoBehaviour
 		}
 		
 		// haulage
-		if(gMain.GameMode==1)
+		if(gMain.GameMode==(int)GameMain.GameModeNum.HAULAGE)
 		{
 			int levelCount=4;
 			int coinCost=countLockedAndMax2StarLevel(ref levelCount);
@@ -155,7 +155,7 @@ public partial class GuiMain : MonoBehaviour
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					gMain.OldState=stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex]=4;
+					stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE;
 					gMain.GameState=stateManager[stateIndex];
 					bNotEnoughCoins=false;								
 				}
@@ -219,13 +219,13 @@ public partial class GuiMain : MonoBehaviour
 				{
 					gMain.SpendTapPoints(10000);
 					bShowLevelUnlockMessageWindow=false;
-					if(gMain.GameMode==0)
+					if(gMain.GameMode==(int)GameMain.GameModeNum.SKILLFULL)
 					{
 						gMain.LevelSkillFull[iCanUnlockLevelNum].SetUnlockState(true);
 						
 						gMain.CurrentSkillFullLevel=iCanUnlockLevelNum;
 					}
-					if(gMain.GameMode==1)
+					if(gMain.GameMode==(int)GameMain.GameModeNum.HAULAGE)
 					{
 						gMain.LevelHaulage[iCanUnlockLevelNum].SetUnlockState(true);
 						
@@ -256,7 +256,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState=stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex]=4;
+				stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState=stateManager[stateIndex];					
 				bNotEnoughCoins=false;		
 				bShowLevelUnlockMessageWindow=false;
@@ -276,18 +276,18 @@ public partial class GuiMain : MonoBehaviour
 		int messy = 75;
 		
 		
-		GUITexture gt = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
-		if(gt) {
+		GUITexture buyTractorBg = GameObject.Find("levelBuyTraktorbg")?.guiTexture;
+		if(buyTractorBg) {
 			if (DeviceID == 5) {
-				gt.pixelInset=new Rect(guioffsetx-320*aspectx,-10-130*aspecty,380*aspectx,190*aspecty );
+				buyTractorBg.pixelInset=new Rect(guioffsetx-320*aspectx,-10-130*aspecty,380*aspectx,190*aspecty );
 			} else {
-				gt.pixelInset=new Rect(guioffsetx-240*aspectx,-10-130*aspecty,380*aspectx,190*aspecty );
+				buyTractorBg.pixelInset=new Rect(guioffsetx-240*aspectx,-10-130*aspecty,380*aspectx,190*aspecty );
 			}
 		}
 
 		
 		// haulage
-		if(gMain.GameMode==1)
+		if(gMain.GameMode==(int)GameMain.GameModeNum.HAULAGE)
 		{			
 			//render the back text			
 			GUI.BeginGroup(new Rect(guioffsetx+aspectx*30,messy+aspecty*200,aspectx*215,aspecty*89));
@@ -298,7 +298,7 @@ public partial class GuiMain : MonoBehaviour
 			GUIStyle textStyle = GUI.skin.GetStyle("Label");
 			textStyle.normal.textColor = new Color32(255, 255, 0, 255);
 			textStyle.alignment=TextAnchor.MiddleCenter;
-			GUI.Label(new Rect(guioffsetx+aspectx*30, messy+aspecty*170, aspectx*215, aspecty*32), gMain.GameModeNames[1]);
+			GUI.Label(new Rect(guioffsetx+aspectx*30, messy+aspecty*170, aspectx*215, aspecty*32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 			
 			if(!bNotEnoughCoins)
 			{
@@ -338,14 +338,14 @@ public partial class GuiMain : MonoBehaviour
 						gMain.bShowTurnFinishedWindow=false;
 						gMain.bLevelFinished=false;
 						bShowSuccesWindow=false;
-						if(gMain.GameMode==1)
+						if(gMain.GameMode==(int)GameMain.GameModeNum.HAULAGE)
 						{
 							gMain.RestartLevel();
 						}
 						stateIndex--;
 						gMain.OldState=stateManager[stateIndex];
 						stateIndex++;
-						stateManager[stateIndex]=1;//garage
+						stateManager[stateIndex]=(int)GameMain.GameStates.TURNDATA;//garage
 						gMain.GameState=stateManager[stateIndex];
 					}
 				}
@@ -370,7 +370,7 @@ public partial class GuiMain : MonoBehaviour
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					gMain.OldState=stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex]=4;
+					stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE;
 					gMain.GameState=stateManager[stateIndex];
 					bNotEnoughCoins=false;						
 				}
@@ -450,8 +450,8 @@ public partial class GuiMain : MonoBehaviour
 				gMain.ResumeGame();
 				gMain.oldTutorialPage = gMain.tutorialPage;
 				gMain.ShowIngameMenu(true);
-				string ff= string.Format("Tutorial_OK{0}",page);
-				FlurryAndroid.logEvent(ff);
+				string okEvent= string.Format("Tutorial_OK{0}",page);
+				FlurryAndroid.logEvent(okEvent);
 			}
 		}
 	}
@@ -468,13 +468,13 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(aspectx*5, aspecty*7, aspectx*397, aspecty*60), "ACTUAL CARGO");
 		
 		LevelDescriptor level = gMain.LevelHaulage[gMain.CurrentHaulageLevel];
-		Scenario sc = level.Scenarios[level.currentScenario];
+		Scenario scenario = level.Scenarios[level.currentScenario];
 		
 		GUI.skin = GarageMenuFontSkin10;
 		textStyle = GUI.skin.GetStyle("Label");
 		textStyle.normal.textColor = new Color32(87,240,85,255);
 		textStyle.alignment=TextAnchor.MiddleCenter;
-		string sActualCargo = sc.sActual_cargo +" cargo from the "+sc.sActual_cargo_start+" to the "+sc.sActual_cargo_end;
+		string sActualCargo = scenario.sActual_cargo +" cargo from the "+scenario.sActual_cargo_start+" to the "+scenario.sActual_cargo_end;
 		GUI.Label(new Rect(aspectx*20, aspecty*60, aspectx*377, aspecty*60), sActualCargo);
 		
 		GUI.EndGroup();
@@ -509,18 +509,18 @@ public partial class GuiMain : MonoBehaviour
 		for(int i=0;i<intro.Length;i++)
 		{
 			float y = aspecty*190 + (intro.Length*-30) +(i*30+off);	
-			float j = Mathf.Sin(y/(aspecty*190) *180 *.017453292f);	
-			GUIStyle s = GUI.skin.GetStyle("Label");
-			s.normal.textColor = new Color(1,1,1,j);
+			float alpha = Mathf.Sin(y/(aspecty*190) *180 *.017453292f);	
+			GUIStyle lineStyle = GUI.skin.GetStyle("Label");
+			lineStyle.normal.textColor = new Color(1,1,1,alpha);
 			if(y < -(aspecty*190) )
 			{
-				s.normal.textColor = new Color(1,1,1,0);
+				lineStyle.normal.textColor = new Color(1,1,1,0);
 			}
 			GUI.Label(new Rect(0,
 				off_y+aspecty*163+y,
 				Screen.width,30),
 				intro[i]);
-			s.normal.textColor = new Color32(255, 255, 255, 255);
+			lineStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		}
 		
 		if(off < -(off_y+aspecty*163)){
