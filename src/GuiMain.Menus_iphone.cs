@@ -69,7 +69,7 @@ if(GUI.Button(new Rect(aspectx*-175,aspecty*-202,aspectx*1024,aspecty*1024),"",M
 	// the new top before GameState copies it.
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=4; //BUY COINS
+	stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE; //BUY COINS
 	gMain.GameState=stateManager[stateIndex]; 
 }
 
@@ -108,7 +108,7 @@ if(GUI.Button(new Rect(aspectx*-865,aspecty*-76,aspectx*1024,aspecty*1024),"",Me
 	
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=4; //BUY COINS
+	stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE; //BUY COINS
 	gMain.GameState=stateManager[stateIndex]; 
 }
 	
@@ -122,7 +122,7 @@ if(GUI.Button(new Rect(aspectx*-175,aspecty*-202,aspectx*1024,aspecty*1024),"",M
 	
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=4; //BUY COINS
+	stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE; //BUY COINS
 	gMain.GameState=stateManager[stateIndex]; 
 }
 GUI.EndGroup();
@@ -225,7 +225,7 @@ GUI.EndGroup();
 }
 
 //Draw NEXT/BUY TRACTOR Button
-if(stateManager[stateIndex-1]!=2 && gMain.buyedTractor[currentCar]==1) //not coming from my garage menu
+if(stateManager[stateIndex-1]!=(int)GameMain.GameStates.MAINMENU && gMain.buyedTractor[currentCar]==1) //not coming from my garage menu
 {
 GUI.BeginGroup(new Rect(guioffsetx+aspectx*((684)),(MyOffset+aspecty*((416))),aspectx*121,aspecty*55));
 if(GUI.Button(new Rect(aspectx*-38,aspecty*-344,aspectx*1024,aspecty*1024),"",MenuGuiSkin.customStyles[1]))
@@ -247,7 +247,7 @@ if(GUI.Button(new Rect(aspectx*-38,aspecty*-344,aspectx*1024,aspecty*1024),"",Me
 	
 		gMain.OldState=stateManager[stateIndex];
 		stateIndex++;
-		stateManager[stateIndex]=1; //Game
+		stateManager[stateIndex]=(int)GameMain.GameStates.TURNDATA; //Game
 		gMain.GameState=stateManager[stateIndex];
 		Player.SetActiveRecursively(true);
 
@@ -354,7 +354,7 @@ if(bNotEnoughtCoin)
 	
 		gMain.OldState=stateManager[stateIndex];
 		stateIndex++;
-		stateManager[stateIndex]=4; //BUY COINS
+		stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE; //BUY COINS
 		gMain.GameState=stateManager[stateIndex]; 
 		// The flag is cleared after the state push, so the popup is gone when the player returns.
 		bNotEnoughtCoin=false;
@@ -432,7 +432,7 @@ if(GUI.Button(new Rect(aspectx*-409,aspecty*-519,aspectx*1024,aspecty*1024),"",M
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
 	// Play pushes state 5, while the garage select pushes state 1. The two push different states.
-	stateManager[stateIndex]=5; //Game
+	stateManager[stateIndex]=(int)GameMain.GameStates.MODESELECT; //Game
 	gMain.GameState=stateManager[stateIndex];
 	FlurryAndroid.logEvent ("main_play_click", false);
 }
@@ -455,7 +455,7 @@ if(GUI.Button(new Rect(aspectx*-407,aspecty*-748,aspectx*1024,aspecty*1024),"Bac
 	gMain.ResumeGame();
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=0; //Garage
+	stateManager[stateIndex]=(int)GameMain.GameStates.GARAGE; //Garage
 	gMain.GameState=stateManager[stateIndex];
 	FlurryAndroid.logEvent ("main_garage_click", false);
 }
@@ -475,7 +475,7 @@ if (GUI.Button(new Rect(aspectx*-407,aspecty*-748,aspectx*1024,aspecty*1024),"Ba
 	
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=3; //Option
+	stateManager[stateIndex]=(int)GameMain.GameStates.OPTIONS; //Option
 	gMain.GameState=stateManager[stateIndex];
 	FlurryAndroid.logEvent ("main_options_click", false);
 }
@@ -556,7 +556,7 @@ if(GUI.Button(new Rect(aspectx*-175,aspecty*-202,aspectx*1024,aspecty*1024),"",M
 	ButtonSound.PlayOneShot(ButtonSound.clip);
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=4; //BUY COINS
+	stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE; //BUY COINS
 	gMain.GameState=stateManager[stateIndex]; 
 	FlurryAndroid.logEvent ("main_buycoin_click", false);
 }
@@ -610,7 +610,7 @@ if(GUI.Button(new Rect(aspectx*-175,aspecty*-202,aspectx*1024,aspecty*1024),"",M
 
 	gMain.OldState=stateManager[stateIndex];
 	stateIndex++;
-	stateManager[stateIndex]=4; //BUY COINS
+	stateManager[stateIndex]=(int)GameMain.GameStates.BUYSTATE; //BUY COINS
 	gMain.GameState=stateManager[stateIndex]; 
 	FlurryAndroid.logEvent ("main_buycoin_click", false);
 }
