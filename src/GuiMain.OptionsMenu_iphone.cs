@@ -29,16 +29,16 @@ public partial class GuiMain : MonoBehaviour
 
 		// Volumes are kept on a 0 to 100 scale here and divided by 100 below, because an
 		// AudioSource volume runs from 0 to 1; 50 becomes 0.5.
-		gMain.MusicValue = (float)GUI.HorizontalSlider(new Rect(aspectx*18,aspecty*30,aspectx*289,aspecty*46),
+		gMain.MusicValue = GUI.HorizontalSlider(new Rect(aspectx*18,aspecty*30,aspectx*289,aspecty*46),
 		                               (float)gMain.MusicValue,0,100.0f);
 		
-		gMain.SoundFxValue = (float)GUI.HorizontalSlider(new Rect(aspectx*18,aspecty*85,aspectx*289,aspecty*46),
+		gMain.SoundFxValue = GUI.HorizontalSlider(new Rect(aspectx*18,aspecty*85,aspectx*289,aspecty*46),
 		                                 (float)gMain.SoundFxValue,0,100.0f);
 		
 		if(gMain.bEnableAccelerator == true)
 		{
 		 // The lower bound of 0.001 keeps the kernel width above zero.
-		 gMain.LowPassKernelWidthInSeconds = (float)GUI.HorizontalSlider(new Rect(aspectx*18,aspecty*240,aspectx*289,aspecty*46),
+		 gMain.LowPassKernelWidthInSeconds = GUI.HorizontalSlider(new Rect(aspectx*18,aspecty*240,aspectx*289,aspecty*46),
 		                                                                   (float)gMain.LowPassKernelWidthInSeconds,0.001f,1.0f);
 		}
 		
@@ -192,7 +192,7 @@ public partial class GuiMain : MonoBehaviour
 			// index falls below the array.
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex--;
-			gMain.GameState = (int)stateManager[stateIndex];
+			gMain.GameState = stateManager[stateIndex];
 		}
 		
 		headerText = GUI.skin.GetStyle("Label");

@@ -66,7 +66,7 @@ public partial class GuiMain : MonoBehaviour
 			stateIndex++;
 			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			
-			gMain.GameState = (int)stateManager[stateIndex];
+			gMain.GameState = stateManager[stateIndex];
 		}
 		
 		GUI.EndGroup(); 
@@ -128,7 +128,7 @@ public partial class GuiMain : MonoBehaviour
 			stateIndex++;
 			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			
-			gMain.GameState = (int)stateManager[stateIndex];
+			gMain.GameState = stateManager[stateIndex];
 		}
 		
 		GUI.EndGroup(); 
