@@ -112,7 +112,7 @@ public partial class GuiMain : MonoBehaviour
 	    string percent;
 		// Only the first pack shows "no bonus"; the later ones set a percentage before each is
 		// drawn.
-		percent = string.Format("no bonus");
+		percent = "no bonus";
 		
 		GUI.BeginGroup(new Rect(guioffsetx+aspectx*210,YOffset+aspecty*197,aspectx*156,aspecty*72));
 		
@@ -127,9 +127,8 @@ public partial class GuiMain : MonoBehaviour
 
    			// The logged "Coin" value is the pack size in thousands, so this 15,000 pack logs
    			// "15".
-   			string keyCoin = string.Format("{0}", 15);
 		   System.Collections.Generic.Dictionary<string, string> eventParamCoin = new System.Collections.Generic.Dictionary<string, string>();
-		   eventParamCoin.Add("Coin", keyCoin);
+		   eventParamCoin.Add("Coin", "15");
            // Every pack logs the same event name, with the pack told apart only by the "Coin"
            // parameter.
            FlurryAndroid.logEvent("coinshop_coins_click", eventParamCoin, false);
@@ -163,16 +162,15 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			 gMain.DisplayIABData("farm2_coins_b");
 				
-			string keyCoin = string.Format("{0}", 40);
 		   System.Collections.Generic.Dictionary<string, string> eventParamCoin = new System.Collections.Generic.Dictionary<string, string>();
-		   eventParamCoin.Add("Coin", keyCoin);
+		   eventParamCoin.Add("Coin", "40");
            FlurryAndroid.logEvent("coinshop_coins_click", eventParamCoin, false);
 		}
 		
 		GUI.skin = MainMenuFont8;
 		// Each bonus label is drawn inside its pack's group, so its rectangle is relative to that
 		// group, not the screen.
-		percent = string.Format("{0}% bonus",33);
+		percent = "33% bonus";
 		
 		headerText = GUI.skin.GetStyle("Label");					
 		headerText.normal.textColor = new Color32(255,255,255,255);
@@ -199,14 +197,13 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.DisplayIABData("farm2_coins_c");
 			
-   			string keyCoin = string.Format("{0}", 90);
 		   System.Collections.Generic.Dictionary<string, string> eventParamCoin = new System.Collections.Generic.Dictionary<string, string>();
-		   eventParamCoin.Add("Coin", keyCoin);
+		   eventParamCoin.Add("Coin", "90");
            FlurryAndroid.logEvent("coinshop_coins_click", eventParamCoin, false);
 		}
 		
 		GUI.skin = MainMenuFont8;
-		percent = string.Format("{0}% bonus",100);
+		percent = "100% bonus";
 		
 		headerText = GUI.skin.GetStyle("Label");					
 		headerText.normal.textColor = new Color32(255,255,255,255);
@@ -234,14 +231,13 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.DisplayIABData("farm2_coins_d");
 			
-   			string keyCoin = string.Format("{0}", 250);
 		   System.Collections.Generic.Dictionary<string, string> eventParamCoin = new System.Collections.Generic.Dictionary<string, string>();
-		   eventParamCoin.Add("Coin", keyCoin);
+		   eventParamCoin.Add("Coin", "250");
            FlurryAndroid.logEvent("coinshop_coins_click", eventParamCoin, false);
 		}
 		
 		GUI.skin = MainMenuFont8;
-		percent = string.Format("{0}% bonus",233);
+		percent = "233% bonus";
 		
 		headerText = GUI.skin.GetStyle("Label");					
 		headerText.normal.textColor = new Color32(255,255,255,255);
@@ -268,14 +264,13 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.DisplayIABData("farm2_coins_e");
 			
-   			string keyCoin = string.Format("{0}", 600);
 		   System.Collections.Generic.Dictionary<string, string> eventParamCoin = new System.Collections.Generic.Dictionary<string, string>();
-		   eventParamCoin.Add("Coin", keyCoin);
+		   eventParamCoin.Add("Coin", "600");
            FlurryAndroid.logEvent("coinshop_coins_click", eventParamCoin, false);
 		}
 		
 		GUI.skin = MainMenuFont8;
-		percent = string.Format("{0}% bonus",470);
+		percent = "470% bonus";
 		
 		headerText = GUI.skin.GetStyle("Label");					
 		headerText.normal.textColor = new Color32(255,255,255,255);
@@ -305,14 +300,13 @@ public partial class GuiMain : MonoBehaviour
 			
    			// The 2,250,000 pack logs "2250", following the thousands rule used by the other
    			// packs.
-   			string keyCoin = string.Format("{0}", 2250);
 		   System.Collections.Generic.Dictionary<string, string> eventParamCoin = new System.Collections.Generic.Dictionary<string, string>();
-		   eventParamCoin.Add("Coin", keyCoin);
+		   eventParamCoin.Add("Coin", "2250");
            FlurryAndroid.logEvent("coinshop_coins_click", eventParamCoin, false);
 		}
 		
 		GUI.skin = MainMenuFont8;
-		percent = string.Format("{0}% bonus",1400);
+		percent = "1400% bonus";
 		
 		headerText = GUI.skin.GetStyle("Label");					
 		headerText.normal.textColor = new Color32(255,255,255,255);
@@ -362,7 +356,7 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex--;
-			gMain.GameState = (int)stateManager[stateIndex];
+			gMain.GameState = stateManager[stateIndex];
 		}
 		
 		headerText = GUI.skin.GetStyle("Label");
