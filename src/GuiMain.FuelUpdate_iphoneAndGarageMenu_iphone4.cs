@@ -79,7 +79,7 @@ public partial class GuiMain : MonoBehaviour {
                 // so this popup is closed when the player returns.
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 4;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
                 bFuelNotEnoughCoins = false;
                 bShowNotEnoughtCoinFuel = false;
@@ -183,7 +183,7 @@ public partial class GuiMain : MonoBehaviour {
                 // above stateIndex.
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 4;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
             }
             GUI.EndGroup();
@@ -212,7 +212,7 @@ public partial class GuiMain : MonoBehaviour {
                 ButtonSound.PlayOneShot(ButtonSound.clip);
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 4;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
 
                 // Only this branch logs the coin button click.
@@ -310,7 +310,7 @@ public partial class GuiMain : MonoBehaviour {
         // Reads the entry below the current one on the state stack, so this screen must never be
         // the bottom entry (stateIndex >= 1). The drive button is hidden when the garage was
         // entered from state 2, and shown only for an owned tractor.
-        if (stateManager[stateIndex - 1] != 2 && gMain.buyedTractor[currentCar] == 1) {
+        if (stateManager[stateIndex - 1] != (int)GameMain.GameStates.MAINMENU && gMain.buyedTractor[currentCar] == 1) {
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 684, guiOffsety + aspecty * 416, aspectx * 121, aspecty * 55));
             if (GUI.Button(new Rect(aspectx * -38, aspecty * -344, aspectx * 1024, aspecty * 1024), string.Empty, MenuGuiSkin.customStyles[1])) {
                 ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -325,7 +325,7 @@ public partial class GuiMain : MonoBehaviour {
 
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = 1;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
                     gMain.GameState = stateManager[stateIndex];
 
                     Player.SetActiveRecursively(true);
@@ -395,8 +395,8 @@ public partial class GuiMain : MonoBehaviour {
             }
         }
 
-        GUIStyle label2 = GUI.skin.GetStyle("Label");
-        label2.normal.textColor = new Color32(255, 255, 000, 255);
+        GUIStyle backLabel = GUI.skin.GetStyle("Label");
+        backLabel.normal.textColor = new Color32(255, 255, 000, 255);
         GUI.Label(new Rect(aspectx * 0, aspecty * -1, aspectx * 121, aspecty * 55), "Back");
         GUI.EndGroup();
 
@@ -422,7 +422,7 @@ public partial class GuiMain : MonoBehaviour {
                 ButtonSound.PlayOneShot(ButtonSound.clip);
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 4;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
                 bNotEnoughtCoin = false;
             }
