@@ -22,15 +22,15 @@ public partial class GuiMain : MonoBehaviour
 		{
 			// Each group is a clipping window onto a 1024x1024 atlas drawn by the style. The
 			// negative x and y offsets choose which cell of the atlas shows through the group.
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 441f, (float)topOffset + aspecty * 198f, aspectx * 227f, aspecty * 164f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 441f, topOffset + aspecty * 198f, aspectx * 227f, aspecty * 164f));
 			// The toggle rect is scaled by aspectx and aspecty like the group. This keeps the
 			// atlas cell aligned with the group on every resolution.
 			bHaulageSelected = GUI.Toggle(new Rect(aspectx * (0f - 757f), aspecty * (0f - 742f), aspectx * 1024f, aspecty * 1024f), bHaulageSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 194f, (float)topOffset + aspecty * 198f, aspectx * 227f, aspecty * 164f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 194f, topOffset + aspecty * 198f, aspectx * 227f, aspecty * 164f));
 			bPracticeSelected = GUI.Toggle(new Rect(aspectx * (0f - 757f), aspecty * (0f - 402f), aspectx * 1024f, aspecty * 1024f), bPracticeSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 80f, (float)topOffset + aspecty * 436f, aspectx * 671f, aspecty * 56f), string.Empty);
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80f, topOffset + aspecty * 436f, aspectx * 671f, aspecty * 56f), string.Empty);
 			GUI.Label(new Rect(aspectx * (0f - 22f), aspecty * (0f - 824f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 			GUI.skin = MainMenuFont6;
 			// GetStyle returns the skin's own Label style, so setting its color changes that skin
@@ -43,7 +43,7 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(aspectx * 110f, 0f, aspectx * 471f, aspecty * 56f), gMain.ModeDescriptor[gMain.GameMode]);
 			GUI.EndGroup();
 			GUI.skin = MainMenuFont10;
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 57f, (float)topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 57f, topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
 			if (GUI.Button(new Rect(aspectx * (0f - 38f), aspecty * (0f - 344f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -58,11 +58,11 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(0f, aspecty * 0f, aspectx * 121f, aspecty * 55f), "Back");
 			GUI.EndGroup();
 			GUI.skin = MainMenuFont10;
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 683f, (float)topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 683f, topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
 			if (GUI.Button(new Rect(aspectx * (0f - 38f), aspecty * (0f - 344f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
-				if (gMain.GameMode == 2)
+				if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 				{
 					// Mode 2 resumes the game and pushes state 0, while other modes push state 6.
 					// Each push writes into the slot above the current one, so any stale value
@@ -70,7 +70,7 @@ public partial class GuiMain : MonoBehaviour
 					gMain.ResumeGame();
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = 0;
+					stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;
 					gMain.GameState = stateManager[stateIndex];
 					FlurryAndroid.logEvent("practice_click", false);
 				}
@@ -78,7 +78,7 @@ public partial class GuiMain : MonoBehaviour
 				{
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = 6;
+					stateManager[stateIndex] = (int)GameMain.GameStates.LEVELSELECT;
 					gMain.GameState = stateManager[stateIndex];
 					Dictionary<string, string> parameters = new Dictionary<string, string>();
 					// The control_mode parameter records whether accelerometer steering is on at
@@ -105,12 +105,12 @@ public partial class GuiMain : MonoBehaviour
 			// The name over the left toggle comes from index 2 and the one over the right toggle
 			// from index 1. This matches which toggle sets bPracticeSelected and which sets
 			// bHaulageSelected.
-			GUI.Label(new Rect((float)guioffsetx + aspectx * 254f, (float)topOffset + aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[2]);
+			GUI.Label(new Rect(guioffsetx + aspectx * 254f, topOffset + aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
 			GUI.skin = MainMenuFont10;
 			labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, 0, byte.MaxValue);
 			labelStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect((float)guioffsetx + aspectx * 502f, (float)topOffset + aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[1]);
+			GUI.Label(new Rect(guioffsetx + aspectx * 502f, topOffset + aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 		}
 	}
 
@@ -125,16 +125,16 @@ public partial class GuiMain : MonoBehaviour
 		{
 			topOffset = 85;
 		}
-		if (gMain.GameMode == 0)
+		if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
 		{
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 66f, (float)topOffset + aspecty * 223f, aspectx * 215f, aspecty * 89f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66f, topOffset + aspecty * 223f, aspectx * 215f, aspecty * 89f));
 			GUI.Label(new Rect(aspectx * (0f - 15f), aspecty * (0f - 228f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 			GUI.skin = MainMenuFont10;
 			GUIStyle labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, 0, byte.MaxValue);
 			labelStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect((float)guioffsetx + aspectx * 66f, (float)topOffset + aspecty * 190f, aspectx * 215f, aspecty * 32f), gMain.GameModeNames[0]);
+			GUI.Label(new Rect(guioffsetx + aspectx * 66f, topOffset + aspecty * 190f, aspectx * 215f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.SKILLFULL]);
 			if (!bShowLevelUnlockMessageWindow)
 			{
 				// levelIndex runs 0 to 14 as i*5 + j, so LevelSkillFull must hold at least 15
@@ -158,7 +158,7 @@ public partial class GuiMain : MonoBehaviour
 								// unscaled units. This leaves a 17 by 3 gap between the 63x63
 								// tiles. For row 1, column 2 the origin is (462, 238) before
 								// scaling and offsets.
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)j * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + j * (aspectx * 80f), topOffset + aspecty * 172f + i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelSkillFull[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 722f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelSkillFull[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								// The number font is switched inside the group. It stays as
 								// GUI.skin after the loop until the description code sets its own
@@ -173,7 +173,7 @@ public partial class GuiMain : MonoBehaviour
 							}
 							case 1:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)j * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + j * (aspectx * 80f), topOffset + aspecty * 172f + i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelSkillFull[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 645f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelSkillFull[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								GUI.skin = MainMenuFont26;
 								GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -185,7 +185,7 @@ public partial class GuiMain : MonoBehaviour
 							}
 							case 2:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)j * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + j * (aspectx * 80f), topOffset + aspecty * 172f + i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelSkillFull[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 568f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelSkillFull[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								GUI.skin = MainMenuFont26;
 								GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -197,7 +197,7 @@ public partial class GuiMain : MonoBehaviour
 							}
 							case 3:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)j * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + j * (aspectx * 80f), topOffset + aspecty * 172f + i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelSkillFull[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 493f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelSkillFull[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								GUI.skin = MainMenuFont26;
 								GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -211,7 +211,7 @@ public partial class GuiMain : MonoBehaviour
 						}
 						else
 						{
-							GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)j * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+							GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + j * (aspectx * 80f), topOffset + aspecty * 172f + i * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 							// Locked levels still get a toggle, so bSelected can change on a
 							// locked level too. This method does not check selection against the
 							// lock.
@@ -226,7 +226,7 @@ public partial class GuiMain : MonoBehaviour
 						levelIndex++;
 					}
 				}
-				GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 80f, (float)topOffset + aspecty * 436f, aspectx * 671f, aspecty * 56f), string.Empty);
+				GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80f, topOffset + aspecty * 436f, aspectx * 671f, aspecty * 56f), string.Empty);
 				GUI.Label(new Rect(aspectx * (0f - 22f), aspecty * (0f - 824f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 				GUI.skin = GarageMenuFontSkin20;
 				// This reuses the Label style from before the loop, fetched from MainMenuFont10.
@@ -242,16 +242,16 @@ public partial class GuiMain : MonoBehaviour
 				ShowLevelUnlockWindow_iphone();
 			}
 		}
-		if (gMain.GameMode == 1)
+		if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 		{
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 66f, (float)topOffset + aspecty * 223f, aspectx * 215f, aspecty * 89f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66f, topOffset + aspecty * 223f, aspectx * 215f, aspecty * 89f));
 			GUI.Label(new Rect(aspectx * (0f - 15f), aspecty * (0f - 417f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 			GUI.skin = MainMenuFont10;
 			GUIStyle labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(byte.MaxValue, byte.MaxValue, 0, byte.MaxValue);
 			labelStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect((float)guioffsetx + aspectx * 66f, (float)topOffset + aspecty * 190f, aspectx * 215f, aspecty * 32f), gMain.GameModeNames[1]);
+			GUI.Label(new Rect(guioffsetx + aspectx * 66f, topOffset + aspecty * 190f, aspectx * 215f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 			int levelIndex = 0;
 			if (!bShowLevelUnlockMessageWindow)
 			{
@@ -269,7 +269,7 @@ public partial class GuiMain : MonoBehaviour
 							{
 							case 0:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)l * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + l * (aspectx * 80f), topOffset + aspecty * 172f + k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 722f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelHaulage[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								// Haulage numbers use MainMenuFont12 with the label 8 units down.
 								// Skill numbers use MainMenuFont26 with the label 7 units down.
@@ -283,7 +283,7 @@ public partial class GuiMain : MonoBehaviour
 							}
 							case 1:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)l * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + l * (aspectx * 80f), topOffset + aspecty * 172f + k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 645f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelHaulage[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								GUI.skin = MainMenuFont12;
 								GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -295,7 +295,7 @@ public partial class GuiMain : MonoBehaviour
 							}
 							case 2:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)l * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + l * (aspectx * 80f), topOffset + aspecty * 172f + k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 568f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelHaulage[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								GUI.skin = MainMenuFont12;
 								GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -307,7 +307,7 @@ public partial class GuiMain : MonoBehaviour
 							}
 							case 3:
 							{
-								GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)l * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+								GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + l * (aspectx * 80f), topOffset + aspecty * 172f + k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 								gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 493f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelHaulage[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 								GUI.skin = MainMenuFont12;
 								GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -321,7 +321,7 @@ public partial class GuiMain : MonoBehaviour
 						}
 						else
 						{
-							GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 302f + (float)l * (aspectx * 80f), (float)topOffset + aspecty * 172f + (float)k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
+							GUI.BeginGroup(new Rect(guioffsetx + aspectx * 302f + l * (aspectx * 80f), topOffset + aspecty * 172f + k * (aspecty * 66f), aspectx * 63f, aspecty * 63f));
 							gMain.LevelHaulage[levelIndex].bSelected = GUI.Toggle(new Rect(aspectx * (0f - 418f), aspecty * (0f - 72f), aspectx * 1024f, aspecty * 1024f), gMain.LevelHaulage[levelIndex].bSelected, string.Empty, MenuGuiSkin2.customStyles[1]);
 							GUI.skin = MainMenuFont12;
 							GUIStyle numberStyle = GUI.skin.GetStyle("Label");
@@ -339,7 +339,7 @@ public partial class GuiMain : MonoBehaviour
 						levelIndex++;
 					}
 				}
-				GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 80f, (float)topOffset + aspecty * 436f, aspectx * 671f, aspecty * 56f), string.Empty);
+				GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80f, topOffset + aspecty * 436f, aspectx * 671f, aspecty * 56f), string.Empty);
 				GUI.Label(new Rect(aspectx * (0f - 22f), aspecty * (0f - 824f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 				GUI.skin = MainMenuFont6;
 				// As in mode 0, this recolors the Label style fetched from MainMenuFont10 before
@@ -356,9 +356,9 @@ public partial class GuiMain : MonoBehaviour
 		}
 		// Mode 2 shows only its header and description, with no level grid and no unlock window.
 		// Its description strip sits at 406 rather than 436.
-		if (gMain.GameMode == 2)
+		if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 		{
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 66f, (float)topOffset + aspecty * 223f, aspectx * 215f, aspecty * 89f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66f, topOffset + aspecty * 223f, aspectx * 215f, aspecty * 89f));
 			GUI.Label(new Rect(aspectx * (0f - 15f), aspecty * (0f - 614f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 			GUI.skin = MainMenuFont10;
@@ -367,8 +367,8 @@ public partial class GuiMain : MonoBehaviour
 			// names.
 			labelStyle.normal.textColor = new Color32(238, 251, 66, byte.MaxValue);
 			labelStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect((float)guioffsetx + aspectx * 66f, (float)topOffset + aspecty * 190f, aspectx * 215f, aspecty * 32f), gMain.GameModeNames[2]);
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 80f, (float)topOffset + aspecty * 406f, aspectx * 671f, aspecty * 56f), string.Empty);
+			GUI.Label(new Rect(guioffsetx + aspectx * 66f, topOffset + aspecty * 190f, aspectx * 215f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80f, topOffset + aspecty * 406f, aspectx * 671f, aspecty * 56f), string.Empty);
 			GUI.Label(new Rect(aspectx * (0f - 22f), aspecty * (0f - 824f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 			GUI.skin = MainMenuFont6;
 			labelStyle = GUI.skin.GetStyle("Label");
@@ -379,7 +379,7 @@ public partial class GuiMain : MonoBehaviour
 		if (!bShowLevelUnlockMessageWindow)
 		{
 			GUI.skin = MainMenuFont10;
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 57f, (float)topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 57f, topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
 			if (GUI.Button(new Rect(aspectx * (0f - 38f), aspecty * (0f - 344f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -393,7 +393,7 @@ public partial class GuiMain : MonoBehaviour
 			GUI.Label(new Rect(0f, aspecty * 0f, aspectx * 121f, aspecty * 55f), "Back");
 			GUI.EndGroup();
 			GUI.skin = MainMenuFont10;
-			GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 683f, (float)topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
+			GUI.BeginGroup(new Rect(guioffsetx + aspectx * 683f, topOffset + aspecty * 436f, aspectx * 121f, aspecty * 55f));
 			if (GUI.Button(new Rect(aspectx * (0f - 38f), aspecty * (0f - 344f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -401,11 +401,11 @@ public partial class GuiMain : MonoBehaviour
 				// so the 1 is subtracted to index buyedTractor. For example, a level needing
 				// tractor 3 checks buyedTractor[2].
 				int tractorIndex = 0;
-				if (gMain.GameMode == 0)
+				if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)
 				{
 					tractorIndex = gMain.LevelSkillFull[gMain.CurrentSkillFullLevel].GetLevelNeedTractor() - 1;
 				}
-				else if (gMain.GameMode == 1)
+				else if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 				{
 					tractorIndex = gMain.LevelHaulage[gMain.CurrentHaulageLevel].GetLevelNeedTractor() - 1;
 					// Event names use the 1-based level number. If CurrentHaulageLevel is 4, the
@@ -424,10 +424,10 @@ public partial class GuiMain : MonoBehaviour
 						// The first haulage level has no previous level, so "0" is sent instead of
 						// reading index -1.
 						string prevStars = "0";
-						string eventName2 = $"delivery_level{gMain.CurrentHaulageLevel + 1}_start_click";
-						Dictionary<string, string> parameters2 = new Dictionary<string, string>();
-						parameters2.Add("prevLevelstar", prevStars);
-						FlurryAndroid.logEvent(eventName2, parameters2, false);
+						string eventName = $"delivery_level{gMain.CurrentHaulageLevel + 1}_start_click";
+						Dictionary<string, string> parameters = new Dictionary<string, string>();
+						parameters.Add("prevLevelstar", prevStars);
+						FlurryAndroid.logEvent(eventName, parameters, false);
 					}
 				}
 				// A value of 1 means the tractor is owned. Any other value sends the player to
@@ -440,7 +440,7 @@ public partial class GuiMain : MonoBehaviour
 					gMain.bShowTurnFinishedWindow = false;
 					gMain.bLevelFinished = false;
 					bShowSuccesWindow = false;
-					if (gMain.GameMode == 1)
+					if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 					{
 						// Only haulage restarts the level here. Other modes go straight to state 1
 						// with levelStart set.
@@ -449,21 +449,21 @@ public partial class GuiMain : MonoBehaviour
 					gMain.levelStart = true;
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = 1;
+					stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
 					gMain.GameState = stateManager[stateIndex];
 				}
 				else
 				{
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = 7;
+					stateManager[stateIndex] = (int)GameMain.GameStates.TRACTORBUY;
 					gMain.GameState = stateManager[stateIndex];
 					// The tractor name in the event is 1-based. For example, tractorIndex 0 is
 					// logged as "Traktor1".
 					string tractorName = $"Traktor{tractorIndex + 1}";
-					Dictionary<string, string> parameters3 = new Dictionary<string, string>();
-					parameters3.Add("traktor", tractorName);
-					FlurryAndroid.logEvent("Delivery buytractor screen", parameters3, false);
+					Dictionary<string, string> tractorParams = new Dictionary<string, string>();
+					tractorParams.Add("traktor", tractorName);
+					FlurryAndroid.logEvent("Delivery buytractor screen", tractorParams, false);
 				}
 			}
 			labelStyle = GUI.skin.GetStyle("Label");
@@ -474,13 +474,13 @@ public partial class GuiMain : MonoBehaviour
 			// pushes state 8.
 			if (bShowAllUnlockButton)
 			{
-				GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 702f, (float)topOffset + aspecty * 229f, aspectx * 84f, aspecty * 84f));
+				GUI.BeginGroup(new Rect(guioffsetx + aspectx * 702f, topOffset + aspecty * 229f, aspectx * 84f, aspecty * 84f));
 				if (GUI.Button(new Rect(aspectx * (0f - 414f), aspecty * (0f - 572f), aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[1]))
 				{
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					gMain.OldState = stateManager[stateIndex];
 					stateIndex++;
-					stateManager[stateIndex] = 8;
+					stateManager[stateIndex] = (int)GameMain.GameStates.UNLOCKALL;
 					gMain.GameState = stateManager[stateIndex];
 					FlurryAndroid.logEvent("delivery_unlock_all_click", false);
 				}
