@@ -11,8 +11,8 @@ public partial class GuiMain : MonoBehaviour
 		// skill-full
 		if(gMain.GameMode==(int)GameMain.GameModeNum.SKILLFULL)
 		{
-			int levelCount=4;
-			int coinCost=countLockedAndMax2StarLevel(ref levelCount);
+			int newTractorCount=4;
+			int coinCost=countLockedAndMax2StarLevel(ref newTractorCount);
 			
 			GUI.BeginGroup(new Rect(guioffsetx+aspectx*227,messy+aspecty*163,aspectx*397,aspecty*207));
 			GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty ,MenuGuiSkin2.customStyles[0]);
@@ -25,7 +25,7 @@ public partial class GuiMain : MonoBehaviour
 			{				
 				string sLevelComplete=gMain.GameModeNames[gMain.GameMode];				
 				textStyle.normal.textColor = new Color32(255, 255, 255, 255);
-				GUI.Label(new Rect(guioffsetx+aspectx*290, messy+aspecty*169, aspectx*287, aspecty*140), sLevelComplete+"\n\nWould you like to unlock and play\nall of the levels included in the package now ?\n"+System.Convert.ToString(levelCount)+" new traktors included !");								
+				GUI.Label(new Rect(guioffsetx+aspectx*290, messy+aspecty*169, aspectx*287, aspecty*140), sLevelComplete+"\n\nWould you like to unlock and play\nall of the levels included in the package now ?\n"+System.Convert.ToString(newTractorCount)+" new traktors included !");								
 				
 				string sCoin = string.Format("{0:0,0}", (coinCost))+" FARM COINS";				
 				textStyle.normal.textColor = new Color32(87,240,85,255);
@@ -94,8 +94,8 @@ public partial class GuiMain : MonoBehaviour
 		// haulage
 		if(gMain.GameMode==(int)GameMain.GameModeNum.HAULAGE)
 		{
-			int levelCount=4;
-			int coinCost=countLockedAndMax2StarLevel(ref levelCount);
+			int newTractorCount=4;
+			int coinCost=countLockedAndMax2StarLevel(ref newTractorCount);
 			
 			GUI.BeginGroup(new Rect(guioffsetx+aspectx*227,messy+aspecty*173,aspectx*397,aspecty*207));
 			GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty ,MenuGuiSkin2.customStyles[0]);
@@ -109,7 +109,7 @@ public partial class GuiMain : MonoBehaviour
 			{				
 				string sLevelComplete=gMain.GameModeNames[gMain.GameMode];				
 				textStyle.normal.textColor = new Color32(255, 255, 255, 255);
-				GUI.Label(new Rect(guioffsetx+aspectx*225, messy+aspecty*175, aspectx*400, aspecty*140), sLevelComplete+"\n\nWould you like to unlock and play\n all of the levels included in the \npackage now ?\n"+System.Convert.ToString(levelCount)+" new traktors included !");								
+				GUI.Label(new Rect(guioffsetx+aspectx*225, messy+aspecty*175, aspectx*400, aspecty*140), sLevelComplete+"\n\nWould you like to unlock and play\n all of the levels included in the \npackage now ?\n"+System.Convert.ToString(newTractorCount)+" new traktors included !");								
 				
 				string sCoin = string.Format("{0:0,0}", (coinCost))+" FARM COINS";				
 				textStyle.normal.textColor = new Color32(87,240,85,255);
