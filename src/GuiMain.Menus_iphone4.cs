@@ -12,7 +12,7 @@ public partial class GuiMain : MonoBehaviour
     {
         // Vertical shift for the button column. With aspecty 1.0 it is 90 pixels, truncated to
         // int.
-        int temp = (int)(90 * aspecty);
+        int menuYoffset = (int)(90 * aspecty);
 
         // The "0,0" format adds group separators and needs at least two digits: 1234567 gives
         // "1,234,567" and 5 gives "05".
@@ -60,7 +60,7 @@ public partial class GuiMain : MonoBehaviour
         // open, so clicks cannot reach them underneath.
         if (!bShowNotEnoughtCoinFuel && !bShowCreditList && !bShowNewUpdate)
         {
-            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, temp + aspecty * 190, aspectx * 253, aspecty * 69));
+            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, menuYoffset + aspecty * 190, aspectx * 253, aspecty * 69));
 
             if (GUI.Button(new Rect(aspectx * -409, aspecty * -519, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin.customStyles[1]))
             {
@@ -70,7 +70,7 @@ public partial class GuiMain : MonoBehaviour
                 // stateIndex moves. The options Back button pops with stateIndex-- to return here.
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 5;
+                stateManager[stateIndex] = (int)GameMain.GameStates.MODESELECT;
                 gMain.GameState = stateManager[stateIndex];
                 FlurryAndroid.logEvent("main_play_click", false);
             }
@@ -84,7 +84,7 @@ public partial class GuiMain : MonoBehaviour
             GUI.EndGroup();
 
 
-            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, temp + aspecty * 261, aspectx * 253, aspecty * 69));
+            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, menuYoffset + aspecty * 261, aspectx * 253, aspecty * 69));
 
             if (GUI.Button(new Rect(aspectx * -407, aspecty * -748, aspectx * 1024, aspecty * 1024), "Back", MenuGuiSkin.customStyles[1]))
             {
@@ -94,7 +94,7 @@ public partial class GuiMain : MonoBehaviour
 
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 0;
+                stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;
                 gMain.GameState = stateManager[stateIndex];
                 FlurryAndroid.logEvent("main_garage_click", false);
 
@@ -106,7 +106,7 @@ public partial class GuiMain : MonoBehaviour
             GUI.Label(new Rect(0, aspecty * -5, aspectx * 253, aspecty * 69), "Garage");
             GUI.EndGroup();
 
-            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, temp + aspecty * 332, aspectx * 253, aspecty * 69));
+            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, menuYoffset + aspecty * 332, aspectx * 253, aspecty * 69));
 
             if (GUI.Button(new Rect(aspectx * -407, aspecty * -748, aspectx * 1024, aspecty * 1024), "Back", MenuGuiSkin.customStyles[1]))
             {
@@ -115,7 +115,7 @@ public partial class GuiMain : MonoBehaviour
 
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 3;
+                stateManager[stateIndex] = (int)GameMain.GameStates.OPTIONS;
                 gMain.GameState = stateManager[stateIndex];
                 FlurryAndroid.logEvent("main_options_click", false);
 
@@ -127,7 +127,7 @@ public partial class GuiMain : MonoBehaviour
             GUI.Label(new Rect(0, aspecty * -5, aspectx * 253, aspecty * 69), "Options");
             GUI.EndGroup();
 
-            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, temp + aspecty * 403, aspectx * 253, aspecty * 69));
+            GUI.BeginGroup(new Rect(guioffsetx + aspectx * 312, menuYoffset + aspecty * 403, aspectx * 253, aspecty * 69));
 
             if (GUI.Button(new Rect(aspectx * -407, aspecty * -748, aspectx * 1024, aspecty * 1024), "Back", MenuGuiSkin.customStyles[1]))
             {
@@ -188,7 +188,7 @@ public partial class GuiMain : MonoBehaviour
 
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = 4;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                     gMain.GameState = stateManager[stateIndex];
 
                     FlurryAndroid.logEvent("main_buycoin_click", false);
@@ -253,7 +253,7 @@ public partial class GuiMain : MonoBehaviour
 
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = 4;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                     gMain.GameState = stateManager[stateIndex];
 
                     FlurryAndroid.logEvent("main_buycoin_click", false);
@@ -287,19 +287,19 @@ public partial class GuiMain : MonoBehaviour
         // same steering sign in either landscape orientation.
         gMain.AcceleratorValue = -gMain.dDeviceOrientetion * acc.x;
 
-        int temp = (int)(65 * aspecty);
+        int menuYoffset = (int)(65 * aspecty);
 
-        GUI.BeginGroup(new Rect(guioffsetx + aspectx * 267, temp + aspecty * 96, aspectx * 324, aspecty * 287));
+        GUI.BeginGroup(new Rect(guioffsetx + aspectx * 267, menuYoffset + aspecty * 96, aspectx * 324, aspecty * 287));
 
         GUI.Label(new Rect(aspectx * -683, aspecty * -628, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin.customStyles[0]);
         GUI.skin = MenuGuiSkin;
         // Sliders work in 0 to 100. Volumes below divide by 100 to get Unity's 0 to 1 range, so 75
         // becomes 0.75.
-        gMain.MusicValue = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 30, aspectx * 289, aspecty * 46), (float)gMain.MusicValue, 0, 100);
-        gMain.SoundFxValue = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 85, aspectx * 289, aspecty * 46), (float)gMain.SoundFxValue, 0, 100);
+        gMain.MusicValue = GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 30, aspectx * 289, aspecty * 46), (float)gMain.MusicValue, 0, 100);
+        gMain.SoundFxValue = GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 85, aspectx * 289, aspecty * 46), (float)gMain.SoundFxValue, 0, 100);
 
         if (gMain.bEnableAccelerator)
-            gMain.LowPassKernelWidthInSeconds = (float)GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 230, aspectx * 289, aspecty * 46), (float)gMain.LowPassKernelWidthInSeconds, .001f, 1);
+            gMain.LowPassKernelWidthInSeconds = GUI.HorizontalSlider(new Rect(aspectx * 18, aspecty * 230, aspectx * 289, aspecty * 46), (float)gMain.LowPassKernelWidthInSeconds, .001f, 1);
 
         // The toggles are fixed at 32 pixels and do not scale with aspect like the rest of the
         // panel.
@@ -308,41 +308,41 @@ public partial class GuiMain : MonoBehaviour
 
         // These lookups run every frame while options are open. Any object not found is skipped,
         // so its volume is left unchanged.
-        GameObject a = GameObject.Find("MainMusic");
-        GameObject b = GameObject.Find("Main Camera");
-        GameObject c = GameObject.Find("ConnectSound");
-        GameObject d = GameObject.Find("buttonSound");
-        GameObject e = GameObject.Find("LevelOverSound");
-        GameObject f = GameObject.Find("CoinSound");
+        GameObject musicObject = GameObject.Find("MainMusic");
+        GameObject cameraObject = GameObject.Find("Main Camera");
+        GameObject connectSoundObject = GameObject.Find("ConnectSound");
+        GameObject buttonSoundObject = GameObject.Find("buttonSound");
+        GameObject levelOverSoundObject = GameObject.Find("LevelOverSound");
+        GameObject coinSoundObject = GameObject.Find("CoinSound");
 
-        if (a)
+        if (musicObject)
         {
-            a.audio.volume = (float)gMain.MusicValue / 100;
+            musicObject.audio.volume = (float)gMain.MusicValue / 100;
         }
-        if (b)
+        if (cameraObject)
         {
-            AudioSource audio = b.GetComponent<AudioSource>();
+            AudioSource audio = cameraObject.GetComponent<AudioSource>();
             if (audio)
             {
                 audio.volume = (float)gMain.SoundFxValue / 100;
             }
         }
-        if (c)
+        if (connectSoundObject)
         {
-            c.audio.volume = (float)gMain.SoundFxValue / 100;
+            connectSoundObject.audio.volume = (float)gMain.SoundFxValue / 100;
         }
 
-        if (d)
+        if (buttonSoundObject)
         {
-            d.audio.volume = (float)gMain.SoundFxValue / 100;
+            buttonSoundObject.audio.volume = (float)gMain.SoundFxValue / 100;
         }
-        if (e)
+        if (levelOverSoundObject)
         {
-            e.audio.volume = (float)gMain.SoundFxValue / 100;
+            levelOverSoundObject.audio.volume = (float)gMain.SoundFxValue / 100;
         }
-        if (f)
+        if (coinSoundObject)
         {
-            f.audio.volume = (float)gMain.SoundFxValue / 100;
+            coinSoundObject.audio.volume = (float)gMain.SoundFxValue / 100;
         }
 
         // Compared with the value from the previous frame, so the shader swap and click sound
@@ -425,7 +425,7 @@ public partial class GuiMain : MonoBehaviour
         GUI.EndGroup();
 
         GUI.skin = GarageMenuFontSkin24;
-        GUI.BeginGroup(new Rect(guioffsetx + aspectx * 57, temp + aspecty * 406, aspectx * 121, aspecty * 55));
+        GUI.BeginGroup(new Rect(guioffsetx + aspectx * 57, menuYoffset + aspecty * 406, aspectx * 121, aspecty * 55));
         if (GUI.Button(new Rect(aspectx * -38, aspecty * -344, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin.customStyles[1]))
         {
 
