@@ -35,16 +35,16 @@ public partial class GuiMain : MonoBehaviour
 			GUI.EndGroup();
 			
 			GUI.skin = MainMenuFont18;
-			GUIStyle tmp = GUI.skin.GetStyle("Label");
-			tmp.normal.textColor = new Color32(255,255,0,255);
-			tmp.alignment = TextAnchor.MiddleCenter;
+			GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+			labelStyle.normal.textColor = new Color32(255,255,0,255);
+			labelStyle.alignment = TextAnchor.MiddleCenter;
 			GUI.Label(new Rect(guioffsetx+aspectx*30,sizey+aspecty*210,aspectx*215,aspecty*32), "Delivery");
 			if(!bNotEnoughCoins)
 			{
 				
 				GUI.skin = MainMenuFont16;
-				tmp = GUI.skin.GetStyle("Label");
-				tmp.alignment = TextAnchor.MiddleCenter;
+				labelStyle = GUI.skin.GetStyle("Label");
+				labelStyle.alignment = TextAnchor.MiddleCenter;
 				// GetLevelNeedTractor is 1-based, so subtract one to get the index into Traktors
 				// and buyedTractor. The analytics name below adds the one back, so a value of 3
 				// gives trac 2 and logs "Traktor3".
@@ -53,7 +53,7 @@ public partial class GuiMain : MonoBehaviour
 				// MiniCamStartPos - 40.
 				MiniCameraOffset = MiniCamStartPos-trac*20;
 				string tname =  gMain.Traktors[trac].sType;
-				tmp.normal.textColor = new Color32(255,255,255,255);
+				labelStyle.normal.textColor = new Color32(255,255,255,255);
 				GUI.Label(new Rect(guioffsetx+aspectx*470,sizey+aspecty*100,aspectx*200,aspecty*300), "No fitting vehicle!" +
 						  "\n\n You need to buy\n" + (tname) + "\nto play this level!");
 				
@@ -63,7 +63,7 @@ public partial class GuiMain : MonoBehaviour
 				string coinNum = (string.Format("{0:0,0} coins",gMain.Traktors[trac].iPrice));
 				
 				
-				tmp.normal.textColor = new Color32(87,240,85,255);
+				labelStyle.normal.textColor = new Color32(87,240,85,255);
 				GUI.Label(new Rect(guioffsetx+aspectx*470,10+sizey+aspecty*285,aspectx*200,aspecty*50),
 						coinNum);
 				if(GUI.Button(new Rect(guioffsetx+aspectx*522,sizey+aspecty*355,aspectx*120,aspecty*50), "BUY TRACTOR",MenuGuiSkin2.customStyles[2]))
@@ -137,9 +137,9 @@ public partial class GuiMain : MonoBehaviour
 			{
 				
 				GUI.skin = MainMenuFont16;
-				tmp = GUI.skin.GetStyle("Label");
-				tmp.alignment = TextAnchor.MiddleCenter;
-				tmp.normal.textColor = new Color32(255,255,255,255);
+				labelStyle = GUI.skin.GetStyle("Label");
+				labelStyle.alignment = TextAnchor.MiddleCenter;
+				labelStyle.normal.textColor = new Color32(255,255,255,255);
 				GUI.Label(new Rect(guioffsetx+aspectx*470,sizey+aspecty*100,aspectx*200,aspecty*300), "Not enough coins" +
 						  "\n\n Oooops! You need"+
 						  "\nmore coins" +
@@ -202,19 +202,19 @@ public partial class GuiMain : MonoBehaviour
 		
 		GUI.BeginGroup(new Rect(guioffsetx+aspectx*240,aspecty*163,aspectx*397,aspecty*307));
 		GUI.skin = HelpWindow;
-		GUIStyle tmp = GUI.skin.GetStyle("Label");		
-		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*397,aspecty*307),string.Empty,tmp);
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");		
+		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*397,aspecty*307),string.Empty,labelStyle);
 	
 		GUI.skin = GarageMenuFontSkin20;
-		tmp = GUI.skin.GetStyle("Label");	
-		tmp.normal.textColor = new Color32(87,240,85,255);
-		tmp.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");	
+		labelStyle.normal.textColor = new Color32(87,240,85,255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*5,aspecty*2,aspectx*397,aspecty*40), "TUTORIAL");
 		
 		GUI.skin = MainMenuFont16;
-		tmp = GUI.skin.GetStyle("Label");	
-		tmp.normal.textColor = new Color32(255,255,255,255);
-		tmp.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");	
+		labelStyle.normal.textColor = new Color32(255,255,255,255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*5,aspecty*10,aspectx*380,aspecty*290), tutorialText);
 						
 		GUI.EndGroup();		
@@ -279,18 +279,18 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 	
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle tmp = GUI.skin.GetStyle("Label");	
-		tmp.normal.textColor = new Color32(238,251,66,255);
-		tmp.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");	
+		labelStyle.normal.textColor = new Color32(238,251,66,255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*5,aspecty*7,aspectx*397,aspecty*60), "ACTUAL CARGO");
 		
 		LevelDescriptor act_leveldescriptor = gMain.LevelHaulage[gMain.CurrentHaulageLevel];
 		Scenario act_scenario = act_leveldescriptor.Scenarios[act_leveldescriptor.currentScenario];
 		
 		GUI.skin = MainMenuFont18;
-		tmp = GUI.skin.GetStyle("Label");	
-		tmp.normal.textColor = new Color32(87,240,85,255);
-		tmp.alignment = TextAnchor.MiddleCenter;
+		labelStyle = GUI.skin.GetStyle("Label");	
+		labelStyle.normal.textColor = new Color32(87,240,85,255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		string assignment = act_scenario.sActual_cargo + " cargo from the " + act_scenario.sActual_cargo_start+ " to the " + act_scenario.sActual_cargo_end;
 		
 		GUI.Label(new Rect(aspectx*20,aspecty*60,aspectx*377,aspecty*100), assignment);		
@@ -345,18 +345,18 @@ public partial class GuiMain : MonoBehaviour
 			// oy = 95 * aspecty, and falls back to 0 at oy = 190 * aspecty. Lines whose oy is
 			// below -190 * aspecty are forced fully transparent.
 			float sinA = Mathf.Sin(oy  / (aspecty*190) * 180*Mathf.PI/180);
-			GUIStyle tmp = GUI.skin.GetStyle("Label");		
-			tmp.normal.textColor = new Color( 1.0f, 1.0f, 1.0f, sinA );
-			if(oy < -(aspecty*190)) tmp.normal.textColor = new Color( 1.0f, 1.0f, 1.0f,0 );
+			GUIStyle lineStyle = GUI.skin.GetStyle("Label");		
+			lineStyle.normal.textColor = new Color( 1.0f, 1.0f, 1.0f, sinA );
+			if(oy < -(aspecty*190)) lineStyle.normal.textColor = new Color( 1.0f, 1.0f, 1.0f,0 );
             GUI.Label(new Rect(0, cred_posx+aspecty*163 + oy, Screen.width, 30), intro[i]);
 			// The Label style is shared across the skin, so its colour is reset after each line.
 			// Without this, the last alpha would stay on later labels.
-			tmp.normal.textColor = new Color32(255,255,255,255);
+			lineStyle.normal.textColor = new Color32(255,255,255,255);
         }
 		//END
 		if(off < -(cred_posx+aspecty*163)) off = 800;
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle tmp2 = GUI.skin.GetStyle("Label");				
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");				
 		if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*440,cred_posx+aspecty*330,aspectx*100,aspecty*50), "BACK",MenuGuiSkin2.customStyles[2])) 
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -372,27 +372,27 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*163,aspectx*397,aspecty*207));
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle tmp2 = GUI.skin.GetStyle("Label");
-		tmp2.normal.textColor = new Color32(255,255,255,255);
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255,255,255,255);
 		GUI.Label(new Rect(0,0,aspectx*397,aspecty*500), "A game by\nQuaderio Productions Ltd");
 		GUI.EndGroup();
 		
 		GUI.skin = GarageMenuFontSkin20;
-		tmp2 = GUI.skin.GetStyle("Label");
+		labelStyle = GUI.skin.GetStyle("Label");
 		if(!bFuelNotEnoughCoins)
 		{
 			GUI.skin = GarageMenuFontSkin20;
-			tmp2 = GUI.skin.GetStyle("Label");
-			tmp2.normal.textColor = new Color32(238,251,66,255);
+			labelStyle = GUI.skin.GetStyle("Label");
+			labelStyle.normal.textColor = new Color32(238,251,66,255);
 			GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*120,aspectx*390,aspecty*140), "Unlimited Fuel");
 			
 			GUI.skin = MainMenuFont18;
-			tmp2 = GUI.skin.GetStyle("Label");
-			tmp2.normal.textColor = new Color32(255,255,255,255);
+			labelStyle = GUI.skin.GetStyle("Label");
+			labelStyle.normal.textColor = new Color32(255,255,255,255);
 			GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*200,aspectx*390,aspecty*140), "Would you like to buy unlimited fuel option for\n 25.000 coins?\n No more empty gas tank!");
 			
 			GUI.skin = GarageMenuFontSkin20;
-			tmp2 = GUI.skin.GetStyle("Label");
+			labelStyle = GUI.skin.GetStyle("Label");
 			if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*602,cred_posx+aspecty*320,aspectx*100,aspecty*50), "BUY",MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -427,12 +427,12 @@ public partial class GuiMain : MonoBehaviour
 		else
 		{
 			GUI.skin = MainMenuFont18;
-			tmp2 = GUI.skin.GetStyle("Label");
-			tmp2.normal.textColor = new Color32(255,255,255,255);
+			labelStyle = GUI.skin.GetStyle("Label");
+			labelStyle.normal.textColor = new Color32(255,255,255,255);
 			GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*180,aspectx*390,aspecty*140), "Oooops! \n\nYou need more coins to buy the Unlimited Fuel!");
 			
 			GUI.skin = GarageMenuFontSkin20;
-			tmp2 = GUI.skin.GetStyle("Label");
+			labelStyle = GUI.skin.GetStyle("Label");
 			if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*562,cred_posx+aspecty*320,aspectx*120,aspecty*50), "BUY COINS",MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -475,19 +475,19 @@ public partial class GuiMain : MonoBehaviour
 		GUI.BeginGroup(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*163,aspectx*397,aspecty*207));
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle tmp2 = GUI.skin.GetStyle("Label");
-		tmp2.normal.textColor = new Color32(255,255,255,255);
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255,255,255,255);
 		GUI.Label(new Rect(0,0,aspectx*397,aspecty*500), "A game by\nQuaderio Productions Ltd");
 		GUI.EndGroup();
 		
 		GUI.skin = MainMenuFont18;
-		tmp2 = GUI.skin.GetStyle("Label");
+		labelStyle = GUI.skin.GetStyle("Label");
 		GUI.skin = MainMenuFont18;
-		tmp2 = GUI.skin.GetStyle("Label");
-		tmp2.normal.textColor = new Color32(255,255,255,255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32(255,255,255,255);
 		GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*160,aspectx*390,aspecty*180), "TILT STEERING\nNew steering control at the Options screen!\nTilt steering: Tilt your device to steer. Try it!");
 		GUI.skin = GarageMenuFontSkin20;
-		tmp2 = GUI.skin.GetStyle("Label");
+		labelStyle = GUI.skin.GetStyle("Label");
 		if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*435,cred_posx+aspecty*330,aspectx*100,aspecty*50), "OK",MenuGuiSkin2.customStyles[2])) 
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -550,16 +550,16 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 	
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle tmp = GUI.skin.GetStyle("Label");	
-		tmp.normal.textColor = new Color32(238,251,66,255);
-		tmp.alignment = TextAnchor.MiddleCenter;
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");	
+		labelStyle.normal.textColor = new Color32(238,251,66,255);
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx*0,aspecty*7,aspectx*397,aspecty*60), "Succesfully finished");
 		
 		GUI.skin = MainMenuFont16;
-		tmp = GUI.skin.GetStyle("Label");	
-		tmp.normal.textColor = new Color32(255,255,255,255);
+		labelStyle = GUI.skin.GetStyle("Label");	
+		labelStyle.normal.textColor = new Color32(255,255,255,255);
 		
-		tmp.alignment = TextAnchor.MiddleCenter;
+		labelStyle.alignment = TextAnchor.MiddleCenter;
 		
 		string fully = string.Format("{0}/{1} cargo fully delivered\t\t{2} coins",MAXCARGO-LOSTCARGO,MAXCARGO,coinReward);
 		string barely = string.Format("{0}/{1} cargo barely delivered\t\t{2} coins",LOSTCARGO,MAXCARGO,coinRewardParCargo);
@@ -572,7 +572,7 @@ public partial class GuiMain : MonoBehaviour
 
 		
 		GUI.skin = GarageMenuFontSkin20;
-		tmp = GUI.skin.GetStyle("Label");	
+		labelStyle = GUI.skin.GetStyle("Label");	
 		
 		
 
@@ -581,7 +581,7 @@ public partial class GuiMain : MonoBehaviour
 		
 
 		
-		tmp.normal.textColor = new Color32(87,240,85,255);
+		labelStyle.normal.textColor = new Color32(87,240,85,255);
 		string overall = string.Format("Overall reward: {0} coins",coinReward+coinRewardParCargo+iStarCoinReward);
 		GUI.Label(new Rect(aspectx*10,aspecty*90,aspectx*377,aspecty*60), overall);
 		
