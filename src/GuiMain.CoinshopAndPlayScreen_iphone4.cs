@@ -25,11 +25,11 @@ public partial class GuiMain : MonoBehaviour
 		if(DeviceID == 5) {
 		 		
 		GUI.skin = MainMenuShadow;
-		GUIStyle ctmp = GUI.skin.GetStyle("Label");
+		GUIStyle headerStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect(aspectx_iphone5*(0), (aspecty*(100)), aspectx_iphone5*(1024), aspecty*(220)), string.Empty);
 
 		GUI.skin = MainMenuLogo;
-		ctmp = GUI.skin.GetStyle("Label");
+		headerStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect(aspectx_iphone5*(256), (aspecty*(100)), aspectx_iphone5*(512), aspecty*(220)), string.Empty );
 		
 		// Each group clips one region out of a 1024x1024 sheet drawn by the style. The negative
@@ -46,17 +46,17 @@ public partial class GuiMain : MonoBehaviour
 		GUI.EndGroup();
 		
 		GUI.skin = MainMenuGuiCoinNum;
-		GUIStyle ltmp2 = GUI.skin.GetStyle("Label");
+		GUIStyle coinCountStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect( (aspectx_iphone5*(786)), (aspecty*(228)), (aspectx*(154)), (aspecty*(33)) ), sCoinCount);
 
 		}
 		else {
 		GUI.skin = MainMenuShadow;
-		GUIStyle btmp = GUI.skin.GetStyle("Label");
+		GUIStyle shadowStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect( (aspectx*(0)), (aspecty*(100)), (aspectx*(1024)), (aspecty*(220)) ), string.Empty);
 		
 		GUI.skin = MainMenuLogo;
-		GUIStyle ltmp = GUI.skin.GetStyle("Label");
+		GUIStyle logoStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect( (aspectx*(256)), (aspecty*(100)), (aspectx*(512)), (aspecty*(220)) ), string.Empty );
 
 		GUI.BeginGroup( new Rect(guioffsetx + (aspectx*(275)), guiYoffset + (aspecty*(75 - guiOffsety)), aspectx* (315), aspecty*(142)));
@@ -80,19 +80,19 @@ public partial class GuiMain : MonoBehaviour
 		GUI.EndGroup();
 		
 		GUI.skin = MainMenuGuiCoinNum;
-		GUIStyle ltmp2 = GUI.skin.GetStyle("Label");
+		GUIStyle coinCountStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect( (aspectx*(786)), (aspecty*(228)), (aspectx*(154)), (aspecty*(33)) ), sCoinCount);
 		}
 
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle btmp2 = GUI.skin.GetStyle("Label");
-		btmp2.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp2.alignment = TextAnchor.MiddleCenter;
+		GUIStyle amount15kStyle = GUI.skin.GetStyle("Label");
+		amount15kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		amount15kStyle.alignment = TextAnchor.MiddleCenter;
 		// Pack amounts are hardcoded text and are not read from the store data. If a product's
 		// coin amount changes, this label, the product id and the logged value must all be updated
 		// together.
 		GUI.Label( new Rect( (guioffsetx - 15 + (aspectx*(210))), (addYoffset+(aspecty*(167))), aspectx*(156), aspecty*(40)) , "15,000" );
-		string str1 = string.Format("no bonus");
+		string bonusText = "no bonus";
 		// The button group starts 30 scaled units below its amount label, and the "no bonus" label
 		// is drawn inside that group. Its rect is relative to the group and is clipped by it.
 		GUI.BeginGroup( new Rect( (guioffsetx - 15 + (aspectx*(210))), (addYoffset+(aspecty*(197))), aspectx*(156), aspecty*(72)) );
@@ -101,25 +101,24 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_aa");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 15);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
-				flurryParams7.Add("Coin", strCoins);
+				flurryParams7.Add("Coin", "15");
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
 
 			}
 		// The skin is switched after the button is drawn and before the bonus label, so the bonus
 		// text uses the 12-point font while the amount label above uses the 20-point one.
 		GUI.skin = MainMenuFont12;
-		GUIStyle btmp3 = GUI.skin.GetStyle("Label");
-		btmp3.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp3.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(49)), (aspectx*(98)), (aspecty*(26)) ), str1 );
+		GUIStyle bonus15kStyle = GUI.skin.GetStyle("Label");
+		bonus15kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		bonus15kStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(49)), (aspectx*(98)), (aspecty*(26)) ), bonusText );
 		GUI.EndGroup();
 
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle btmp4 = GUI.skin.GetStyle("Label");
-		btmp4.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp4.alignment = TextAnchor.MiddleCenter;
+		GUIStyle amount40kStyle = GUI.skin.GetStyle("Label");
+		amount40kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		amount40kStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label( new Rect( (guioffsetx - 15 + (aspectx*(378))), (addYoffset+(aspecty*(167))), aspectx*(156), aspecty*(40)) , "40,000" );
 		GUI.BeginGroup( new Rect( (guioffsetx - 15 + (aspectx*(378))), (addYoffset+(aspecty*(197))), aspectx*(156), aspecty*(72)) );
 			if (GUI.Button(new Rect((aspectx*(-37)), (aspecty*(-532)), aspectx*(1024), aspecty*(1024)), string.Empty, MenuGuiSkin.customStyles[1] ))
@@ -127,25 +126,24 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_b");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 40);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
-				flurryParams7.Add("Coin", strCoins);
+				flurryParams7.Add("Coin", "40");
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
 			}
 		GUI.skin = MainMenuFont12;
 		// The bonus percent is display text only and is not calculated here. For example, 40,000
 		// against a base of 30,000 for twice the 15,000 pack gives 33%.
-		str1 = string.Format("{0}% bonus", 33 );
-		GUIStyle btmp5 = GUI.skin.GetStyle("Label");
-		btmp5.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp5.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(49)), (aspectx*(98)), (aspecty*(26)) ), str1 );
+		bonusText = "33% bonus";
+		GUIStyle bonus40kStyle = GUI.skin.GetStyle("Label");
+		bonus40kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		bonus40kStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(49)), (aspectx*(98)), (aspecty*(26)) ), bonusText );
 		GUI.EndGroup();
 		
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle btmp6 = GUI.skin.GetStyle("Label");
-		btmp6.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp6.alignment = TextAnchor.MiddleCenter;
+		GUIStyle amount90kStyle = GUI.skin.GetStyle("Label");
+		amount90kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		amount90kStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label( new Rect( (guioffsetx - 15 + (aspectx*(546))), (addYoffset+(aspecty*(167))), aspectx*(156), aspecty*(40)) , "90,000" );
 		GUI.BeginGroup( new Rect( (guioffsetx - 15 + (aspectx*(546))), (addYoffset+(aspecty*(197))), aspectx*(156), aspecty*(72)) );
 			if (GUI.Button(new Rect((aspectx*(-35)), (aspecty*(-619)), aspectx*(1024), aspecty*(1024)), string.Empty, MenuGuiSkin.customStyles[1] ))
@@ -153,24 +151,23 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_c");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 90);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
-				flurryParams7.Add("Coin", strCoins);
+				flurryParams7.Add("Coin", "90");
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
 
 			}
 		GUI.skin = MainMenuFont12;
-		str1 = string.Format("{0}% bonus", 50 );
-		GUIStyle btmp7 = GUI.skin.GetStyle("Label");
-		btmp7.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp7.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(49)), (aspectx*(98)), (aspecty*(26)) ), str1 );
+		bonusText = "50% bonus";
+		GUIStyle bonus90kStyle = GUI.skin.GetStyle("Label");
+		bonus90kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		bonus90kStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(49)), (aspectx*(98)), (aspecty*(26)) ), bonusText );
 		GUI.EndGroup();
 		
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle btmp8 = GUI.skin.GetStyle("Label");
-		btmp8.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp8.alignment = TextAnchor.MiddleCenter;
+		GUIStyle amount250kStyle = GUI.skin.GetStyle("Label");
+		amount250kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		amount250kStyle.alignment = TextAnchor.MiddleCenter;
 		// The second row sits 101 units below the first, and each button crops a further band down
 		// the sprite sheet, at -708, -796 and -887. Sheet offsets and row positions have to move
 		// together.
@@ -181,24 +178,23 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_d");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 250);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
-				flurryParams7.Add("Coin", strCoins);
+				flurryParams7.Add("Coin", "250");
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
 			}
 
 		GUI.skin = MainMenuFont12;
-		str1 = string.Format("{0}% bonus", 100 );
-		GUIStyle btmp9 = GUI.skin.GetStyle("Label");
-		btmp9.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp9.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(50)), (aspectx*(98)), (aspecty*(26)) ), str1 );
+		bonusText = "100% bonus";
+		GUIStyle bonus250kStyle = GUI.skin.GetStyle("Label");
+		bonus250kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		bonus250kStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(50)), (aspectx*(98)), (aspecty*(26)) ), bonusText );
 		GUI.EndGroup();
 		
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle btmp10 = GUI.skin.GetStyle("Label");
-		btmp10.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp10.alignment = TextAnchor.MiddleCenter;
+		GUIStyle amount600kStyle = GUI.skin.GetStyle("Label");
+		amount600kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		amount600kStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label( new Rect( (guioffsetx - 15 + (aspectx*(378))), (addYoffset+(aspecty*(268))), aspectx*(156), aspecty*(40)) , "600,000" );
 		GUI.BeginGroup( new Rect( (guioffsetx - 15 + (aspectx*(378))), (addYoffset+(aspecty*(295))), aspectx*(155), aspecty*(75)) );
 			if (GUI.Button(new Rect((aspectx*(-36)), (aspecty*(-796)), aspectx*(1024), aspecty*(1024)), string.Empty, MenuGuiSkin.customStyles[1] ))
@@ -206,23 +202,22 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_e");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 600);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
-				flurryParams7.Add("Coin", strCoins);
+				flurryParams7.Add("Coin", "600");
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
 			}
 		GUI.skin = MainMenuFont12;
-		str1 = string.Format("{0}% bonus", 160 );
-		GUIStyle btmp11 = GUI.skin.GetStyle("Label");
-		btmp11.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp11.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(52)), (aspectx*(98)), (aspecty*(26)) ), str1 );
+		bonusText = "160% bonus";
+		GUIStyle bonus600kStyle = GUI.skin.GetStyle("Label");
+		bonus600kStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		bonus600kStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(52)), (aspectx*(98)), (aspecty*(26)) ), bonusText );
 		GUI.EndGroup();
 		
 		GUI.skin = GarageMenuFontSkin20;
-		GUIStyle btmp12 = GUI.skin.GetStyle("Label");
-		btmp12.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp12.alignment = TextAnchor.MiddleCenter;
+		GUIStyle amount2mStyle = GUI.skin.GetStyle("Label");
+		amount2mStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		amount2mStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label( new Rect( (guioffsetx - 15 + (aspectx*(546))), (addYoffset+(aspecty*(268))), aspectx*(156), aspecty*(40)) , "2,000,000" );
 		GUI.BeginGroup( new Rect( (guioffsetx - 15 + (aspectx*(546))), (addYoffset+(aspecty*(295))), aspectx*(156), aspecty*(78)) );
 			if (GUI.Button(new Rect((aspectx*(-38)), (aspecty*(-887)), aspectx*(1024), aspecty*(1024)), string.Empty, MenuGuiSkin.customStyles[1] ))
@@ -230,20 +225,19 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.DisplayIABData("farm2_coins_f");
 				// Log Event Coin Click
-				string strCoins = string.Format("{0}", 2000);
 				Dictionary<string, string> flurryParams7 = new Dictionary<string, string>();
-				flurryParams7.Add("Coin", strCoins);
+				flurryParams7.Add("Coin", "2000");
 				FlurryAndroid.logEvent("coinshop_coins_click", flurryParams7);
 			}
 
 		GUI.skin = MainMenuFont12;
 		// The group heights grow from 72 to 78 across the second row, and the bonus label y values
 		// step from 49 to 52 to keep the text centred inside each taller group.
-		str1 = string.Format("{0}% bonus", 560 );
-		GUIStyle btmp13 = GUI.skin.GetStyle("Label");
-		btmp13.normal.textColor = new Color32 (255, 255, 255, 255);
-		btmp13.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(52)), (aspectx*(98)), (aspecty*(26)) ), str1 );
+		bonusText = "560% bonus";
+		GUIStyle bonus2mStyle = GUI.skin.GetStyle("Label");
+		bonus2mStyle.normal.textColor = new Color32 (255, 255, 255, 255);
+		bonus2mStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (aspectx*(55)), (aspecty*(52)), (aspectx*(98)), (aspecty*(26)) ), bonusText );
 		
 		GUI.EndGroup();
 		
@@ -251,10 +245,10 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((aspectx*(-372)), (aspecty*(-74)), aspectx*(1024), aspecty*(1024)), string.Empty, MenuGuiSkin.customStyles[0] );
 		
 		GUI.skin = GarageMenuFontSkin24;
-		GUIStyle fbtmp2 = GUI.skin.GetStyle("Label");
+		GUIStyle sloganStyle = GUI.skin.GetStyle("Label");
 		// GetStyle returns the skin's own style object, so setting textColor here changes that
 		// skin for every later label that uses it, not just this one.
-		fbtmp2.normal.textColor = new Color32 (0, 255, 252, 255);
+		sloganStyle.normal.textColor = new Color32 (0, 255, 252, 255);
 		GUI.Label( new Rect( 0, (aspecty*(5)), (aspectx*(393)), (aspecty*(42)) ), "MORE COINS MORE FUN! :)");
 
 		GUI.EndGroup();
@@ -275,8 +269,8 @@ public partial class GuiMain : MonoBehaviour
 			gMain.OldState = stateManager[stateIndex];stateIndex--;
 			gMain.GameState = stateManager[stateIndex];
 		}
-		GUIStyle btmp14 = GUI.skin.GetStyle("Label");
-		btmp14.normal.textColor = new Color32 (255, 255, 0, 255);
+		GUIStyle backStyle = GUI.skin.GetStyle("Label");
+		backStyle.normal.textColor = new Color32 (255, 255, 0, 255);
 		GUI.Label( new Rect( 0, (aspecty*(0)), (aspectx*(121)), (aspecty*(55)) ), "Back" );
 		GUI.EndGroup();
 
@@ -292,11 +286,11 @@ public partial class GuiMain : MonoBehaviour
 		
 		if (DeviceID == 5) {
 		GUI.skin = MainMenuShadow;
-		GUIStyle ltmp3 = GUI.skin.GetStyle("Label");
+		GUIStyle headerStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect( (aspectx_iphone5*(0)), (aspecty*(100)), (aspectx_iphone5*(1024)), (aspecty*(220)) ), string.Empty);
 		
 		GUI.skin = MainMenuLogo;
-		ltmp3 = GUI.skin.GetStyle("Label");
+		headerStyle = GUI.skin.GetStyle("Label");
 		GUI.Label(new Rect( (aspectx_iphone5*(256)), (aspecty*(100)), (aspectx_iphone5*(512)), (aspecty*(220)) ), string.Empty );
 		
 		GUI.BeginGroup( new Rect( guioffsetx + (aspectx*(275)), guiYoffset + (aspecty*(75 - guiOffsety)), aspectx* (315), aspecty*(142)));
@@ -304,7 +298,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.EndGroup();
 		// The unlimited fuel button shows only while fuel is not yet unlimited and GameState is 5.
 		// A click only sets a flag that another part of the game reacts to.
-		if(!gMain.bUnlimitedFuel && (gMain.GameState == 5)) {
+		if(!gMain.bUnlimitedFuel && (gMain.GameState == (int)GameMain.GameStates.MODESELECT)) {
 			GUI.BeginGroup( new Rect((aspectx_iphone5*(118)), (aspecty*(122)), (aspectx*(128)), (aspecty*(114))));
 			if (GUI.Button(new Rect(aspectx*(-865), (aspecty*(-76)), aspectx*(1024), aspecty*(1024)),  string.Empty, MenuGuiSkin.customStyles[1] )){
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -324,7 +318,7 @@ public partial class GuiMain : MonoBehaviour
 			// limits how deep navigation can go.
 			gMain.OldState = stateManager[stateIndex];stateIndex++;
 			
-			stateManager[stateIndex] = 4;
+			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			gMain.GameState = stateManager[stateIndex];
 						
 			FlurryAndroid.logEvent("main_buycoin_click");
@@ -332,22 +326,22 @@ public partial class GuiMain : MonoBehaviour
 		GUI.EndGroup();
 		
 		GUI.skin = MainMenuGuiCoinNum;
-		GUIStyle ltmp2 = GUI.skin.GetStyle("Label");
+		GUIStyle coinCountStyle = GUI.skin.GetStyle("Label");
 		GUI.Label( new Rect((aspectx_iphone5*(786)), (aspecty*(228)), (aspectx*(154)), (aspecty*(33))),  sCoinCount);
 		} else {
 		GUI.skin = MainMenuShadow;
-		GUIStyle ltmp = GUI.skin.GetStyle("Label");
+		GUIStyle headerStyle = GUI.skin.GetStyle("Label");
 		GUI.Label( new Rect( (aspectx*(0)), (aspecty*(100)), (aspectx*(1024)), (aspecty*(220)) ), string.Empty);
 		
 		GUI.skin = MainMenuLogo;
-		ltmp = GUI.skin.GetStyle("Label");
+		headerStyle = GUI.skin.GetStyle("Label");
 		GUI.Label( new Rect( (aspectx*(256)), (aspecty*(100)), (aspectx*(512)), (aspecty*(220)) ), string.Empty );
 		
 		GUI.BeginGroup( new Rect(guioffsetx + (aspectx*(275)), guiYoffset + (aspecty*(75 - guiOffsety)), aspectx* (315), aspecty*(142)));
 		GUI.Label(new Rect((aspectx*(-697)), (aspecty*(-438)), aspectx*(1024), aspecty*(1024)),  string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.EndGroup();
 		
-		if (!gMain.bUnlimitedFuel && (gMain.GameState == 5)) {
+		if (!gMain.bUnlimitedFuel && (gMain.GameState == (int)GameMain.GameStates.MODESELECT)) {
 			GUI.BeginGroup( new Rect((aspectx*(118)), (aspecty*(122)), (aspectx*(128)), (aspecty*(114))));
 			if (GUI.Button(new Rect(aspectx*(-865), (aspecty*(-76)), aspectx*(1024), aspecty*(1024)),  string.Empty, MenuGuiSkin.customStyles[1] )){
 				ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -363,7 +357,7 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.OldState = stateManager[stateIndex];stateIndex++;
 			
-			stateManager[stateIndex] = 4;
+			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			gMain.GameState = stateManager[stateIndex];
 						
 			FlurryAndroid.logEvent("main_buycoin_click");
@@ -371,7 +365,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.EndGroup();
 		
 		GUI.skin = MainMenuGuiCoinNum;
-		GUIStyle ltmp2 = GUI.skin.GetStyle("Label");
+		GUIStyle coinCountStyle = GUI.skin.GetStyle("Label");
 		GUI.Label( new Rect( (aspectx*(786)), (aspecty*(228)), (aspectx*(154)), (aspecty*(33))), sCoinCount);
 		}
 		
@@ -385,7 +379,7 @@ public partial class GuiMain : MonoBehaviour
 		
 	    int addYoffset = (int)(100*aspecty);
 		// DeviceID 5 uses a fixed 125-pixel shift instead of 100 scaled by aspecty.
-		if (DeviceID == 5) addYoffset = (int)(125);
+		if (DeviceID == 5) addYoffset = 125;
 
 		if (!bShowNotEnoughtCoinFuel) {
 		GUI.BeginGroup( new Rect(guioffsetx + (aspectx*(441)), (addYoffset + (aspecty*(198))), (aspectx*(227)), (aspecty*(164))));
@@ -402,11 +396,11 @@ public partial class GuiMain : MonoBehaviour
 		
 		
 		
-		GUIStyle btmp2 = GUI.skin.GetStyle("Label");
+		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
 		
 		GUI.BeginGroup( new Rect(guioffsetx + (aspectx*(80)), (addYoffset+(aspecty*(406))), (aspectx*(671)), (aspecty*(56)) ), string.Empty);
 		GUI.Label( new Rect( (aspectx*(-22)), (aspecty*(-824)), (aspectx*(1024)), (aspecty*(1024)) ), string.Empty, MenuGuiSkin2.customStyles[0]);
-				btmp2.normal.textColor = new Color32 (255, 255, 255, 255);
+				labelStyle.normal.textColor = new Color32 (255, 255, 255, 255);
 		// ModeDescriptor is indexed by GameMode directly, so GameMode must stay inside that
 		// array's bounds.
 		GUI.Label( new Rect( (aspectx*(110)), (aspecty*(0)), (aspectx*(471)), (aspecty*(56)) ), gMain.ModeDescriptor[gMain.GameMode] );
@@ -421,8 +415,8 @@ public partial class GuiMain : MonoBehaviour
 			gMain.OldState = stateManager[stateIndex];stateIndex--;
 			gMain.GameState = stateManager[stateIndex];
 		}
-		btmp2 = GUI.skin.GetStyle("Label");
-		btmp2.normal.textColor = new Color32 (255, 255, 0, 255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32 (255, 255, 0, 255);
 		GUI.Label( new Rect( 0, (aspecty*(0)), (aspectx*(121)), (aspecty*(55)) ), "Back" );
 		GUI.EndGroup();
 		
@@ -431,11 +425,11 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			// GameMode 2 starts practice right away through state 0. Any other mode moves to state
 			// 6 for delivery setup.
-			if (gMain.GameMode == 2) // practice mode
+			if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE) // practice mode
 			{
 				gMain.ResumeGame();
 				gMain.OldState = stateManager[stateIndex];stateIndex++;
-				stateManager[stateIndex] = 0;
+				stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;
 				gMain.GameState = stateManager[stateIndex];
 				FlurryAndroid.logEvent("practice_click");
 				// Session Based Ad
@@ -448,36 +442,36 @@ public partial class GuiMain : MonoBehaviour
 				
 			}else {
 				gMain.OldState = stateManager[stateIndex];stateIndex++;
-				stateManager[stateIndex] = 6;
+				stateManager[stateIndex] = (int)GameMain.GameStates.LEVELSELECT;
 				gMain.GameState = stateManager[stateIndex];
-				Dictionary<string, string> flurryParams60 = new Dictionary<string, string>();
+				Dictionary<string, string> deliveryParams = new Dictionary<string, string>();
 				// Delivery clicks are logged with the control mode, either tilt or normal, taken
 				// from bEnableAccelerator.
 				if (gMain.bEnableAccelerator == true) {
-				  flurryParams60.Add("control_mode", "Tilt");
+				  deliveryParams.Add("control_mode", "Tilt");
 				}else {
-				  flurryParams60.Add("control_mode", "Normal");
+				  deliveryParams.Add("control_mode", "Normal");
 				}
-				FlurryAndroid.logEvent("delivery_click", flurryParams60);
+				FlurryAndroid.logEvent("delivery_click", deliveryParams);
 			}
 		}
-		btmp2 = GUI.skin.GetStyle("Label");
-		btmp2.normal.textColor = new Color32 (255, 255, 0, 255);
+		labelStyle = GUI.skin.GetStyle("Label");
+		labelStyle.normal.textColor = new Color32 (255, 255, 0, 255);
 		GUI.Label( new Rect( (aspectx*(0)), (aspecty*(0)), (aspectx*(121)), (aspecty*(55)) ), "Next" );
 		GUI.EndGroup();
 		
 		GUI.skin = MainMenuFont18;
-		GUIStyle btmp5 = GUI.skin.GetStyle("Label");
-		btmp5.normal.textColor = new Color32 (255, 255, 0, 255);
-		btmp5.alignment = TextAnchor.MiddleCenter;
+		GUIStyle practiceNameStyle = GUI.skin.GetStyle("Label");
+		practiceNameStyle.normal.textColor = new Color32 (255, 255, 0, 255);
+		practiceNameStyle.alignment = TextAnchor.MiddleCenter;
 		// The left label shows name index 2 and the right shows index 1, matching practice on the
 		// left and delivery on the right.
-		GUI.Label( new Rect( (guioffsetx + (aspectx*(254))), (addYoffset+(aspecty*(171))), (aspectx*(100)), (aspecty*(32)) ), gMain.GameModeNames[2] );
+		GUI.Label( new Rect( (guioffsetx + (aspectx*(254))), (addYoffset+(aspecty*(171))), (aspectx*(100)), (aspecty*(32)) ), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE] );
 		GUI.skin = MainMenuFont18;
-		GUIStyle btmp6 = GUI.skin.GetStyle("Label");
-		btmp6.normal.textColor = new Color32 (255, 255, 0, 255);
-		btmp6.alignment = TextAnchor.MiddleCenter;
-		GUI.Label( new Rect( (guioffsetx + (aspectx*(502))), (addYoffset+(aspecty*(171))), (aspectx*(100)), (aspecty*(32)) ), gMain.GameModeNames[1] );
+		GUIStyle haulageNameStyle = GUI.skin.GetStyle("Label");
+		haulageNameStyle.normal.textColor = new Color32 (255, 255, 0, 255);
+		haulageNameStyle.alignment = TextAnchor.MiddleCenter;
+		GUI.Label( new Rect( (guioffsetx + (aspectx*(502))), (addYoffset+(aspecty*(171))), (aspectx*(100)), (aspecty*(32)) ), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE] );
 		
 		}
 	}
