@@ -32,7 +32,7 @@ public partial class GuiMain : MonoBehaviour {
             GUIStyle labelStyle = GUI.skin.GetStyle("Label");
             labelStyle.normal.textColor = new Color32(255, 255, 0, 255);
             labelStyle.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx * 66, PositionY + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[1]);
+            GUI.Label(new Rect(guioffsetx + aspectx * 66, PositionY + aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
         
             int Level = 0;
         
@@ -165,7 +165,7 @@ public partial class GuiMain : MonoBehaviour {
             GUIStyle labelStyle = GUI.skin.GetStyle("Label");
             labelStyle.normal.textColor = new Color32(238,251,66,255);
             labelStyle.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx*66, PositionY + aspecty*190,aspectx*215, aspecty*32), gMain.GameModeNames[2]);
+            GUI.Label(new Rect(guioffsetx + aspectx*66, PositionY + aspecty*190,aspectx*215, aspecty*32), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
 
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80, PositionY + aspecty * 406, aspectx * 671, aspecty * 56), "");
             GUI.Label(new Rect(aspectx * -22, aspecty * -824, aspectx * 1024, aspecty * 1024), "", MenuGuiSkin2.customStyles[0]);
@@ -255,7 +255,7 @@ public partial class GuiMain : MonoBehaviour {
                     // any older state stored there is lost.
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex++;
-                    stateManager[stateIndex] = 1;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
                     gMain.GameState = stateManager[stateIndex];
                 }
                 else
@@ -264,7 +264,7 @@ public partial class GuiMain : MonoBehaviour {
                     stateIndex++;
                     // Pushes state 7 and logs the missing tractor with a 1-based name, so index 0
                     // is logged as "Traktor1".
-                    stateManager[stateIndex] = 7;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TRACTORBUY;
                     gMain.GameState = stateManager[stateIndex];
 
                     string tractor = String.Format("Traktor{0}", BuyedTractorNum + 1);
@@ -290,7 +290,7 @@ public partial class GuiMain : MonoBehaviour {
                     stateIndex++;
                     // Unlock-all opens as its own state 8, not as an overlay, so it is left by
                     // popping the state stack.
-                    stateManager[stateIndex] = 8;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.UNLOCKALL;
                     gMain.GameState = stateManager[stateIndex];
 
                     FlurryAndroid.logEvent("delivery_unlock_all_click", false);
@@ -384,7 +384,7 @@ public partial class GuiMain : MonoBehaviour {
                     stateIndex++;
                     // BUY COINS pushes the coin shop, state 4. The flag is cleared so the offer
                     // shows again, not the error, when the player returns.
-                    stateManager[stateIndex] = 4;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                     gMain.GameState = stateManager[stateIndex];
 
                     bNotEnoughCoins = false;
@@ -509,7 +509,7 @@ public partial class GuiMain : MonoBehaviour {
                 // this window, when the player comes back.
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex++;
-                stateManager[stateIndex] = 4;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
 
                 bNotEnoughCoins = false;
