@@ -303,8 +303,8 @@ public partial class GuiMain : MonoBehaviour
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			
-			string tutorialpagelog = string.Format("actual_cargo_level{0}",gMain.CurrentHaulageLevel+1);
-			FlurryAndroid.logEvent(tutorialpagelog,false);			
+			string logName = string.Format("actual_cargo_level{0}",gMain.CurrentHaulageLevel+1);
+			FlurryAndroid.logEvent(logName,false);			
 			
 			// The cargo check and the timer are both turned on when the task is confirmed.
 			gMain.bEnableCheckCargo = true;
