@@ -1349,7 +1349,7 @@ private int DeviceID = 3;
 	{
 		bIngameMenuActive = show;
 
-		if(GameMode == 1)
+		if(GameMode == (int)GameModeNum.HAULAGE)
 		{
 			if(bCoinBuyed)
 			{
@@ -1377,7 +1377,7 @@ private int DeviceID = 3;
 		
 		if(bEnableAccelerator)
 		{
-			if(GameMode == 2)
+			if(GameMode == (int)GameModeNum.PRACTICE)
 			{
 				if(bCoinBuyed)
 				{
@@ -1391,7 +1391,7 @@ private int DeviceID = 3;
 					RightButtonPractice.SetActiveRecursively(false);
 				}
 			}
-			if(GameMode == 1)
+			if(GameMode == (int)GameModeNum.HAULAGE)
 			{
 				if(bCoinBuyed)
 				{
@@ -1418,7 +1418,7 @@ private int DeviceID = 3;
 		}
 		else
 		{
-			if(GameMode != 1)
+			if(GameMode != (int)GameModeNum.HAULAGE)
 			{
 		  		HelpButton.SetActiveRecursively(false);
 				HelpButton_iphone.SetActiveRecursively(false);
@@ -1445,7 +1445,7 @@ private int DeviceID = 3;
 				}
 					
 			}
-			if(GameMode == 1)
+			if(GameMode == (int)GameModeNum.HAULAGE)
 			{
 				if(bCoinBuyed)
 				{
@@ -2146,14 +2146,14 @@ private int DeviceID = 3;
           GameObject ezis = (GameObject)Instantiate(Resources.Load("prefabs/"+c.utanfuto, typeof(GameObject)),backPos,backRot);
           
           ezis.transform.parent=parent.transform;
-		if(GameMode == 1)
+		if(GameMode == (int)GameModeNum.HAULAGE)
 		{
 		        LevelHaulage[CurrentHaulageLevel].CheckCargo(this);
        			LevelHaulage[CurrentHaulageLevel].UnJoin(backPos, backRot, ezis);
 	  		lastUnjoinedUt=LevelHaulage[CurrentHaulageLevel].UnJoin(backPos, backRot, ezis);
 	  	}
 		  
-		if(GameMode == 2)
+		if(GameMode == (int)GameModeNum.PRACTICE)
 		{
 		  	ezis.rigidbody.isKinematic = true;
 		  	lastUnjoinedUt = ezis;
@@ -2168,7 +2168,7 @@ private int DeviceID = 3;
           bJoined = true;
           bCargoJoined = false;
           
-          if(GameMode == 1)
+          if(GameMode == (int)GameModeNum.HAULAGE)
           {
 		  string hook_down_name = String.Format("Hooked_down_level{0}", CurrentHaulageLevel+1);
 
@@ -2176,7 +2176,7 @@ private int DeviceID = 3;
           }
           
 
-          if(GameMode == 1)
+          if(GameMode == (int)GameModeNum.HAULAGE)
           {
             if(bCoinBuyed)
             {
@@ -2219,7 +2219,7 @@ private int DeviceID = 3;
   {
     if (pcarSc == null)
     {
-      if(GameMode == 2)
+      if(GameMode == (int)GameModeNum.PRACTICE)
       {
         SetInitialStateTheUt();
       }
@@ -2254,7 +2254,7 @@ private int DeviceID = 3;
       LastDestroyObject=-1;
       bJoined = false;
     }
-    if(GameMode == 2)
+    if(GameMode == (int)GameModeNum.PRACTICE)
     {
       SetInitialStateTheUt();
       
@@ -2272,7 +2272,7 @@ private int DeviceID = 3;
       bCargoJoined=false;
     }
     
-    if(GameMode == 1)
+    if(GameMode == (int)GameModeNum.HAULAGE)
     {
          if(bCoinBuyed)
     {
@@ -2363,7 +2363,7 @@ private int DeviceID = 3;
 	        	joint.connectedBody = joindCar.rigidbody;
 	        }
             
-            if(GameMode == 1)
+            if(GameMode == (int)GameModeNum.HAULAGE)
             {
             	LevelHaulage[CurrentHaulageLevel].EnableChecker(true);
     			LevelHaulage[CurrentHaulageLevel].SetStartLocRed();
@@ -2381,7 +2381,7 @@ private int DeviceID = 3;
             ca.SetOffsets();
           
             Destroy(utanfuto);
-            if(GameMode == 1)
+            if(GameMode == (int)GameModeNum.HAULAGE)
             {
               if(bCoinBuyed)
               {
@@ -2426,7 +2426,7 @@ private int DeviceID = 3;
 //   traktoroknál
   private bool CheckTargetFinished()
   {
-    if(GameMode == 1)
+    if(GameMode == (int)GameModeNum.HAULAGE)
     {
     	if(bCargoJoined)
     	{
@@ -2470,7 +2470,7 @@ private int DeviceID = 3;
   }
   public void DeleteScenarioObjects()
   {
-    if(GameMode == 1)
+    if(GameMode == (int)GameModeNum.HAULAGE)
     {
       Scenario delScenario = LevelHaulage[CurrentHaulageLevel].Scenarios[LevelHaulage[CurrentHaulageLevel].currentScenario];
       LevelHaulage[CurrentHaulageLevel].SetInitialState(LevelHaulage[CurrentHaulageLevel].currentScenario);
@@ -2506,7 +2506,7 @@ private int DeviceID = 3;
   {
     if(pcarSc != null) pcarSc.InitPlayerCar(SelectedCar);
     Restart();
-    if(GameMode == 1)
+    if(GameMode == (int)GameModeNum.HAULAGE)
     {
       DeleteScenarioObjects();
       LevelHaulage[CurrentHaulageLevel].RestartLevel(this);

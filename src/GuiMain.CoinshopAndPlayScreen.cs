@@ -9,19 +9,16 @@ public partial class GuiMain : MonoBehaviour {
 	public void CoinshopMenu() {
 		// The "0,0" custom format groups thousands and always shows at least two digits: 1234567
 		// becomes "1,234,567", 5 becomes "05" and 0 becomes "00".
-		string coinText = string.Format("{0:0,0}", (new object[]
-		{
-			gMain.CoinNum
-		}));
+		string coinText = string.Format("{0:0,0}", gMain.CoinNum);
 		// Positions scale by aspectx and aspecty, but guioffsetx is added unscaled. The vertical
 		// offset guiOffsety is subtracted before scaling, so 75 - 10 gives aspecty * 65.
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 54f, aspecty * (75f - (float)guiOffsety), aspectx * 242f, aspecty * 104f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 54f, aspecty * (75f - guiOffsety), aspectx * 242f, aspecty * 104f));
 		// The 1024x1024 rect is offset negatively inside a small group. The group clips it, so
 		// only one region of the skin's sheet texture shows. The offsets pick the region, and the
 		// group size is the visible window.
 		GUI.Label(new Rect(aspectx * -767f, aspecty * -192f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 329f, aspecty * (97f - (float)guiOffsety), aspectx * 393f, aspecty * 42f), string.Empty);
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 329f, aspecty * (97f - guiOffsety), aspectx * 393f, aspecty * 42f), string.Empty);
 		GUI.Label(new Rect(aspectx * -372f, aspecty * -74f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin10;
 		// GetStyle returns the skin's shared style object. Colour and alignment set here stay on
@@ -41,11 +38,10 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle.alignment = TextAnchor.MiddleCenter;
 		// The pack amounts and bonus percentages are literal text. Changing a pack means editing
 		// the amount label, the bonus label and the product id in the same block.
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "15,000");
-		// Format with no arguments returns the literal unchanged, so this first pack reads "no
-		// bonus".
-		string bonusText = string.Format("no bonus", new object[0]);
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
+		GUI.Label(new Rect(guioffsetx + aspectx * 210f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "15,000");
+		// The first pack has no bonus.
+		string bonusText = "no bonus";
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 210f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
 		// The buttons use the same trick. Only the part of the 1024x1024 rect inside the 156x72
 		// group is drawn and clickable, so the group bounds are the real hit area.
 		if (GUI.Button(new Rect(aspectx * -35f, aspecty * -444f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
@@ -65,8 +61,8 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "40,000");
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
+		GUI.Label(new Rect(guioffsetx + aspectx * 378f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "40,000");
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 378f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
 		if (GUI.Button(new Rect(aspectx * -37f, aspecty * -532f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -84,8 +80,8 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "90,000");
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
+		GUI.Label(new Rect(guioffsetx + aspectx * 546f, aspecty * 167f, aspectx * 156f, aspecty * 40f), "90,000");
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 546f, aspecty * 197f, aspectx * 156f, aspecty * 72f));
 		if (GUI.Button(new Rect(aspectx * -35f, aspecty * -619f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -102,8 +98,8 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "250,000");
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 210f, aspecty * 296f, aspectx * 156f, aspecty * 73f));
+		GUI.Label(new Rect(guioffsetx + aspectx * 210f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "250,000");
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 210f, aspecty * 296f, aspectx * 156f, aspecty * 73f));
 		if (GUI.Button(new Rect(aspectx * -37f, aspecty * -708f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -120,8 +116,8 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "600,000");
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 378f, aspecty * 295f, aspectx * 155f, aspecty * 75f));
+		GUI.Label(new Rect(guioffsetx + aspectx * 378f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "600,000");
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 378f, aspecty * 295f, aspectx * 155f, aspecty * 75f));
 		if (GUI.Button(new Rect(aspectx * -36f, aspecty * -796f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -138,8 +134,8 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(255, 255, 255, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "2,250,000");
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 546f, aspecty * 295f, aspectx * 156f, aspecty * 78f));
+		GUI.Label(new Rect(guioffsetx + aspectx * 546f, aspecty * 268f, aspectx * 156f, aspecty * 40f), "2,250,000");
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 546f, aspecty * 295f, aspectx * 156f, aspecty * 78f));
 		if (GUI.Button(new Rect(aspectx * -38f, aspecty * -887f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -152,7 +148,7 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle.alignment = TextAnchor.MiddleCenter;
 		GUI.Label(new Rect(aspectx * 55f, aspecty * 52f, aspectx * 98f, aspecty * 26f), bonusText);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 268f, aspecty * 393f, aspectx * 393f, aspecty * 42f), string.Empty);
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 268f, aspecty * 393f, aspectx * 393f, aspecty * 42f), string.Empty);
 		GUI.Label(new Rect(aspectx * -372f, aspecty * -74f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin24;
 		labelStyle = GUI.skin.GetStyle("Label");
@@ -160,11 +156,11 @@ public partial class GuiMain : MonoBehaviour {
 		GUI.Label(new Rect(0f, aspecty * 5f, aspectx * 393f, aspecty * 42f), "MORE COINS MORE FUN! :)");
 		GUI.EndGroup();
 		// This draws a decorative image only and has no interaction.
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 690f, aspecty * 330f, aspectx * 70f, aspecty * 71f), string.Empty);
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 690f, aspecty * 330f, aspectx * 70f, aspecty * 71f), string.Empty);
 		GUI.Label(new Rect(aspectx * -384f, aspecty * -442f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[0]);
 		GUI.EndGroup();
 		GUI.skin = GarageMenuFontSkin20;
-		GUI.BeginGroup(new Rect((float)guioffsetx + aspectx * 57f, aspecty * 406f, aspectx * 121f, aspecty * 55f));
+		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 57f, aspecty * 406f, aspectx * 121f, aspecty * 55f));
 		if (GUI.Button(new Rect(aspectx * -38f, aspecty * -344f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin.customStyles[1]))
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
@@ -185,10 +181,7 @@ public partial class GuiMain : MonoBehaviour {
 	/// stack.
 	/// </summary>
 	private void PlayScreenDefault() {
-		string coinText = string.Format("{0:0,0}", (new object[]
-		{
-			gMain.CoinNum
-		}));
+		string coinText = string.Format("{0:0,0}", gMain.CoinNum);
 		GUI.BeginGroup(new Rect(guioffsetx + aspectx * 54f, aspecty * (75f - guiOffsety), aspectx * 242f, aspecty * 99f));
 		GUI.Label(new Rect(aspectx * -310f, aspecty * -692f, aspectx * 1024f, aspecty * 1024f), string.Empty, MenuGuiSkin2.customStyles[0]);
 		GUI.EndGroup();
@@ -211,7 +204,7 @@ public partial class GuiMain : MonoBehaviour {
 			// stale entry from an earlier path is replaced before GameState reads it.
 			gMain.OldState = stateManager[stateIndex];
 			this.stateIndex++;
-			this.stateManager[this.stateIndex] = 4;
+			this.stateManager[this.stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			gMain.GameState = this.stateManager[this.stateIndex];
 		}
 		GUI.EndGroup();
@@ -258,19 +251,19 @@ public partial class GuiMain : MonoBehaviour {
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			// Only GameMode 2 calls ResumeGame, and it does so before the state change. The state
 			// pushed differs by mode: 0 for mode 2, 6 for every other mode.
-			if (gMain.GameMode == 2)
+			if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 			{
 				gMain.ResumeGame();
 				gMain.OldState = stateManager[stateIndex];
 				this.stateIndex++;
-				this.stateManager[this.stateIndex] = 0;
+				this.stateManager[this.stateIndex] = (int)GameMain.GameStates.GARAGE;
 				gMain.GameState = this.stateManager[this.stateIndex];
 			}
 			else
 			{
 				gMain.OldState = stateManager[stateIndex];
 				this.stateIndex++;
-				this.stateManager[this.stateIndex] = 6;
+				this.stateManager[this.stateIndex] = (int)GameMain.GameStates.LEVELSELECT;
 				gMain.GameState = this.stateManager[this.stateIndex];
 			}
 		}
@@ -284,11 +277,11 @@ public partial class GuiMain : MonoBehaviour {
 		labelStyle.alignment = TextAnchor.MiddleCenter;
 		// The name over the left tile comes from entry 2 and the name over the right tile from
 		// entry 1, whatever GameMode currently is.
-		GUI.Label(new Rect(guioffsetx + aspectx * 254f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[2]);
+		GUI.Label(new Rect(guioffsetx + aspectx * 254f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
 		GUI.skin = MainMenuFont16;
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(238, 251, 66, 255);
 		labelStyle.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(guioffsetx + aspectx * 502f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[1]);
+		GUI.Label(new Rect(guioffsetx + aspectx * 502f, aspecty * 171f, aspectx * 100f, aspecty * 32f), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 	}
 }

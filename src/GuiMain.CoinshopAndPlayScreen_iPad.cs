@@ -44,8 +44,7 @@ public partial class GuiMain : MonoBehaviour
 		// Pack price labels sit 15 px left of guioffsetx so they line up with the button groups
 		// below them, which use the same shift.
 		GUI.Label(new Rect((this.guioffsetx - 15) + this.aspectx * 210f, baseY + this.aspecty * 167f, this.aspectx * 156f, this.aspecty * 40f), "15,000");
-		// Format with no arguments returns the text unchanged; the first pack always reads "no
-		// bonus".
+		// The first pack has no bonus.
 		string bonusText = "no bonus";
 		// The bonus label is drawn after the button inside the same group, so it paints over the
 		// button image and its rect must stay within the 156x72 group to be visible.

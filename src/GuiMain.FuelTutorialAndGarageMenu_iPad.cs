@@ -53,7 +53,7 @@ public partial class GuiMain : MonoBehaviour
 				// buttons elsewhere pop it with stateIndex--.
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				bShowFuelNotEnoughtCoin = false;
 			}
@@ -64,7 +64,7 @@ public partial class GuiMain : MonoBehaviour
 				// Going to the main menu drops the whole history and restarts the stack at state 2
 				// before the game is resumed.
 				stateIndex = 0;
-				stateManager[stateIndex] = 2;
+				stateManager[stateIndex] = (int)GameMain.GameStates.MAINMENU;
 				gMain.bGoMainMenu = true;
 				gMain.ResumeGame();
 			}
@@ -147,7 +147,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				bShowFuelNotEnoughtCoin = false;
 				// Setting this flag routes the next draw to the "Sorry" panel if coins are still
@@ -396,7 +396,7 @@ public partial class GuiMain : MonoBehaviour
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			gMain.OldState = stateManager[stateIndex];
 			stateIndex++;
-			stateManager[stateIndex] = 4;
+			stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 			gMain.GameState = stateManager[stateIndex];
 			FlurryAndroid.logEvent("main_buycoin_click",false);
 		}
@@ -492,7 +492,7 @@ public partial class GuiMain : MonoBehaviour
 		// The play button is shown only for owned tractors and only when the screen beneath the
 		// garage on the state stack is not state 2; stateIndex must be at least 1 here or this
 		// index is out of range.
-		if ((stateManager[stateIndex-1] != 2) && (gMain.buyedTractor[currentCar] == 1))
+		if ((stateManager[stateIndex-1] != (int)GameMain.GameStates.MAINMENU) && (gMain.buyedTractor[currentCar] == 1))
 		{
 			GUI.BeginGroup(new Rect(guioffsetx+aspectx*684,	yoffset+	aspecty*446,	aspectx*	121,	aspecty*	55));
 			{
@@ -511,7 +511,7 @@ public partial class GuiMain : MonoBehaviour
 				
 						gMain.OldState = stateManager[stateIndex];
 						stateIndex++;
-						stateManager[stateIndex] = 1;
+						stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
 						gMain.GameState = stateManager[stateIndex];
 						Player.SetActiveRecursively(true);
 						// Analytics names tractors one-based, "Traktor1" for index 0.
@@ -612,7 +612,7 @@ public partial class GuiMain : MonoBehaviour
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				gMain.OldState = stateManager[stateIndex];
 				stateIndex++;
-				stateManager[stateIndex] = 4;
+				stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
 				gMain.GameState = stateManager[stateIndex];
 				// Leaving for the coin shop closes the prompt, so it will not still be open when
 				// the garage is shown again.

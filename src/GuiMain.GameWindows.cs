@@ -11,7 +11,7 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	private void ShowAssigmentWindow()
 	{
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -30,7 +30,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), cargoText);
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 430f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 430f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.bEnableCheckCargo = true;
@@ -63,22 +63,22 @@ public partial class GuiMain : MonoBehaviour
 		// below.
 		int lostCargoCoins = lostCargoInLevel * this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].reward_coins;
 		int stars = 0;
-		// Reward type 0 rates stars by the time left; any other type rates them by the count of
+		// Reward type 0 rates stars by the time taken; any other type rates them by the count of
 		// delivered cargo.
 		if (this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].actRevardType == 0)
 		{
-			// Time left is rounded up to whole seconds, so 0.2 s left counts as 1.
-			int secondsLeft = Mathf.CeilToInt((float)this.gMain.restSeconds);
-			int seconds = secondsLeft % 60;
-			int minutes = secondsLeft / 60 % 60;
+			// The time taken is rounded up to whole seconds, so 0.2 s counts as 1.
+			int elapsedSeconds = Mathf.CeilToInt((float)this.gMain.restSeconds);
+			int seconds = elapsedSeconds % 60;
+			int minutes = elapsedSeconds / 60 % 60;
 			// The leading field is whole hours: 125 s gives 00:02:05 and 3725 s gives 01:02:05.
-			int hours = secondsLeft / 3600 % 24;
-			score = secondsLeft;
+			int hours = elapsedSeconds / 3600 % 24;
+			score = elapsedSeconds;
 			timeText = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 			// The formatted text is parsed back into a DateTime to feed the star lookup. The same
 			// text is sent as "time" in the analytics event.
-			DateTime timeLeft = DateTime.Parse(timeText);
-			stars = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].GetRewardStarsNumInTime(timeLeft);
+			DateTime timeTaken = DateTime.Parse(timeText);
+			stars = this.gMain.LevelHaulage[this.gMain.CurrentHaulageLevel].GetRewardStarsNumInTime(timeTaken);
 		}
 		else
 		{
@@ -98,7 +98,7 @@ public partial class GuiMain : MonoBehaviour
 		{
 			starBonus = 200;
 		}
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -126,35 +126,35 @@ public partial class GuiMain : MonoBehaviour
 		// stars.
 		if (stars == 3)
 		{
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 390f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
+			GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 390f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 420f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
+			GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 420f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 450f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
+			GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 450f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 		}
 		if (stars == 2)
 		{
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 405f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
+			GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 405f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 435f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
+			GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 435f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 		}
 		if (stars == 1)
 		{
-			GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 420f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
+			GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 420f)), (this.aspecty * 300f), (this.aspectx * 30f), (this.aspecty * 29f)));
 			GUI.Label(new Rect((this.aspectx * -629f), (this.aspecty * -479f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 			GUI.EndGroup();
 		}
 		GUI.skin = this.MainMenuFont26;
 		// Everything below runs once, on the frame the button is released. The bonus and stars
 		// were recomputed above on every draw.
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 385f)), (this.aspecty * 340f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 385f)), (this.aspecty * 340f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK", this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.bShowSuccesWindow = false;
@@ -200,7 +200,7 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	public void ShowRestartLevelWindow()
 	{
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -215,13 +215,13 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((this.aspectx * 15f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 60f)), "Would you like to restart this level?\nActual progress will lost!");
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 270f)), (this.aspecty * 320f), (this.aspectx * 100f), (this.aspecty * 50f)), "BACK", this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 270f)), (this.aspecty * 320f), (this.aspectx * 100f), (this.aspecty * 50f)), "BACK", this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.bShowRestartLevel = false;
 			this.gMain.ShowIngameMenu(true);
 		}
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 450f)), (this.aspecty * 320f), (this.aspectx * 200f), (this.aspecty * 50f)), "RESTART",this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 450f)), (this.aspecty * 320f), (this.aspectx * 200f), (this.aspecty * 50f)), "RESTART",this.MenuGuiSkin2.customStyles[2]))
 		{
 			// Same time format as the success window, but built from restSeconds2. 125 s gives
 			// "00:02:05".
@@ -232,14 +232,14 @@ public partial class GuiMain : MonoBehaviour
 			string elapsedTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			// Only game modes 1 and 2 log an event; other modes restart without one.
-			if (this.gMain.GameMode == 2)
+			if (this.gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 			{
 				Dictionary<string, string> eventParams = new Dictionary<string, string>();
 				eventParams.Add("Elapsed_Time", elapsedTime);
 				eventParams.Add("Hooked_up", this.gMain.hooked_up.ToString());
 				FlurryAndroid.logEvent("practice_restart", eventParams, false);
 			}
-			if (this.gMain.GameMode == 1)
+			if (this.gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 			{
 				Dictionary<string, string> eventParams = new Dictionary<string, string>();
 				eventParams.Add("Elapsed_Time", elapsedTime);
@@ -261,7 +261,7 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	public void ShowRestartLevelWindow2()
 	{
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -276,7 +276,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((this.aspectx * 15f), (this.aspecty * 60f), (this.aspectx * 377f), (this.aspecty * 80f)), "Unfortunately you've lost your cargo.\nYou must to deliver at least one item per cargo succesfully for finish this level!");
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 340f)), (this.aspecty * 320f), (this.aspectx * 200f), (this.aspecty * 50f)), "RESTART",this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 340f)), (this.aspecty * 320f), (this.aspectx * 200f), (this.aspecty * 50f)), "RESTART",this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			string levelNumber = string.Format("{0}", this.gMain.CurrentHaulageLevel + 1);
@@ -299,7 +299,7 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	private void ShowPauseWindow()
 	{
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.MainMenuFont26;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -308,7 +308,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((this.aspectx * 5f), (this.aspecty * 7f), (this.aspectx * 397f), (this.aspecty * 60f)), "GAME PAUSED!");
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 250f)), (this.aspecty * 330f), (this.aspectx * 180f), (this.aspecty * 50f)), "MAIN MENU", this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 250f)), (this.aspecty * 330f), (this.aspectx * 180f), (this.aspecty * 50f)), "MAIN MENU", this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			int elapsedSeconds = Mathf.CeilToInt((float)this.gMain.restSeconds2);
@@ -316,7 +316,7 @@ public partial class GuiMain : MonoBehaviour
 			int minutes = elapsedSeconds / 60 % 60;
 			int hours = elapsedSeconds / 3600 % 24;
 			string elapsedTime = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, seconds);
-			if (this.gMain.GameMode == 2)
+			if (this.gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
 			{
 				Dictionary<string, string> eventParams = new Dictionary<string, string>();
 				eventParams.Add("Elapsed_Time", elapsedTime);
@@ -333,7 +333,7 @@ public partial class GuiMain : MonoBehaviour
 					this.gMain.bShowed = true;
 				}
 			}
-			if (this.gMain.GameMode == 1)
+			if (this.gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 			{
 				Dictionary<string, string> eventParams = new Dictionary<string, string>();
 				eventParams.Add("Elapsed_Time", elapsedTime);
@@ -353,11 +353,11 @@ public partial class GuiMain : MonoBehaviour
 			// The state stack collapses to a single entry, state 2. bGoMainMenu hands the actual
 			// switch over to gMain.
 			this.stateIndex = 0;
-			this.stateManager[this.stateIndex] = 2;
+			this.stateManager[this.stateIndex] = (int)GameMain.GameStates.MAINMENU;
 			this.gMain.bGoMainMenu = true;
 			this.gMain.ResumeGame();
 		}
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 490f)), (this.aspecty * 330f), (this.aspectx * 150f), (this.aspecty * 50f)), "RESUME",this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 490f)), (this.aspecty * 330f), (this.aspectx * 150f), (this.aspecty * 50f)), "RESUME",this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.ResumeGame();
@@ -372,7 +372,7 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	private void ShowTurnFinishedWindow()
 	{
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.GarageMenuFontSkin24;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -394,7 +394,7 @@ public partial class GuiMain : MonoBehaviour
 		GUI.Label(new Rect((this.aspectx * 20f), (this.aspecty * 80f), (this.aspectx * 377f), (this.aspecty * 60f)), cargoText);
 		GUI.EndGroup();
 		GUI.skin = this.MainMenuFont26;
-		if (GUI.Button(new Rect((float)this.guioffsetx + ((this.aspectx * 380f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK",this.MenuGuiSkin2.customStyles[2]))
+		if (GUI.Button(new Rect(this.guioffsetx + ((this.aspectx * 380f)), (this.aspecty * 330f), (this.aspectx * 100f), (this.aspecty * 30f)), "OK",this.MenuGuiSkin2.customStyles[2]))
 		{
 			this.ButtonSound.PlayOneShot(this.ButtonSound.clip);
 			this.gMain.bShowTurnFinishedWindow = false;
@@ -407,7 +407,7 @@ public partial class GuiMain : MonoBehaviour
 	/// </summary>
 	private void ShowFuelNeedWindow()
 	{
-		GUI.BeginGroup(new Rect((float)this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
+		GUI.BeginGroup(new Rect(this.guioffsetx + ((this.aspectx * 240f)), (this.aspecty * 163f), (this.aspectx * 397f), (this.aspecty * 207f)));
 		GUI.Label(new Rect((this.aspectx * 0f), (this.aspecty * 0f), (this.aspectx * 1024f), (this.aspecty * 1024f)), string.Empty, this.MenuGuiSkin2.customStyles[0]);
 		GUI.skin = this.GarageMenuFontSkin24;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");

@@ -36,7 +36,7 @@ public partial class GuiMain : MonoBehaviour
 			GUIStyle myStyle = GUI.skin.GetStyle("Label");
 			myStyle.normal.textColor = new Color32(238, 251, 66, 255);
 			myStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32) , gMain.GameModeNames[0] );	
+			GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32) , gMain.GameModeNames[(int)GameMain.GameModeNum.SKILLFULL] );	
 			
 			if (bNotEnoughCoins == false)
 			{
@@ -140,7 +140,7 @@ public partial class GuiMain : MonoBehaviour
 			GUIStyle myStyle = GUI.skin.GetStyle("Label");
 			myStyle.normal.textColor = new Color32(238, 251, 66, 255);
 			myStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32) , gMain.GameModeNames[1] );	
+			GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32) , gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE] );	
 			
 			if (bNotEnoughCoins == false)
 			{

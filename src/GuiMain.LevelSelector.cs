@@ -13,7 +13,7 @@ public partial class GuiMain : MonoBehaviour
     {
         // Only modes 0, 1 and 2 draw anything here. Any other GameMode value still reaches the
         // Back/Next block below, so Next would fall back to tractor slot -1.
-        if (gMain.GameMode == 0)        //SKILLFULL
+        if (gMain.GameMode == (int)GameMain.GameModeNum.SKILLFULL)        //SKILLFULL
         {
             // The badge is cut out of one large atlas texture. A 1024x1024 label is drawn at a
             // negative offset inside a small group, and the group clips it to the wanted region.
@@ -30,7 +30,7 @@ public partial class GuiMain : MonoBehaviour
             // that skin for every later user until it is set again.
             style1.normal.textColor = new Color32(238, 251, 66, 255);
             style1.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[0]);
+            GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.SKILLFULL]);
 
             // While the unlock message window is open, the grid and description are hidden and the
             // window is drawn in their place.
@@ -137,7 +137,7 @@ public partial class GuiMain : MonoBehaviour
             else
                 ShowLevelUnlockWindow();
         }
-        if (gMain.GameMode == 1)        //HAULAGE
+        if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)        //HAULAGE
         {
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66, aspecty * 223, aspectx * 215, aspecty * 89));
             GUI.Label(new Rect(aspectx * -15, aspecty * -417, aspectx * 1024, aspecty * 1024), string.Empty, this.MenuGuiSkin2.customStyles[0]);
@@ -147,7 +147,7 @@ public partial class GuiMain : MonoBehaviour
             GUIStyle style1 = GUI.skin.GetStyle("Label");
             style1.normal.textColor = new Color32(238, 251, 66, 255);
             style1.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[1]);
+            GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.HAULAGE]);
 
 
             //images des levels
@@ -240,7 +240,7 @@ public partial class GuiMain : MonoBehaviour
                 ShowLevelUnlockWindow();
         }
         // Mode 2 has no level grid. It shows only the badge, title and description.
-        if (gMain.GameMode == 2)
+        if (gMain.GameMode == (int)GameMain.GameModeNum.PRACTICE)
         {
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 66, aspecty * 223, aspectx * 215, aspecty * 89));
             GUI.Label(new Rect(aspectx * -15, aspecty * -614, aspectx * 1024, aspecty * 1024), string.Empty, this.MenuGuiSkin2.customStyles[0]);
@@ -250,7 +250,7 @@ public partial class GuiMain : MonoBehaviour
             GUIStyle style1 = GUI.skin.GetStyle("Label");
             style1.normal.textColor = new Color32(238, 251, 66, 255);
             style1.alignment = TextAnchor.MiddleCenter;
-            GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[2]);
+            GUI.Label(new Rect(guioffsetx + aspectx * 66, aspecty * 190, aspectx * 215, aspecty * 32), gMain.GameModeNames[(int)GameMain.GameModeNum.PRACTICE]);
 
 
             GUI.BeginGroup(new Rect(guioffsetx + aspectx * 80 + 0, aspecty * 406, aspectx * 671, aspecty * 56), string.Empty);
@@ -302,8 +302,8 @@ public partial class GuiMain : MonoBehaviour
                 {
                     // The level checked is the current level (CurrentSkillFullLevel or
                     // CurrentHaulageLevel), not the one whose bSelected flag is set in the grid.
-                    case 0: neededTractor = gMain.LevelSkillFull[gMain.CurrentSkillFullLevel].GetLevelNeedTractor() - 1; break;
-                    case 1: neededTractor = gMain.LevelHaulage[gMain.CurrentHaulageLevel].GetLevelNeedTractor() - 1; break;
+                    case (int)GameMain.GameModeNum.SKILLFULL: neededTractor = gMain.LevelSkillFull[gMain.CurrentSkillFullLevel].GetLevelNeedTractor() - 1; break;
+                    case (int)GameMain.GameModeNum.HAULAGE: neededTractor = gMain.LevelHaulage[gMain.CurrentHaulageLevel].GetLevelNeedTractor() - 1; break;
                 }
                 // A value of 1 marks the tractor as bought. Any other value sends the player to
                 // the buy screen instead.
@@ -316,7 +316,7 @@ public partial class GuiMain : MonoBehaviour
                     gMain.bShowTurnFinishedWindow = false;
                     gMain.bLevelFinished = false;
                     bShowSuccesWindow = false;
-                    if (gMain.GameMode == 1)	//haulage
+                    if (gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)	//haulage
                     {
                         // Only haulage levels are restarted from here before levelStart is set.
                         gMain.RestartLevel();
@@ -326,7 +326,7 @@ public partial class GuiMain : MonoBehaviour
                     // Pushes state 1 onto the stack, which starts the level. Back can later pop to
                     // this screen. The push does not check the array bounds of stateManager.
                     stateIndex++;
-                    stateManager[stateIndex] = 1;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
                     gMain.GameState = stateManager[stateIndex];
                 }
                 else  // tractor requested is not buyed. go buy it
@@ -335,7 +335,7 @@ public partial class GuiMain : MonoBehaviour
                     stateIndex++;
                     // Pushes state 7 instead. Going back from that screen returns here, and the
                     // player can press Next again once the tractor is bought.
-                    stateManager[stateIndex] = 7;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TRACTORBUY;
                     gMain.GameState = stateManager[stateIndex];
                 }
             }
@@ -357,7 +357,7 @@ public partial class GuiMain : MonoBehaviour
                     stateIndex++;
                     // Pushes state 8 onto the same stack, so Back returns to this selection
                     // screen.
-                    stateManager[stateIndex] = 8;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.UNLOCKALL;
                     gMain.GameState = stateManager[stateIndex];
                 }
                 GUI.EndGroup();

@@ -134,7 +134,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
             // matching button also pushes.
             gMain.OldState = stateManager[stateIndex];
             stateIndex = stateIndex + 1;
-            stateManager[stateIndex] = 4;
+            stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
             gMain.GameState = stateManager[stateIndex];
         }
         GUI.EndGroup();
@@ -142,7 +142,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
         // Requires stateIndex of at least 1. The drive button is hidden when the screen below on
         // the stack is state 2, and also for tractors not yet bought. buyedTractor holds 1 for
         // owned and 0 for not owned.
-        if ((stateManager[stateIndex - 1] != 2) && (gMain.buyedTractor[currentCar] == 1))
+        if ((stateManager[stateIndex - 1] != (int)GameMain.GameStates.MAINMENU) && (gMain.buyedTractor[currentCar] == 1))
         {
             // This uses the same rectangle as the Buy button. Only one of the two is drawn,
             // because the two conditions test buyedTractor for 1 and for 0.
@@ -160,7 +160,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
                     gMain.Restart();
                     gMain.OldState = stateManager[stateIndex];
                     stateIndex = stateIndex + 1;
-                    stateManager[stateIndex] = 1;
+                    stateManager[stateIndex] = (int)GameMain.GameStates.TURNDATA;
                     gMain.GameState = stateManager[stateIndex];
                     Player.SetActiveRecursively(true);
                 }
@@ -246,7 +246,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
                 // garage does not show it again.
                 gMain.OldState = stateManager[stateIndex];
                 stateIndex = stateIndex + 1;
-                stateManager[stateIndex] = 4;
+                stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
                 gMain.GameState = stateManager[stateIndex];
                 bNotEnoughtCoin = false;
             }
@@ -280,7 +280,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
             gMain.ResumeGame();
             gMain.OldState = stateManager[stateIndex];
             stateIndex = stateIndex + 1;
-            stateManager[stateIndex] = 5;
+            stateManager[stateIndex] = (int)GameMain.GameStates.MODESELECT;
             gMain.GameState = stateManager[stateIndex];
         }
         GUI.skin = MainMenuFontSkin26;
@@ -301,7 +301,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
             gMain.ResumeGame();
             gMain.OldState = stateManager[stateIndex];
             stateIndex = stateIndex + 1;
-            stateManager[stateIndex] = 0;
+            stateManager[stateIndex] = (int)GameMain.GameStates.GARAGE;
             gMain.GameState = stateManager[stateIndex];
         }
         GUI.skin = MainMenuFontSkin26;
@@ -318,7 +318,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
             ButtonSound.PlayOneShot(ButtonSound.clip);
             gMain.OldState = stateManager[stateIndex];
             stateIndex = stateIndex + 1;
-            stateManager[stateIndex] = 3;
+            stateManager[stateIndex] = (int)GameMain.GameStates.OPTIONS;
             gMain.GameState = stateManager[stateIndex];
         }
         GUI.skin = MainMenuFontSkin26;
@@ -344,7 +344,7 @@ public partial class GuiMain : UnityEngine.MonoBehaviour
             ButtonSound.PlayOneShot(ButtonSound.clip);
             gMain.OldState = stateManager[stateIndex];
             stateIndex = stateIndex + 1;
-            stateManager[stateIndex] = 4;
+            stateManager[stateIndex] = (int)GameMain.GameStates.BUYSTATE;
             gMain.GameState = stateManager[stateIndex];
         }
         GUI.EndGroup();
