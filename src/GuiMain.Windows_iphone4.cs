@@ -6,7 +6,7 @@ public partial class GuiMain : MonoBehaviour
 {
 	void ShowPlayLevelNewTractor_iphone4()
 	{
-		int sizey = (int)(100 * aspecty);
+		int yoffset = (int)(100 * aspecty);
 		
 		
 		
@@ -28,7 +28,7 @@ public partial class GuiMain : MonoBehaviour
 		if(gMain.GameMode == (int)GameMain.GameModeNum.HAULAGE)
 		{
 					
-			GUI.BeginGroup(new Rect(guioffsetx+aspectx*30,sizey+aspecty*243,aspectx*215,aspecty*89));
+			GUI.BeginGroup(new Rect(guioffsetx+aspectx*30,yoffset+aspecty*243,aspectx*215,aspecty*89));
 			// Only the part of the 1024x1024 background image that falls inside the group's
 			// rectangle is shown.
 			GUI.Label(new Rect(aspectx*(-15),aspecty*(-417),aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
@@ -38,7 +38,7 @@ public partial class GuiMain : MonoBehaviour
 			GUIStyle labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(255,255,0,255);
 			labelStyle.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect(guioffsetx+aspectx*30,sizey+aspecty*210,aspectx*215,aspecty*32), "Delivery");
+			GUI.Label(new Rect(guioffsetx+aspectx*30,yoffset+aspecty*210,aspectx*215,aspecty*32), "Delivery");
 			if(!bNotEnoughCoins)
 			{
 				
@@ -54,7 +54,7 @@ public partial class GuiMain : MonoBehaviour
 				MiniCameraOffset = MiniCamStartPos-trac*20;
 				string tname =  gMain.Traktors[trac].sType;
 				labelStyle.normal.textColor = new Color32(255,255,255,255);
-				GUI.Label(new Rect(guioffsetx+aspectx*470,sizey+aspecty*100,aspectx*200,aspecty*300), "No fitting vehicle!" +
+				GUI.Label(new Rect(guioffsetx+aspectx*470,yoffset+aspecty*100,aspectx*200,aspecty*300), "No fitting vehicle!" +
 						  "\n\n You need to buy\n" + (tname) + "\nto play this level!");
 				
 				// The "0,0" format adds group separators and pads to at least two digits. For
@@ -64,9 +64,9 @@ public partial class GuiMain : MonoBehaviour
 				
 				
 				labelStyle.normal.textColor = new Color32(87,240,85,255);
-				GUI.Label(new Rect(guioffsetx+aspectx*470,10+sizey+aspecty*285,aspectx*200,aspecty*50),
+				GUI.Label(new Rect(guioffsetx+aspectx*470,10+yoffset+aspecty*285,aspectx*200,aspecty*50),
 						coinNum);
-				if(GUI.Button(new Rect(guioffsetx+aspectx*522,sizey+aspecty*355,aspectx*120,aspecty*50), "BUY TRACTOR",MenuGuiSkin2.customStyles[2]))
+				if(GUI.Button(new Rect(guioffsetx+aspectx*522,yoffset+aspecty*355,aspectx*120,aspecty*50), "BUY TRACTOR",MenuGuiSkin2.customStyles[2]))
 				{
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					string tractorType = string.Format("Traktor{0}",trac+1);
@@ -118,7 +118,7 @@ public partial class GuiMain : MonoBehaviour
 							
 				}
 				
-				if(GUI.Button(new Rect(guioffsetx+aspectx*332,sizey+aspecty*355,aspectx*100,aspecty*50), "LATER",MenuGuiSkin2.customStyles[2])) 
+				if(GUI.Button(new Rect(guioffsetx+aspectx*332,yoffset+aspecty*355,aspectx*100,aspecty*50), "LATER",MenuGuiSkin2.customStyles[2])) 
 				{
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 	
@@ -140,12 +140,12 @@ public partial class GuiMain : MonoBehaviour
 				labelStyle = GUI.skin.GetStyle("Label");
 				labelStyle.alignment = TextAnchor.MiddleCenter;
 				labelStyle.normal.textColor = new Color32(255,255,255,255);
-				GUI.Label(new Rect(guioffsetx+aspectx*470,sizey+aspecty*100,aspectx*200,aspecty*300), "Not enough coins" +
+				GUI.Label(new Rect(guioffsetx+aspectx*470,yoffset+aspecty*100,aspectx*200,aspecty*300), "Not enough coins" +
 						  "\n\n Oooops! You need"+
 						  "\nmore coins" +
 						  "\nto buy this traktor!");
 				
-				if(GUI.Button(new Rect(guioffsetx+aspectx*532,sizey+aspecty*355,aspectx*100,aspecty*30), "BUY COINS",MenuGuiSkin2.customStyles[2]))
+				if(GUI.Button(new Rect(guioffsetx+aspectx*532,yoffset+aspecty*355,aspectx*100,aspecty*30), "BUY COINS",MenuGuiSkin2.customStyles[2]))
 				{
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					
@@ -164,7 +164,7 @@ public partial class GuiMain : MonoBehaviour
 					bNotEnoughCoins = false;
 				}
 				
-				if(GUI.Button(new Rect(guioffsetx+aspectx*332,sizey+aspecty*355,aspectx*100,aspecty*30), "LATER",MenuGuiSkin2.customStyles[2])) 
+				if(GUI.Button(new Rect(guioffsetx+aspectx*332,yoffset+aspecty*355,aspectx*100,aspecty*30), "LATER",MenuGuiSkin2.customStyles[2])) 
 				{
 					ButtonSound.PlayOneShot(ButtonSound.clip);
 					FlurryAndroid.logEvent("buytractor_notenoughtcoin_later",false);
@@ -324,9 +324,9 @@ public partial class GuiMain : MonoBehaviour
 	
 	void ShowCreditlist_iphone4()
 	{
-		int cred_posy =(int) ( -60 * aspectx);
-		int cred_posx = (int) ( 130 * aspecty);
-		GUI.BeginGroup(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*163,aspectx*397,aspecty*207));
+		int cred_posx =(int) ( -60 * aspectx);
+		int cred_posy = (int) ( 130 * aspecty);
+		GUI.BeginGroup(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*163,aspectx*397,aspecty*207));
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 		GUI.EndGroup();
 	
@@ -348,16 +348,16 @@ public partial class GuiMain : MonoBehaviour
 			GUIStyle lineStyle = GUI.skin.GetStyle("Label");		
 			lineStyle.normal.textColor = new Color( 1.0f, 1.0f, 1.0f, sinA );
 			if(oy < -(aspecty*190)) lineStyle.normal.textColor = new Color( 1.0f, 1.0f, 1.0f,0 );
-            GUI.Label(new Rect(0, cred_posx+aspecty*163 + oy, Screen.width, 30), intro[i]);
+            GUI.Label(new Rect(0, cred_posy+aspecty*163 + oy, Screen.width, 30), intro[i]);
 			// The Label style is shared across the skin, so its colour is reset after each line.
 			// Without this, the last alpha would stay on later labels.
 			lineStyle.normal.textColor = new Color32(255,255,255,255);
         }
 		//END
-		if(off < -(cred_posx+aspecty*163)) off = 800;
+		if(off < -(cred_posy+aspecty*163)) off = 800;
 		GUI.skin = GarageMenuFontSkin20;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");				
-		if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*440,cred_posx+aspecty*330,aspectx*100,aspecty*50), "BACK",MenuGuiSkin2.customStyles[2])) 
+		if(GUI.Button(new Rect(cred_posx+guioffsetx+aspectx*440,cred_posy+aspecty*330,aspectx*100,aspecty*50), "BACK",MenuGuiSkin2.customStyles[2])) 
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			bShowCreditList = false;
@@ -367,9 +367,9 @@ public partial class GuiMain : MonoBehaviour
 		
 	void ShowNotEnoughtCoinFuel_iphone4()
 	{
-		int cred_posy =(int) ( -50 * aspectx);
-		int cred_posx = (int) ( 130 * aspecty);
-		GUI.BeginGroup(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*163,aspectx*397,aspecty*207));
+		int cred_posx =(int) ( -50 * aspectx);
+		int cred_posy = (int) ( 130 * aspecty);
+		GUI.BeginGroup(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*163,aspectx*397,aspecty*207));
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin20;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -384,16 +384,16 @@ public partial class GuiMain : MonoBehaviour
 			GUI.skin = GarageMenuFontSkin20;
 			labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(238,251,66,255);
-			GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*120,aspectx*390,aspecty*140), "Unlimited Fuel");
+			GUI.Label(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*120,aspectx*390,aspecty*140), "Unlimited Fuel");
 			
 			GUI.skin = MainMenuFont18;
 			labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(255,255,255,255);
-			GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*200,aspectx*390,aspecty*140), "Would you like to buy unlimited fuel option for\n 25.000 coins?\n No more empty gas tank!");
+			GUI.Label(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*200,aspectx*390,aspecty*140), "Would you like to buy unlimited fuel option for\n 25.000 coins?\n No more empty gas tank!");
 			
 			GUI.skin = GarageMenuFontSkin20;
 			labelStyle = GUI.skin.GetStyle("Label");
-			if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*602,cred_posx+aspecty*320,aspectx*100,aspecty*50), "BUY",MenuGuiSkin2.customStyles[2])) 
+			if(GUI.Button(new Rect(cred_posx+guioffsetx+aspectx*602,cred_posy+aspecty*320,aspectx*100,aspecty*50), "BUY",MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				FlurryAndroid.logEvent("unlimited_fuel_purchase_click",false);
@@ -417,7 +417,7 @@ public partial class GuiMain : MonoBehaviour
 										
 				}
 			}
-			if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*320,aspectx*100,aspecty*50), "LATER",MenuGuiSkin2.customStyles[2])) 
+			if(GUI.Button(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*320,aspectx*100,aspecty*50), "LATER",MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				bShowNotEnoughtCoinFuel = false;
@@ -429,11 +429,11 @@ public partial class GuiMain : MonoBehaviour
 			GUI.skin = MainMenuFont18;
 			labelStyle = GUI.skin.GetStyle("Label");
 			labelStyle.normal.textColor = new Color32(255,255,255,255);
-			GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*180,aspectx*390,aspecty*140), "Oooops! \n\nYou need more coins to buy the Unlimited Fuel!");
+			GUI.Label(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*180,aspectx*390,aspecty*140), "Oooops! \n\nYou need more coins to buy the Unlimited Fuel!");
 			
 			GUI.skin = GarageMenuFontSkin20;
 			labelStyle = GUI.skin.GetStyle("Label");
-			if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*562,cred_posx+aspecty*320,aspectx*120,aspecty*50), "BUY COINS",MenuGuiSkin2.customStyles[2])) 
+			if(GUI.Button(new Rect(cred_posx+guioffsetx+aspectx*562,cred_posy+aspecty*320,aspectx*120,aspecty*50), "BUY COINS",MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				
@@ -448,7 +448,7 @@ public partial class GuiMain : MonoBehaviour
 				bFuelNotEnoughCoins = false;
 				bShowNotEnoughtCoinFuel = false;
 			}
-			if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*300,cred_posx+aspecty*320,aspectx*100,aspecty*50), "LATER",MenuGuiSkin2.customStyles[2])) 
+			if(GUI.Button(new Rect(cred_posx+guioffsetx+aspectx*300,cred_posy+aspecty*320,aspectx*100,aspecty*50), "LATER",MenuGuiSkin2.customStyles[2])) 
 			{
 				ButtonSound.PlayOneShot(ButtonSound.clip);
 				bFuelNotEnoughCoins = false;
@@ -470,9 +470,9 @@ public partial class GuiMain : MonoBehaviour
 			return;
 		}
 		
-		int cred_posy =(int) ( -50 * aspectx);
-		int cred_posx = (int) ( 130 * aspecty);
-		GUI.BeginGroup(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*163,aspectx*397,aspecty*207));
+		int cred_posx =(int) ( -50 * aspectx);
+		int cred_posy = (int) ( 130 * aspecty);
+		GUI.BeginGroup(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*163,aspectx*397,aspecty*207));
 		GUI.Label(new Rect(aspectx*0,aspecty*0,aspectx*1024,aspecty*1024),string.Empty,MenuGuiSkin2.customStyles[0]);
 		GUI.skin = GarageMenuFontSkin20;
 		GUIStyle labelStyle = GUI.skin.GetStyle("Label");
@@ -485,10 +485,10 @@ public partial class GuiMain : MonoBehaviour
 		GUI.skin = MainMenuFont18;
 		labelStyle = GUI.skin.GetStyle("Label");
 		labelStyle.normal.textColor = new Color32(255,255,255,255);
-		GUI.Label(new Rect(cred_posy+guioffsetx+aspectx*290,cred_posx+aspecty*160,aspectx*390,aspecty*180), "TILT STEERING\nNew steering control at the Options screen!\nTilt steering: Tilt your device to steer. Try it!");
+		GUI.Label(new Rect(cred_posx+guioffsetx+aspectx*290,cred_posy+aspecty*160,aspectx*390,aspecty*180), "TILT STEERING\nNew steering control at the Options screen!\nTilt steering: Tilt your device to steer. Try it!");
 		GUI.skin = GarageMenuFontSkin20;
 		labelStyle = GUI.skin.GetStyle("Label");
-		if(GUI.Button(new Rect(cred_posy+guioffsetx+aspectx*435,cred_posx+aspecty*330,aspectx*100,aspecty*50), "OK",MenuGuiSkin2.customStyles[2])) 
+		if(GUI.Button(new Rect(cred_posx+guioffsetx+aspectx*435,cred_posy+aspecty*330,aspectx*100,aspecty*50), "OK",MenuGuiSkin2.customStyles[2])) 
 		{
 			ButtonSound.PlayOneShot(ButtonSound.clip);
 			bShowNewUpdate = false;
